@@ -1,0 +1,8 @@
+namespace Web.App
+{
+    public partial class Account
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.ChangePassword ChangePassword1;
+    }
+}

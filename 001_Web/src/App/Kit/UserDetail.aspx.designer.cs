@@ -1,0 +1,13 @@
+namespace Web.App.Kit
+{
+    public partial class UserDetail
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.FormView FormView1;
+
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Web.App.Kit
+{
+    public partial class Note
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdfUser;
+
+        protected global::System.Web.UI.WebControls.FormView FormView1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Web.Archive
+{
+    public partial class Archive
+    {
+        protected global::System.Web.UI.WebControls.Literal ltlBody;
+    }
+}

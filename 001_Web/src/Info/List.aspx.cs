@@ -1,0 +1,28 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Web.Info
+{
+    public partial class List : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!IsPostBack)
+            {
+                if (!Convert.ToBoolean(Session["Mobile"]))
+                {
+                    ltlBody.Text = Lib.GetField("Web_Sys", "Body", "Kind='00060001' AND Censor = 1");
+                }
+                else
+                {
+                    ltlBody.Text = Lib.GetField("Web_Sys", "Body", "Kind='000600010001' AND Censor = 1");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Web.Serve
+{
+    public partial class Imgs
+    {
+        protected global::System.Web.UI.WebControls.Literal ltlBody;
+    }
+}

@@ -1,0 +1,25 @@
+namespace WebOA.App.OA.Mail
+{
+    public partial class Receive
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+
+        protected global::System.Web.UI.WebControls.Label lblTotal;
+
+        protected global::System.Web.UI.WebControls.TextBox Date1;
+
+        protected global::System.Web.UI.WebControls.TextBox Date2;
+
+        protected global::System.Web.UI.WebControls.DropDownList ddlStatus;
+
+        protected global::System.Web.UI.WebControls.Label Label13;
+
+        protected global::System.Web.UI.WebControls.TextBox tbx_Keyword;
+
+        protected global::System.Web.UI.WebControls.Button btnSearch;
+
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Security.Principal;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.Services;
+using System.Web.Script.Serialization;
+using Web;
+
+namespace WebOA.App.OA.Report
+{
+    public partial class m_work : System.Web.UI.Page
+    {
+        #region 查看信息
+        [WebMethod]
+        public static string select(string id)
+        {
+            DataRow dr = Lib.GetFields("WebOA_Report", "Id,Subject,Body,Memo,AddresserText,SendTime,(CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name + "' OR DATEDIFF(day, getdate(), RevertTime) >= 0 THEN 1 ELSE 0 END) AS Edit", "Id = '" + (id ?? "").Replace("'", "''") + "'");
+
+            if (dr != null)
+            {
+                #region 获取 Memo
+                string pat = "{\"date\":\".{19}\",\"user\":\"" + HttpContext.Current.User.Identity.Name + "\".*?}";
+
+                StringBuilder sbMemo = new StringBuilder();
+                MatchCollection mc = Regex.Matches(dr["Memo"].ToString(), "(" + pat + ")");
+                foreach (Match m in mc)
+                {
+                    if (sbMemo.Length == 0)
+                    {
+                        sbMemo.Append(m.Value);
+                    }
+                    else
+                    {
+                        sbMemo.Append("," + m.Value);
+                    }
+                }
+                #endregion
+
+                return "{\"id\":\"" + dr["Id"] + "\"" +
+                    ",\"subject\":\"" + dr["Subject"].ToString().FmtJson() + "\"" +
+                    ",\"tmpl\":\"" + dr["Body"].ToString().FmtJson() + "\"" +
+                    ",\"addresserText\":\"" + dr["AddresserText"] + "\"" +
+                    ",\"sendTime\":\"" + dr["SendTime"] + "\"" +
+                    ",\"data\":[" + sbMemo + "]" +
+                    ",\"edit\":\"" + dr["Edit"] + "\"" +
+                    "}";
+            }
+
+            return "";
+        }
+        #endregion
+
+        #region 编写记录
+        [WebMethod]
+        public static bool insert(string id, string data)
+        {
+            Dictionary<string, Object> jResult = (Dictionary<string, Object>)new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(((System.Web.Security.FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData);
+
+            return Lib.SetField("WebOA_Report", "Memo = (CASE WHEN Memo IS NULL THEN '' ELSE Memo + ',' END) + '" + data.Replace("'", "''") + "'" +
+                ", RevertAmount = ISNULL(RevertAmount,0) + 1" +
+                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"] + "' WHEN CHARINDEX('," + jResult["user"] + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"] + "' ELSE RuleWrite END)" +
+                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"] + "' WHEN CHARINDEX('," + jResult["name"] + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"] + "' ELSE RuleWriteText END)"
+                , "Id = '" + (id ?? "").Replace("'", "''") + "'");
+        }
+
+        [WebMethod]
+        public static bool update(string id, string data0, string data)
+        {
+            Dictionary<string, Object> jResult = (Dictionary<string, Object>)new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(((System.Web.Security.FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData);
+
+            return Lib.SetField("WebOA_Report", "Memo = REPLACE(Memo,'" + data0.Replace("'", "''") + "','" + data.Replace("'", "''") + "')" +
+                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"] + "' WHEN CHARINDEX('," + jResult["user"] + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"] + "' ELSE RuleWrite END)" +
+                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"] + "' WHEN CHARINDEX('," + jResult["name"] + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"] + "' ELSE RuleWriteText END)"
+                , "Id = '" + (id ?? "").Replace("'", "''") + "'");
+        }
+
+        [WebMethod]
+        public static string identity()
+        {
+            //登录身份
+            Dictionary<string, Object> jResult = (Dictionary<string, Object>)new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(((System.Web.Security.FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData);
+
+            return "\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\"" +
+                ",\"user\":\"" + jResult["user"] + "\"" +
+                ",\"name\":\"" + jResult["name"] + "\"";
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+namespace Web.App.OA.News.Adm
+{
+    public partial class Post
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdfId;
+
+        protected global::System.Web.UI.WebControls.HiddenField hdfKind;
+
+        protected global::System.Web.UI.WebControls.FormView FormView1;
+    }
+}

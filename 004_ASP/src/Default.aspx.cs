@@ -1,0 +1,16 @@
+using System.Web;
+using System.Web.Mail;
+using System.Security.Cryptography;
+using System.Web.Security;
+using RALSALIA;
+using RALSALIA.Biz;
+using RALSALIA.Biz.Master;
+using RALSALIA.Core._Base;
+using RALSALIA.Base.Util;
+using System.Data.SqlClient;
+using System.Net.Mail;
+
+public partial class _Default : System.Web.UI.Page
+{
+
+}

@@ -1,0 +1,12 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+namespace Web.App.Sys
+{
+    public partial class AttendanceList : Web.UI.SysPage
+    {
+    }
+}
