@@ -2,11 +2,6 @@ using System.Web;
 using System.Web.Mail;
 using System.Security.Cryptography;
 using System.Web.Security;
-using RALSALIA;
-using RALSALIA.Biz;
-using RALSALIA.Biz.Master;
-using RALSALIA.Core._Base;
-using RALSALIA.Base.Util;
 using System.Data.SqlClient;
 using System.Net.Mail;
 

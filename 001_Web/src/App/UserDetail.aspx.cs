@@ -1,6 +1,6 @@
 namespace Web.App
 {
-    public class UserDetail : System.Web.UI.Page
+    public partial class UserDetail : System.Web.UI.Page
     {
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected System.Web.UI.WebControls.FormView FormView1;

@@ -44,7 +44,6 @@ namespace ASP {
     #line default
     
     #line 2 "D:\project\webOA\WebOAUI\App\OA\Asset\View.aspx"
-    using Telerik.Web.UI;
     
     #line default
     
@@ -54,12 +53,10 @@ namespace ASP {
     #line default
     
     #line 14 "D:\project\webOA\WebOAUI\App\OA\Asset\View.aspx"
-    using WebOA.Lib;
     
     #line default
     
     #line 10 "D:\project\webOA\WebOAUI\App\OA\Asset\View.aspx"
-    using WebOA.Sys.Web;
     
     #line default
     

@@ -7,16 +7,13 @@ namespace ASP
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.Mobile;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
-    using System.Web.UI.MobileControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.WebControls.DynamicData;
     using System.Web.UI.WebControls.Expressions;
     using System.Web.Compilation;
     using System.Web.Script.Services;
@@ -24,7 +21,6 @@ namespace ASP
     using System.Xml.XPath;
     using System.Xml.Xsl;
     using WebOA.App.OA.Affair;
-    using WebOA.App.Com;
     
     
     public class app_oa_affair_affairitem_ascx : WebOA.App.OA.Affair.AffairItem {

@@ -12,7 +12,6 @@ namespace ASP {
     using System.Drawing;
     using System.Text.RegularExpressions;
     using System.Web.Profile;
-    using System.Web.UI.MobileControls;
     using System.Runtime.CompilerServices;
     using System.Diagnostics;
     using System.Globalization;
@@ -48,9 +47,9 @@ namespace ASP {
             }
         }
         
-        protected global::global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
-                return ((global::global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
         

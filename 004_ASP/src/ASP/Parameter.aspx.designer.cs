@@ -46,9 +46,9 @@ namespace ASP {
         /// <remarks>
         /// Auto-generated property.
         /// </remarks>
-        protected global::global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
-                return ((global::global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
 

@@ -35,7 +35,7 @@ namespace ASP
             items.Add(item);
         }
 
-        private void BuildUpdateParameters(ParameterCollection parameters)
+        private void BuildUpdateParameters2(ParameterCollection parameters)
         {
             // This list must cover every @ name in UpdateCommand, including original_Id for the
             // WHERE clause.
@@ -54,7 +54,7 @@ namespace ASP
             parameters.Add(status);
         }
 
-        private void BuildInsertParameters(ParameterCollection parameters)
+        private void BuildInsertParameters2(ParameterCollection parameters)
         {
             AddParameters(parameters,
                 "Station", "StationText", "Name", "Description", "Cycle", "BeginDate", "OrderId",
@@ -92,9 +92,9 @@ namespace ASP
             // Every @ name in SelectCommand (Date1, Date2, Name) must have a matching select
             // parameter.
             __BuildControl__control142(source.SelectParameters);
-            BuildUpdateParameters(source.UpdateParameters);
+            BuildUpdateParameters2(source.UpdateParameters);
             BuildFilterParameters(source.FilterParameters);
-            BuildInsertParameters(source.InsertParameters);
+            BuildInsertParameters2(source.InsertParameters);
             BuildDeleteParameters(source.DeleteParameters);
             source.ConnectionString = Convert.ToString(ConnectionStringsExpressionBuilder.GetConnectionString("ConnWeb"), CultureInfo.CurrentCulture);
             source.Init += SqlDataSource2_Init;
@@ -158,7 +158,7 @@ namespace ASP
             return button;
         }
 
-        private void BuildStatusItems(ListItemCollection items)
+        private void BuildStatusItems2(ListItemCollection items)
         {
             // The value "true" is a filter that keeps every row, which is how "all tasks" passes
             // through the {0} filter expression.
@@ -185,7 +185,7 @@ namespace ASP
             // search.
             list.AutoPostBack = true;
             list.CssClass = "border";
-            BuildStatusItems(list.Items);
+            BuildStatusItems2(list.Items);
             return list;
         }
 

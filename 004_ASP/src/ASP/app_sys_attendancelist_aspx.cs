@@ -8,7 +8,6 @@ namespace ASP
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
@@ -17,7 +16,6 @@ namespace ASP
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Collections.Generic;
-    using Web.Lib.DataVisit;
     using Web.App.Sys;
     
     

@@ -7,8 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.Security;
 using System.Collections.Generic;
-using System.Data.Entity;
-using AjaxControlToolkit;
 using System.Web.SessionState;
 
 namespace ASP {

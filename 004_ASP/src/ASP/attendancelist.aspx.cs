@@ -13,11 +13,9 @@ namespace ASP
     using System.Web.UI.WebControls;
     using Web.App.Sys;
     using System.Web.UI.WebControls.WebParts;
-    using Library;
     using System.Web.DynamicData;
     using System.Web.ModelBinding;
     using System.Web.UI.WebControls.Expressions;
-    using System.Web.UI.WebControls.Expressions.Internal;
     
     
     public partial class app_sys_attendancelist_aspx : AttendanceList, System.Web.SessionState.IRequiresSessionState, System.Web.IHttpHandler {

@@ -5,10 +5,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Web.SQL.EntLib60;
-using Web.Services;
 using Web.App.Kit;
-using Web.App.Authority;
 
 namespace ASP
 {

@@ -485,7 +485,7 @@ namespace Web.App.Kit
         public static string getData()
         {
             // Only groups whose RuleManage is the caller are returned, in code order.
-            string json = Web.Lib.ToJson(Web.Lib.GetTable("system_UserTeam", "id, name, comment, memo", "RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' ORDER BY code"));
+            string json = global::Web.Lib.ToJson(global::Web.Lib.GetTable("system_UserTeam", "id, name, comment, memo", "RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' ORDER BY code"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
 

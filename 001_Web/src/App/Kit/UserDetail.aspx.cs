@@ -128,7 +128,7 @@ namespace Web.App.Kit
         [WebMethod]
         public static string getData()
         {
-            string json = Web.Lib.ToJson(Web.Lib.GetTable("system_UserDetail INNER JOIN system_UserKind ON system_UserDetail.Kind = system_UserKind.Code", "system_UserKind.Name AS deptName,trueName,userName,mobilePhone,telephone,privateEmail,address,sex,CONVERT(varchar(10),birthday,120) AS birthday,signature,introduction", "UserName = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'"));
+            string json = global::Web.Lib.ToJson(global::Web.Lib.GetTable("system_UserDetail INNER JOIN system_UserKind ON system_UserDetail.Kind = system_UserKind.Code", "system_UserKind.Name AS deptName,trueName,userName,mobilePhone,telephone,privateEmail,address,sex,CONVERT(varchar(10),birthday,120) AS birthday,signature,introduction", "UserName = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
 

@@ -14,7 +14,7 @@ using System.Web.UI.WebControls.WebParts;
 
 namespace Web.App.Sys
 {
-    public class Organization : System.Web.UI.Page
+    public partial class Organization : System.Web.UI.Page
     {
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         protected HiddenField hdf_SelectVal;

@@ -11,7 +11,7 @@ using System.Web.UI.WebControls;
 
 namespace Web.App.Sys
 {
-    public class User : System.Web.UI.Page
+    public partial class User : System.Web.UI.Page
     {
         protected HtmlForm form1;
         protected SqlDataSource SqlDataSource1;

@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Data.SqlClient;
-using CommClass;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 

@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 
 namespace Web.App.Sys
 {
-    public partial class User : WebUI.Sys.User
+    public partial class User
     {
     }
 

@@ -11,7 +11,7 @@ namespace Web.App.Sys {
     /// This is the base type that the generated page class derives from; the page's controls and
     /// templates are declared on that derived class.
     /// </summary>
-    public class AttendanceList : System.Web.UI.Page
+    public partial class AttendanceList : System.Web.UI.Page
     {
     }
 }

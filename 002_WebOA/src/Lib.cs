@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace WebOA
+{
+    /// <summary>The helper of the office automation pages: Web.Lib plus the flow, rule and mail members.</summary>
+    public class Lib : Web.Lib
+    {
+        /// <summary>
+        /// Licence fields: registered name, product name, edition, licensed users, expiry, upgrade.
+        /// No registration key can be verified on this server, so the product stays unregistered
+        /// with no licensed users.
+        /// </summary>
+        public static string[] GetLicenses(string productCode)
+        {
+            DataRow row = GetFields("system_Licenses", "TOP 1 ProductName, ISNULL(Upgrade,0) AS Upgrade", "ProductCode = '" + (productCode ?? "").Replace("'", "''") + "' ORDER BY Id DESC");
+            string product = row == null ? "" : row["ProductName"].ToString();
+            string upgrade = row == null ? "0" : row["Upgrade"].ToString();
+            return new string[] { "", product, "未注册", "0", "", upgrade };
+        }
+
+        /// <summary>Unread internal messages of a user (see Web.Lib.AddMessage); readTime is the RevertTime test, "NULL" for unread.</summary>
+        public static int GetMsgAmount(string user, string readTime)
+        {
+            return CountCode("system_SMS", "Owner = 'MSG' AND Recipients = '" + (user ?? "").Replace("'", "''") + "' AND RevertTime IS " + readTime);
+        }
+
+        /// <summary>The flow nodes listed in the Target of a node, as JSON [{Code,Name}].</summary>
+        public static string NextNode(string table, string node)
+        {
+            string target = GetField(table, "Target", "Code = '" + (node ?? "").Replace("'", "''") + "'");
+            return ToJson(GetTable(table, "Code, Name", "CHARINDEX(',' + Code + ',', '," + target.Replace("'", "''") + ",') > 0 ORDER BY OrderNo, Code"));
+        }
+
+        /// <summary>The nodes whose Target lists this node, as JSON [{Code,Name}].</summary>
+        public static string BackNode(string table, string node)
+        {
+            string code = (node ?? "").Replace("'", "''");
+            return ToJson(GetTable(table, "Code, Name", "LEN(Code) = " + code.Length + " AND CHARINDEX('," + code + ",', ',' + ISNULL(Target,'') + ',') > 0 ORDER BY OrderNo, Code"));
+        }
+
+        /// <summary>
+        /// The heads (Director) of a department: level 1 the department itself, each further level
+        /// one parent up. [0] user names, [1] display names, both comma lists.
+        /// </summary>
+        public static string[] GetDirector(string user, string kind, int level)
+        {
+            kind = kind ?? "";
+            if (kind == "") kind = GetField("system_UserDetail", "Kind", "UserName = '" + (user ?? "").Replace("'", "''") + "'");
+            int len = Math.Max(4, kind.Length - (level - 1) * 4);
+            string dept = kind.Length >= len ? kind.Substring(0, len) : kind;
+            DataTable dt = GetTable("system_UserDetail", "UserName, TrueName", "Director = 1 AND Kind = '" + dept.Replace("'", "''") + "' ORDER BY UserNo, Id");
+            List<string> users = new List<string>(), names = new List<string>();
+            foreach (DataRow row in dt.Rows)
+            {
+                users.Add(row["UserName"].ToString());
+                names.Add(row["TrueName"].ToString());
+            }
+            return new string[] { string.Join(",", users.ToArray()), string.Join(",", names.ToArray()) };
+        }
+
+        /// <summary>Adds the user to the comma list column of a row.</summary>
+        public static bool SetRule(string table, string field, int id, string user)
+        {
+            string u = (user ?? "").Replace("'", "''");
+            return SetField(table, field + " = CASE WHEN ISNULL(" + field + ",'') = '' THEN '" + u + "' WHEN CHARINDEX('," + u + ",', ',' + " + field + " + ',') = 0 THEN " + field + " + '," + u + "' ELSE " + field + " END",
+                "Id = " + id);
+        }
+
+        /// <summary>Copies a mail row into the user's saved mail.</summary>
+        public static void SaveAs(string table, string saveTable, int id, string user)
+        {
+            DataTable dt = GetTable(table, "*", "Id = " + id);
+            foreach (DataRow row in dt.Rows)
+            {
+                List<string> fields = new List<string>(), values = new List<string>();
+                foreach (DataColumn col in dt.Columns)
+                {
+                    if (col.ColumnName.Equals("Id", StringComparison.OrdinalIgnoreCase) || row[col] == DBNull.Value || row[col] is byte[]) continue;
+                    fields.Add(col.ColumnName);
+                    object v = row[col];
+                    values.Add(v is bool ? ((bool)v ? "1" : "0") : v is DateTime ? "'" + ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") + "'" : "N'" + v.ToString().Replace("'", "''") + "'");
+                }
+                fields.Add("Owner");
+                values.Add("N'" + (user ?? "").Replace("'", "''") + "'");
+                Insert(saveTable, string.Join(",", fields.ToArray()), string.Join(",", values.ToArray()));
+            }
+        }
+    }
+}
