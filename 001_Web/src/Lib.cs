@@ -152,9 +152,11 @@ namespace Web
             return CountCode(table, where);
         }
 
+        /// <summary>The last identity of the table (its identity column need not be named Id).</summary>
         public static int GetMaxId(string table)
         {
-            return GetMaxId(table, "");
+            object id = Scalar(table, "SELECT IDENT_CURRENT('" + table.Replace("'", "''") + "')");
+            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
         }
 
         public static int GetMaxId(string table, string where)

@@ -26,18 +26,26 @@ namespace WebOA
             return CountCode("system_SMS", "Owner = 'MSG' AND Recipients = '" + (user ?? "").Replace("'", "''") + "' AND RevertTime IS " + readTime);
         }
 
-        /// <summary>The flow nodes listed in the Target of a node, as JSON [{Code,Name}].</summary>
+        /// <summary>The flow nodes listed in the Target of a node (empty: the next node by OrderNo, after the last one the end 9999), as JSON [{Code,Name}].</summary>
         public static string NextNode(string table, string node)
         {
-            string target = GetField(table, "Target", "Code = '" + (node ?? "").Replace("'", "''") + "'");
-            return ToJson(GetTable(table, "Code, Name", "CHARINDEX(',' + Code + ',', '," + target.Replace("'", "''") + ",') > 0 ORDER BY OrderNo, Code"));
+            string code = (node ?? "").Replace("'", "''");
+            DataRow row = GetFields(table, "ISNULL(Target,'') AS Target, OrderNo", "Code = '" + code + "'");
+            string target = row == null ? "" : row["Target"].ToString();
+            DataTable dt = target != "" ? GetTable(table, "Code, Name", "CHARINDEX(',' + Code + ',', '," + target.Replace("'", "''") + ",') > 0 ORDER BY OrderNo, Code")
+                : GetTable(table, "TOP 1 Code, Name", "Code LIKE '" + code.Substring(0, Math.Min(4, code.Length)) + "%' AND LEN(Code) > 4 AND Censor = 1 AND OrderNo > '" + (row == null ? "" : row["OrderNo"].ToString().Replace("'", "''")) + "' ORDER BY OrderNo, Code");
+            if (("," + target + ",").Contains(",9999,") || target == "" && dt.Rows.Count == 0) dt.Rows.Add("9999", "*传阅【流程结束】");
+            return ToJson(dt);
         }
 
-        /// <summary>The nodes whose Target lists this node, as JSON [{Code,Name}].</summary>
+        /// <summary>The nodes of the flow whose Target lists this node, else the node before it by OrderNo, as JSON [{Code,Name}].</summary>
         public static string BackNode(string table, string node)
         {
             string code = (node ?? "").Replace("'", "''");
-            return ToJson(GetTable(table, "Code, Name", "LEN(Code) = " + code.Length + " AND CHARINDEX('," + code + ",', ',' + ISNULL(Target,'') + ',') > 0 ORDER BY OrderNo, Code"));
+            string prefix = code == "9999" ? "" : code.Substring(0, Math.Min(4, code.Length));
+            DataTable dt = GetTable(table, "Code, Name", "Code LIKE '" + prefix + "%' AND CHARINDEX('," + code + ",', ',' + ISNULL(Target,'') + ',') > 0 ORDER BY OrderNo, Code");
+            if (dt.Rows.Count == 0) dt = GetTable(table, "TOP 1 Code, Name", "Code LIKE '" + prefix + "%' AND OrderNo < (SELECT OrderNo FROM " + table + " WHERE Code = '" + code + "') ORDER BY OrderNo DESC, Code DESC");
+            return ToJson(dt);
         }
 
         /// <summary>
@@ -69,9 +77,9 @@ namespace WebOA
         }
 
         /// <summary>Copies a mail row into the user's saved mail.</summary>
-        public static void SaveAs(string table, string saveTable, int id, string user)
+        public static void SaveAs(string table, string saveTable, string id, string user)
         {
-            DataTable dt = GetTable(table, "*", "Id = " + id);
+            DataTable dt = GetTable(table, "*", "Id = " + int.Parse(id));
             foreach (DataRow row in dt.Rows)
             {
                 List<string> fields = new List<string>(), values = new List<string>();

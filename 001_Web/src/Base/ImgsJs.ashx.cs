@@ -40,7 +40,7 @@ namespace Web.Base
                 id = nameValue["id"];
                 if (string.IsNullOrEmpty(id))
                 {
-                    id = Lib.GetField("Web_News", "TOP 1 Id", "Kind LIKE '" + (nameValue["kind"] ?? "").Replace("'", "''") + "%' AND Censor = 1 Order By OrderNo,SendTime Desc").ToString();
+                    id = Lib.GetField("Web_Base", "TOP 1 Id", "Kind LIKE '" + (nameValue["kind"] ?? "").Replace("'", "''") + "%' AND Censor = 1 Order By OrderNo,SendTime Desc").ToString();
                 }
             }
             if (!string.IsNullOrEmpty(id))

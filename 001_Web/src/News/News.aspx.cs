@@ -92,6 +92,7 @@ namespace Web.News
     {
         #region IHttpHandler 成员
 
+        public string table = "Web_News";
         public int quality = 80;
         public int width = 0;
         public int height = 0;
@@ -132,7 +133,7 @@ namespace Web.News
             System.IO.MemoryStream ms = new MemoryStream();
             try
             {
-                DataRow Dr = Lib.GetFields("Web_News", "File" + fid.ToString() + ",File" + fid.ToString() + "Type", "id = " + id.ToString());
+                DataRow Dr = Lib.GetFields(table, "File" + fid.ToString() + ",File" + fid.ToString() + "Type", "id = " + id.ToString());
                 if (Dr != null)
                 {
                     if (Dr[1].ToString().StartsWith("image/"))

@@ -1426,7 +1426,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         protected override void FrameworkInitialize() {
             base.FrameworkInitialize();
-            ((System.Web.UI.Control)(this)).SetStringResourcePointer(ASP.app_oa_asset_find_aspx.@__stringResource, 0);
+            ((this)).SetStringResourcePointer(ASP.app_oa_asset_find_aspx.@__stringResource, 0);
             // The control tree must exist before file dependencies are added and before input
             // validation is turned on.
             this.@__BuildControlTree(this);

@@ -20,7 +20,8 @@ namespace WebOA.App.OA.Archive
             if (Id != null)
             {
                 string sqlComm;
-                sqlComm = "SELECT WebOA_Archive.File0,WebOA_Archive.File0Name,WebOA_Archive.File0Type,WebOA_Archive.File0Size";
+                int f; if (!int.TryParse(context.Request.QueryString["fid"], out f) || f < 0 || f > 9) f = 0;
+                sqlComm = "SELECT WebOA_Archive.File" + f + " AS File0,WebOA_Archive.File" + f + "Name AS File0Name,WebOA_Archive.File" + f + "Type AS File0Type";
                 sqlComm += " FROM WebOA_Archive INNER JOIN WebOA_ArchiveKind ON WebOA_Archive.Kind = WebOA_ArchiveKind.Code";
                 sqlComm += " WHERE (WebOA_Archive.id = @Id) AND (WebOA_Archive.Addresser = @User OR WebOA_ArchiveKind.RuleManage = @User OR " + Web.Lib.MyRule("WebOA_ArchiveKind.RuleRead", context.User.Identity.Name) + ")";
                 SqlConnection conn = new SqlConnection(Lib.ConnWebOA);

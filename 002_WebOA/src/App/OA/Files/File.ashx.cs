@@ -17,7 +17,8 @@ namespace WebOA.App.OA.Files {
             object id = context.Request.QueryString["id"];
             object down = context.Request.QueryString["down"];
             if (id != null) {
-                string SQL = "SELECT WebOA_File.File0,WebOA_File.File0Name,WebOA_File.File0Type,WebOA_File.File0Size";
+                int f; if (!int.TryParse(context.Request.QueryString["fid"], out f) || f < 0 || f > 9) f = 0;
+                string SQL = "SELECT WebOA_File.File" + f + " AS File0,WebOA_File.File" + f + "Name AS File0Name,WebOA_File.File" + f + "Type AS File0Type";
                 SQL += " FROM WebOA_File INNER JOIN WebOA_FileKind ON WebOA_File.Kind = WebOA_FileKind.Code";
                 SQL += " WHERE (WebOA_File.id = @id) AND (WebOA_File.Addresser = @user OR WebOA_FileKind.RuleManage = @user OR " + Lib.MyRule("WebOA_FileKind.RuleRead", context.User.Identity.Name, 0) + ")";
                 System.Data.SqlClient.SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(Lib.ConnWebOA);

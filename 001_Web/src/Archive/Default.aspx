@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Archive.Archive" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Base.List1" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Base.View0" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Info.Info" %>
+<asp:Literal ID="ltlBody" runat="server" />

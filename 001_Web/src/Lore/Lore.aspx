@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Lore.Lore" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.News.List" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.News.News" %>
+<asp:Literal ID="ltlBody" runat="server" />

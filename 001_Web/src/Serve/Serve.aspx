@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Serve.Serve" %>
+<asp:Literal ID="ltlBody" runat="server" />

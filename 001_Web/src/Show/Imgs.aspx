@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Show.Imgs" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Show.List" %>
+<asp:Literal ID="ltlBody" runat="server" />

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Show.Show" %>
+<asp:Literal ID="ltlBody" runat="server" />

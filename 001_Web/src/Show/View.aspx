@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Show.View" %>
+<asp:Literal ID="ltlBody" runat="server" />

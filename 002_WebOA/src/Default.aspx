@@ -1,0 +1,3 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.Default" %>
+<!DOCTYPE html>
+<html><head><title></title></head><body><form id="form1" runat="server"></form></body></html>
