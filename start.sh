@@ -24,7 +24,8 @@ if [ -f stubs/wechat/server.py ]; then
 fi
 wait_port "$SQL_PORT" || exit 1
 # the WeChat API base URL is data (system_Service, Owner SYS_WX1): point it at this run's stand-in
-python3 -c "import sqlite3,sys; c=sqlite3.connect(sys.argv[1]); c.execute(\"UPDATE system_Service SET Name = ? WHERE Owner = 'SYS_WX1'\", ('http://127.0.0.1:%s/' % sys.argv[2],)); c.commit()" "$OUT/db.sqlite" "$WX_PORT"
+# (a plain SQLite write; the stand-in's type-normalising triggers get pass-through functions)
+python3 -c "import sqlite3,sys; c=sqlite3.connect(sys.argv[1]); [c.create_function(f, 1, lambda v: v) for f in ('tsql_norm_bit', 'tsql_norm_dt', 'tsql_norm_int')]; c.execute(\"UPDATE system_Service SET Name = ? WHERE Owner = 'SYS_WX1'\", ('http://127.0.0.1:%s/' % sys.argv[2],)); c.commit()" "$OUT/db.sqlite" "$WX_PORT"
 MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$OUT/site" /socket=tcp:127.0.0.1:$FCGI_PORT /loglevels=Error > "$OUT/logs/fastcgi.log" 2>&1 &
 echo $! > "$OUT/fastcgi.pid"
 cat > "$OUT/nginx/nginx.conf" <<CONF

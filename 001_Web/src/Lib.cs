@@ -448,12 +448,14 @@ namespace Web
             }
         }
 
+        /// <summary>HTTP GET; "" when the server cannot be reached (callers test for an empty answer).</summary>
         public static string WebRequestGet(string url, Encoding encoding)
         {
             using (WebClient client = new WebClient())
             {
                 client.Encoding = encoding;
-                return client.DownloadString(url);
+                try { return client.DownloadString(url); }
+                catch (WebException) { return ""; }
             }
         }
 
@@ -463,7 +465,8 @@ namespace Web
             {
                 client.Encoding = encoding;
                 client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                return client.UploadString(url, "POST", body ?? "");
+                try { return client.UploadString(url, "POST", body ?? ""); }
+                catch (WebException) { return ""; }
             }
         }
     }

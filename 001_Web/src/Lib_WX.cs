@@ -164,11 +164,10 @@ namespace Web
                         comment = dataSendResult["errcode"].ToString();
                     }
                 }
-                // The values supply ten columns with only nine columns named. The first value is
-                // the literal 'SYS_WX1', and Kind, Censor and the rest follow one position later.
-                // Body is written as N'' so non-ASCII text survives, and BodySize is the character
-                // count.
-                return Lib.Insert("system_SMS", "Kind,Censor,Subject,Body,BodySize,Recipients,RecipientsText,Memo,Comment,RevertAmount",
+                // Owner is 'SYS_WX1'; Censor takes kind (1 sent, 0 queued) and RevertAmount takes
+                // censor (99 keeps the row out of the queue). Body is written as N'' so non-ASCII
+                // text survives, and BodySize is the character count.
+                return Lib.Insert("system_SMS", "Owner,Censor,Subject,Body,BodySize,Recipients,RecipientsText,Memo,Comment,RevertAmount",
                     "'SYS_WX1'," + kind + ",'" + sqlText(source) + "',N'" + content.Replace("'", "''") + "'," + content.Length + ",'" + sqlText(users) + "','" + sqlText(names) + "','" + sqlText(phones) + "','" + sqlText(comment) + "'," + censor);
             }
             return false;

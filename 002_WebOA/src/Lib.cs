@@ -71,28 +71,29 @@ namespace WebOA
         /// <summary>Adds the user to the comma list column of a row.</summary>
         public static bool SetRule(string table, string field, int id, string user)
         {
-            string u = (user ?? "").Replace("'", "''");
-            return SetField(table, field + " = CASE WHEN ISNULL(" + field + ",'') = '' THEN '" + u + "' WHEN CHARINDEX('," + u + ",', ',' + " + field + " + ',') = 0 THEN " + field + " + '," + u + "' ELSE " + field + " END",
-                "Id = " + id);
+            return Exec(table, "UPDATE " + table + " SET " + field + " = CASE WHEN ISNULL(" + field + ",'') = '' THEN @p0 WHEN CHARINDEX(',' + @p0 + ',', ',' + " + field + " + ',') = 0 THEN " + field + " + ',' + @p0 ELSE " + field + " END WHERE Id = @p1", user ?? "", id) > 0;
         }
 
-        /// <summary>Copies a mail row into the user's saved mail.</summary>
+        /// <summary>Copies a mail row, attachments included, into the user's saved mail (Owner).</summary>
         public static void SaveAs(string table, string saveTable, string id, string user)
         {
-            DataTable dt = GetTable(table, "*", "Id = " + int.Parse(id));
-            foreach (DataRow row in dt.Rows)
+            DataColumnCollection src = GetTable(table, "TOP 0 *", "").Columns;
+            List<string> cols = new List<string>();
+            foreach (DataColumn c in GetTable(saveTable, "TOP 0 *", "").Columns)
+                if (src.Contains(c.ColumnName) && c.ColumnName != "Id" && c.ColumnName != "Owner") cols.Add(c.ColumnName);
+            string list = string.Join(",", cols.ToArray());
+            Exec(saveTable, "INSERT INTO " + saveTable + " (" + list + ",Owner) SELECT " + list + ",@p0 FROM " + table + " WHERE Id = @p1", user ?? "", int.Parse(id));
+        }
+
+        /// <summary>Runs a statement whose values are the parameters @p0, @p1 ...</summary>
+        private static int Exec(string table, string sql, params object[] values)
+        {
+            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Conn(table)))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
             {
-                List<string> fields = new List<string>(), values = new List<string>();
-                foreach (DataColumn col in dt.Columns)
-                {
-                    if (col.ColumnName.Equals("Id", StringComparison.OrdinalIgnoreCase) || row[col] == DBNull.Value || row[col] is byte[]) continue;
-                    fields.Add(col.ColumnName);
-                    object v = row[col];
-                    values.Add(v is bool ? ((bool)v ? "1" : "0") : v is DateTime ? "'" + ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") + "'" : "N'" + v.ToString().Replace("'", "''") + "'");
-                }
-                fields.Add("Owner");
-                values.Add("N'" + (user ?? "").Replace("'", "''") + "'");
-                Insert(saveTable, string.Join(",", fields.ToArray()), string.Join(",", values.ToArray()));
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                return cmd.ExecuteNonQuery();
             }
         }
     }

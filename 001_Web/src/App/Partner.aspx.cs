@@ -300,6 +300,7 @@ namespace Web.App
         {
             //首先获取父节点的Id
             string parentId = "0";
+            if (TreeView2.SelectedNode != null)
             {
                 parentId = TreeView2.SelectedNode.Target;
             }

@@ -144,11 +144,6 @@ namespace ASP {
         protected global::System.Web.UI.WebControls.GridView GridView6;
         
         /// <summary>
-        /// 日別列に表示する時刻項目の並び（開始-終了 ×3）。
-        /// </summary>
-        private static readonly string[] DayTimeSuffixes = { "11", "10", "21", "20", "31", "30" };
-        
-        /// <summary>
         /// 日別のテンプレート列を作成します。
         /// </summary>
         private TemplateField BuildDayField(int day, string editTextBoxId) {
@@ -160,11 +155,11 @@ namespace ASP {
             // binding works; the IDs and field names it uses must match those set by the build
             // delegate.
             field.EditItemTemplate = new CompiledBindableTemplateBuilder(
-                container => BuildDayEditTemplate(container, editTextBoxId, sortField),
-                container => ExtractDayEditValues(container, editTextBoxId, sortField));
+                container => BuildDayEditTemplate_v3(container, editTextBoxId, sortField),
+                container => ExtractDayEditValues_v3(container, editTextBoxId, sortField));
             field.ItemTemplate = new CompiledBindableTemplateBuilder(
-                container => BuildDayItemTemplate(container, day),
-                container => ExtractDayItemValues(container, day));
+                container => BuildDayItemTemplate_v3(container, day),
+                container => ExtractDayItemValues_v3(container, day));
             // The header shows the day number followed by the character 日, for example 5 becomes
             // "5日".
             field.HeaderText = day + "日";
@@ -175,7 +170,7 @@ namespace ASP {
         /// <summary>
         /// 編集用テンプレート（テキストボックス）を作成します。
         /// </summary>
-        private void BuildDayEditTemplate(Control container, string textBoxId, string dataField) {
+        private void BuildDayEditTemplate_v3(Control container, string textBoxId, string dataField) {
             IParserAccessor parser = container;
             // The literal whitespace only reproduces the markup layout around the control; it has
             // no effect on binding.
@@ -198,7 +193,7 @@ namespace ASP {
         /// <summary>
         /// 編集用テンプレートの入力値を取り出します。
         /// </summary>
-        private IOrderedDictionary ExtractDayEditValues(Control container, string textBoxId, string dataField) {
+        private IOrderedDictionary ExtractDayEditValues_v3(Control container, string textBoxId, string dataField) {
             TextBox textBox = (TextBox)container.FindControl(textBoxId);
             OrderedDictionary values = new OrderedDictionary();
             // When the text box is not found, the dictionary stays empty, so no value is sent for
@@ -210,7 +205,7 @@ namespace ASP {
         /// <summary>
         /// 表示用テンプレート（時刻ラベル）を作成します。
         /// </summary>
-        private void BuildDayItemTemplate(Control container, int day) {
+        private void BuildDayItemTemplate_v3(Control container, int day) {
             IParserAccessor parser = container;
             parser.AddParsedSubObject(new LiteralControl("\r\n                    "));
             for (int i = 0; i < DayTimeSuffixes.Length; i++) {
@@ -218,7 +213,7 @@ namespace ASP {
                 // start a new line. The six labels become three "start-end" lines, for example
                 // 11-10, 21-20, 31-30.
                 if (i > 0) parser.AddParsedSubObject(new LiteralControl(i % 2 == 1 ? "-" : "<br />\r\n                    "));
-                parser.AddParsedSubObject(BuildTimeLabel(DayLabelId(day, i), DayTimeField(day, i)));
+                parser.AddParsedSubObject(BuildTimeLabel_v3(DayLabelId(day, i), DayTimeField(day, i)));
             }
             parser.AddParsedSubObject(new LiteralControl("\r\n                "));
         }
@@ -226,7 +221,7 @@ namespace ASP {
         /// <summary>
         /// 表示用テンプレートの値を取り出します。
         /// </summary>
-        private IOrderedDictionary ExtractDayItemValues(Control container, int day) {
+        private IOrderedDictionary ExtractDayItemValues_v3(Control container, int day) {
             OrderedDictionary values = new OrderedDictionary();
             for (int i = 0; i < DayTimeSuffixes.Length; i++) {
                 // The same ID and field helpers are used when the template is built, so each label
@@ -240,7 +235,7 @@ namespace ASP {
         /// <summary>
         /// 時刻表示ラベルを作成します。
         /// </summary>
-        private Label BuildTimeLabel(string id, string dataField) {
+        private Label BuildTimeLabel_v3(string id, string dataField) {
             Label label = new Label();
             label.TemplateControl = this;
             label.ApplyStyleSheetSkin(this);

@@ -33,7 +33,7 @@ namespace ASP {
             // IDs.
             return CreateDayField(day,
                 new CompiledBindableTemplateBuilder(c => BuildDayEditTemplate(c, day), c => ExtractDayEditValues(c, day)),
-                new CompiledBindableTemplateBuilder(c => BuildDayItemTemplate(c, day), c => ExtractDayItemValues(c, day)));
+                new CompiledBindableTemplateBuilder(c => BuildDayItemTemplate_gen(c, day), c => ExtractDayItemValues_gen(c, day)));
         }
 
         private static TemplateField CreateDayField(int day, ITemplate editTemplate, ITemplate itemTemplate) {
@@ -98,7 +98,7 @@ namespace ASP {
         /// <summary>
         /// 显示模板：三组时间，每组“上班-下班”。
         /// </summary>
-        private void BuildDayItemTemplate(Control container, int day) {
+        private void BuildDayItemTemplate_gen(Control container, int day) {
             IParserAccessor parser = container;
             parser.AddParsedSubObject(new LiteralControl("\r\n                    "));
 
@@ -124,7 +124,7 @@ namespace ASP {
             parser.AddParsedSubObject(new LiteralControl("\r\n                "));
         }
 
-        private IOrderedDictionary ExtractDayItemValues(Control container, int day) {
+        private IOrderedDictionary ExtractDayItemValues_gen(Control container, int day) {
             OrderedDictionary values = new OrderedDictionary();
             for (int i = 0; i < DayTimeSuffixes.Length; i++) {
                 Label label = (Label)container.FindControl(TimeLabelId(day, i));

@@ -11,13 +11,6 @@ namespace ASP
         // Field suffixes of the three start/end time pairs, in display order.
         private static readonly string[] TimeFieldSuffixes = { "11", "10", "21", "20", "31", "30" };
 
-        private static string TimeLabelId(int day, int index)
-        {
-            // Offsets 32 to 37 keep the label IDs apart from other controls; day 7, index 0 gives
-            // "lbl7_32". Build and extract must both use this method or FindControl misses.
-            return "lbl" + day + "_" + (32 + index);
-        }
-
         private static string TimeField(int day, int index)
         {
             // Index 0 maps to "Day7_11" and index 5 to "Day7_30", following the suffix order

@@ -55,21 +55,6 @@ namespace ASP
             return ExtractDayEditValues(container, "TextBox41", "Day7_11");
         }
 
-        /// <summary>
-        /// The sort expression always uses the first time column of the day, matching the page's
-        /// initial Day1_11 ordering.
-        /// </summary>
-        private TemplateField CreateDayField(int day, ITemplate editTemplate, ITemplate itemTemplate)
-        {
-            TemplateField field = new TemplateField();
-            field.EditItemTemplate = editTemplate;
-            field.ItemTemplate = itemTemplate;
-            // For day 5 the header reads "5日" and sorting uses Day5_11.
-            field.HeaderText = day + "日";
-            field.SortExpression = "Day" + day + "_11";
-            return field;
-        }
-
         private void BuildDayEditTemplate(Control container, string textBoxId, string column)
         {
             IParserAccessor parser = container;

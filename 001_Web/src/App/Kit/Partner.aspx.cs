@@ -446,9 +446,7 @@ namespace Web.App.Kit
         protected void FormView1_ItemInserting(object sender, FormViewInsertEventArgs e)
         {
             string sParentId = "0";
-            // The selected group's row Id becomes the parent. With no selection SelectedNode is
-            // null and this throws, so the "0" default never takes effect.
-            sParentId = TreeView2.SelectedNode.Target;
+            if (TreeView2.SelectedNode != null) sParentId = TreeView2.SelectedNode.Target;
             SqlDataSource1.InsertParameters["ParentId"].DefaultValue = sParentId;
 
             //生成新编码

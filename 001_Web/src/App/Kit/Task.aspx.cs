@@ -180,7 +180,7 @@ namespace Web.App.Kit
         }
         protected void tbxContactName_Init(object sender, EventArgs e)
         {
-            ((TextBox)sender).Attributes["OnFocus"] = "parent.popup(window.frameElement.contentWindow,'选择联系人','com/SelectContact.aspx',[this.id.replace('tbxContactName','hdfContact'),this.id]);return false;";
+            ((TextBox)sender).Attributes["OnFocus"] = "parent.popup(window.frameElement.contentWindow,'选择联系人','Common/SelectContact.aspx',[this.id.replace('tbxContactName','hdfContact'),this.id]);return false;";
         }
         protected void tbxDescription_Init(object sender, EventArgs e)
         {

@@ -60,7 +60,7 @@ namespace WebOA.App.Sys
 
         protected void ddlPageSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GridView gv = sender as DropDownList   // sender指的是发生事件的对象(dropdownlist)
+            GridView gv = (sender as DropDownList) // sender指的是发生事件的对象(dropdownlist)
                                 .Parent    // TableCell
                                 .Parent    // TableRow
                                 .Parent    // Table
@@ -80,7 +80,7 @@ namespace WebOA.App.Sys
         }
         protected void ddlPageIndex_SelectedIndexChanged(object sender, EventArgs e)
         {
-           GridView gv = sender as DropDownList   // sender指的是发生事件的对象(dropdownlist)
+           GridView gv = (sender as DropDownList) // sender指的是发生事件的对象(dropdownlist)
                                 .Parent    // TableCell
                                 .Parent    // TableRow
                                 .Parent    // Table

@@ -201,10 +201,10 @@ namespace WebOA.App.OA.Archive
             string user = dict["user"];
             string name = dict["name"];
             string ids = string.Join(",", (srcId ?? "").Split(',').Select(s => s.Trim()).Where(s => { int v; return int.TryParse(s, out v); }));
-            DataTable tbl = Lib.GetTable("WebOA_Archive", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ")");
+            DataTable tbl = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ")");
             foreach (DataRow row in tbl.Rows)
             {
-                string sql = "INSERT INTO WebOA_Archive (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,'',";
+                string sql = "INSERT INTO WebOA_Archive (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Name,";
                 sql += "'" + user + "','" + name + "',@File,";
                 sql += "@Name,@Type," + row["File0Size"] + ",0)";
                 SqlConnection conn = new SqlConnection(Lib.ConnWebOA);
@@ -218,7 +218,7 @@ namespace WebOA.App.OA.Archive
                     comm.CommandTimeout = 600;
                     comm.Parameters.Add("@File", SqlDbType.Image);
                     comm.Parameters["@File"].Value = row["File0"];
-                    comm.Parameters.AddWithValue("@Kind", kind + row["File0Name"]);
+                    comm.Parameters.AddWithValue("@Kind", kind);
                     comm.Parameters.AddWithValue("@Name", row["File0Name"].ToString());
                     comm.Parameters.AddWithValue("@Type", row["File0Type"].ToString());
                     comm.ExecuteNonQuery();

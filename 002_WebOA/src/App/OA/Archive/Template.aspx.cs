@@ -204,6 +204,7 @@ namespace WebOA.App.OA.Archive
                 Response.ContentType = "APPLICATION/OCTET-STREAM";
                 Response.AddHeader("content-disposition", "attachment;filename=" + System.Web.HttpUtility.UrlEncode(row["Name"] + "." + (string.IsNullOrEmpty(row["Target"].ToString()) ? Web.Lib.ToExtName(row["ImageType"].ToString()) : row["Target"])));
                 Response.BinaryWrite((byte[])row["Image"]);
+                Response.End();
             }
         }
 

@@ -77,12 +77,12 @@
                     </li>
                     <li class="pct100">主管领导
                         <asp:TextBox ID="tbxRuleManage" runat="server" BackColor="WhiteSmoke" Text='<%# Bind("RuleManageText") %>' Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtManage" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../com/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" />
+                        <asp:ImageButton ID="ibtManage" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../Common/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" />
                         <asp:HiddenField ID="hdfRuleManage" runat="server" Value='<%# Bind("RuleManage") %>' />
                     </li>
                     <li class="pct100">机构共享
                         <asp:TextBox ID="tbxRuleRead" runat="server" BackColor="WhiteSmoke" Text='<%# Bind("RuleReadText") %>' Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../com/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
+                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../Common/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
                         <asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' />
                     </li>
                     <li class="pct100">机构徽标
@@ -116,12 +116,12 @@
                     </li>
                     <li class="pct100">主管领导
                         <asp:TextBox ID="tbxRuleManage" runat="server" BackColor="WhiteSmoke" Text='<%# Bind("RuleManageText") %>' Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtManage" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../com/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" />
+                        <asp:ImageButton ID="ibtManage" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../Common/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" />
                         <asp:HiddenField ID="hdfRuleManage" runat="server" Value='<%# Bind("RuleManage") %>' />
                     </li>
                     <li class="pct100">机构共享
                         <asp:TextBox ID="tbxRuleRead" runat="server" BackColor="WhiteSmoke" Text='<%# Bind("RuleReadText") %>' Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../com/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
+                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../Common/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
                         <asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' />
                     </li>
                     <li class="pct100" style="text-align: center">
@@ -151,12 +151,12 @@
                     </li>
                     <li class="pct100">主管领导
                         <asp:TextBox ID="tbxRuleManage" runat="server" BackColor="WhiteSmoke" Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtManage" runat="server" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../com/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" EnableViewState="false" />
+                        <asp:ImageButton ID="ibtManage" runat="server" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构主管领导','../Common/SelectUser.aspx',[this.id.replace('ibtManage','hdfRuleManage'),this.id.replace('ibtManage','tbxRuleManage')]);return false;" EnableViewState="false" />
                         <asp:HiddenField ID="hdfRuleManage" runat="server" />
                     </li>
                     <li class="pct100">机构共享
                         <asp:TextBox ID="tbxRuleRead" runat="server" BackColor="WhiteSmoke" Width="68%" CssClass="border" OnInit="SetReadOnly"></asp:TextBox>
-                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../com/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
+                        <asp:ImageButton ID="ibtRead" runat="server" EnableViewState="false" ImageUrl="~/Content/Images/web/icon16Select.png" OnClientClick="parent.popup(window.frameElement.contentWindow,'选择机构共享者','../Common/SelectUser.aspx',[this.id.replace('ibtRead','hdfRuleRead'),this.id.replace('ibtRead','tbxRuleRead')]);return false;" />
                         <asp:HiddenField ID="hdfRuleRead" runat="server" />
                     </li>
                     <li class="pct100" style="text-align: center">

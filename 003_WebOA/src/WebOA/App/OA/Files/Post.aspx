@@ -5,6 +5,7 @@
 <head runat="server">
     <title></title>
     <link rel="stylesheet" type="text/css" href="../../../content/weboa.min.css" />
+    <script src="../pm.js"></script>
     <%= "?" + DateTime.Now.ToString("fff") %>
 </head>
 <body>
@@ -102,6 +103,7 @@
             <InsertRowStyle Height="100%" VerticalAlign="Top" />
             <RowStyle VerticalAlign="Top" />
         </asp:FormView>
+        附件：<span id="Files"></span><input type="file" id="up" multiple="multiple" /><button onclick="return up('Upload.ashx','id:hdfId')">上传附件</button><pre id="out"></pre>
     </form>
 </body>
 </html>

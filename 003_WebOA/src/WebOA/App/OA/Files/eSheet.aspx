@@ -103,6 +103,9 @@
         </dl>
 	    <div id="sheet-markup" class="clear" style="height:95%;"></div>
         <asp:HiddenField ID="hdfId" runat="server" />
+        <textarea name="body" rows="10" cols="80"></textarea><input name="op" value="true" /><button onclick="return pm('load','id:hdfId,op')">load</button><button onclick="return pm('unlock','id:hdfId')">unlock</button><pre id="out"></pre>
+        <script src="../pm.js"></script>
+        <script>form1.hdfId.value = new URLSearchParams(location.search).get('id') || ''; function save() { pm('save', 'id:hdfId,subject:tbxSubject,kind:ddlKind,body', function (d) { if (!form1.hdfId.value) form1.hdfId.value = d; out.textContent = d; }); }</script>
     </form>
 </body>
 </html>

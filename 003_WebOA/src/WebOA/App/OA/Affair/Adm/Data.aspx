@@ -4,6 +4,12 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head>
     <title></title>
+    <script>
+        function v(id) { return document.getElementById(id).value; }
+        function call(m, a, f) { var x = new XMLHttpRequest(); x.open('POST', location.pathname + '/' + m); x.setRequestHeader('Content-Type', 'application/json; charset=utf-8'); x.onload = function () { f(JSON.parse(x.responseText).d); }; x.send(JSON.stringify(a)); }
+        function getData() { call('getData', { date1: v('Date1'), date2: v('Date2'), kind: v('Kind'), status: v('Status') }, function (d) { document.getElementById('sheet-markup').textContent = JSON.stringify(JSON.parse(d).data); }); }
+        function save() { call('save', { id: v('hdfId'), subject: v('tbxSubject'), kind: v('ddlKind'), body: document.getElementById('sheet-markup').textContent }, function (d) { if (!v('hdfId')) document.getElementById('hdfId').value = d; }); }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

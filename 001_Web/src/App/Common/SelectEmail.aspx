@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Web.App.Common.SelectEmail" %>
+<!DOCTYPE html>
+<html><head runat="server"><meta charset="utf-8" /><title>选择邮箱</title></head>
+<body><form id="form1" runat="server">
+<asp:DropDownList ID="ddl_Expand" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddl_Expand_SelectedIndexChanged"><asp:ListItem Value="1">展开/收缩</asp:ListItem><asp:ListItem Value="-1">全部展开</asp:ListItem><asp:ListItem Value="0">全部收缩</asp:ListItem></asp:DropDownList>
+<asp:TextBox ID="tbx_Keyword" runat="server" /><asp:Button ID="btnSearch" runat="server" Text="搜索" OnClick="btn_Query_Click" />
+<asp:TreeView ID="TreeView1" runat="server" ShowCheckBoxes="All" OnTreeNodePopulate="TreeView1_TreeNodePopulate"><Nodes><asp:TreeNode Text="全部联系人" /></Nodes></asp:TreeView>
+<asp:TextBox ID="tbx_Email" runat="server" /><asp:Button ID="btnSave" runat="server" Text="确定" OnClick="btn_finish_Click" />
+</form></body></html>

@@ -1,0 +1,6 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="Web.App.Kit.Account" %>
+<!DOCTYPE html>
+<html><head runat="server"><meta charset="utf-8" /><title>修改密码</title></head>
+<body><form id="form1" runat="server">
+<asp:ChangePassword ID="ChangePassword1" runat="server" OnChangedPassword="ChangePassword1_ChangedPassword" />
+</form></body></html>

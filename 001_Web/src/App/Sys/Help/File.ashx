@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="Web.App.Sys.Help.File" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="WebOA.App.OA.Affair.Seal" %>

@@ -1,0 +1,30 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.Help.Help" %>
+<%@ Import Namespace="System.Linq" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><meta charset="utf-8" /><title>帮助</title><script src="../App/OA/pm.js"></script></head>
+<body>
+<form>
+    <input name="kind" placeholder="kind" />
+    <button type="button" onclick="pm('getList')">getList</button>
+    <button type="button" onclick="pm('getData','kind')">getData</button>
+    <pre id="out"></pre>
+</form>
+<form id="form1" runat="server">
+    <asp:TreeView ID="TreeView1" runat="server" OnSelectedNodeChanged="Page_Load" />
+    <asp:HiddenField ID="hdfId" runat="server" />
+    <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnDataBound="FormView1_DataBound">
+        <ItemTemplate>
+            <h3><asp:Label ID="SubjectLabel" runat="server" Text='<%# Eval("Subject") %>' /></h3>
+            <%# Eval("AddresserText") %> <%# Eval("SendTime") %> <%# Eval("ViewAmount") %>
+            <div><%# Eval("Body") %></div>
+            <%# string.Concat(Enumerable.Range(0, 10).Where(i => Eval("File" + i + "Name").ToString() != "").Select(i => string.Format(Eval("File" + i + "Type").ToString().StartsWith("image/") ? "<img src=\"img.ashx?id={0}&fid={1}\" alt=\"{2}\" /> " : "<a href=\"file.ashx?id={0}&fid={1}\">{2}</a> ", Eval("Id"), i, HttpUtility.HtmlEncode(Eval("File" + i + "Name"))))) %>
+        </ItemTemplate>
+    </asp:FormView>
+    <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>"
+        SelectCommand="SELECT Id, Subject, Body, AddresserText, SendTime, ViewAmount, File0Name, File0Type, File1Name, File1Type, File2Name, File2Type, File3Name, File3Type, File4Name, File4Type, File5Name, File5Type, File6Name, File6Type, File7Name, File7Type, File8Name, File8Type, File9Name, File9Type FROM system_Help WHERE Id = @Id">
+        <SelectParameters><asp:ControlParameter Name="Id" ControlID="hdfId" PropertyName="Value" Type="Int32" /></SelectParameters>
+    </asp:SqlDataSource>
+</form>
+</body>
+</html>
