@@ -57,7 +57,7 @@ def site(out, files):
         for cls, path in re.findall(r'class\s+(\w+)\s*:[^{]*\{.*?AppRelativeVirtualPath\s*=\s*"~/([^"]+)"', text, re.S):
             if '.asax' not in path and not path.endswith('.ascx'):
                 pages[path] = cls
-    lines = '\n'.join('      <add verb="*" path="%s" type="ASP.%s, Web" validate="false" />' % (p, c) for p, c in sorted(pages.items()))
+    lines = '\n'.join('      <add verb="*" path="/%s" type="ASP.%s, Web" validate="false" />' % (p, c) for p, c in sorted(pages.items()))
     cfg = open(os.path.join(ROOT, 'Web.config'), encoding='utf-8').read()
     cfg = cfg.replace('@COMPILED_PAGES@', lines).replace('@SQL_PORT@', os.environ.get('SQL_PORT', '14330'))
     open(os.path.join(out, 'Web.config'), 'w', encoding='utf-8').write(cfg)
