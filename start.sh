@@ -16,7 +16,7 @@ stop
 wait_port() { for i in $(seq 1 100); do (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "port $1 did not open" >&2; return 1; }
 mkdir -p "$OUT/logs" "$OUT/nginx"
 rm -f "$OUT/db.sqlite"
-python3 stubs/sqlserver/server.py --port "$SQL_PORT" --data "$OUT/db.sqlite" --schema db > "$OUT/logs/sqlserver.log" 2>&1 &
+python3 stubs/sqlserver/server.py --port "$SQL_PORT" --data "$OUT/db.sqlite" --schema db $SQL_ARGS > "$OUT/logs/sqlserver.log" 2>&1 &
 echo $! > "$OUT/sqlserver.pid"
 if [ -f stubs/wechat/server.py ]; then
   python3 stubs/wechat/server.py --port "$WX_PORT" > "$OUT/logs/wechat.log" 2>&1 &

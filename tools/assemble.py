@@ -20,7 +20,7 @@ KEEP = re.compile(r'\.(aspx|ashx|asmx|ascx|master|js|css|png|gif|jpg|html|htm)$'
 
 def res(out, files):
     size = 0
-    pat = re.compile(r'(?:CreateResourceBasedLiteralControl|WriteUTF8ResourceString)\s*\((?:[^,()]*,\s*)?(\d+)\s*,\s*(\d+)')
+    pat = re.compile(r'(?:CreateResourceBasedLiteralControl|WriteUTF8ResourceString)\s*\((?:[^,()]*,\s*)?(?:[^,()?]*\?\s*\d+\s*:\s*)?(\d+)\s*,\s*(\d+)')
     for f in files:
         for m in pat.finditer(open(f, encoding='utf-8', errors='replace').read()):
             size = max(size, int(m.group(1)) + int(m.group(2)))
@@ -55,11 +55,19 @@ def site(out, files):
     for f in files:
         text = open(f, encoding='utf-8', errors='replace').read()
         for cls, path in re.findall(r'class\s+(\w+)\s*:[^{]*\{.*?AppRelativeVirtualPath\s*=\s*"~/([^"]+)"', text, re.S):
-            if '.asax' not in path and not path.endswith('.ascx'):
+            if '.asax' not in path:
                 pages[path] = cls
+    open(os.path.join(out, 'PrecompiledApp.config'), 'w').write('<precompiledApp version="2" updatable="true"/>')
+    for p, c in pages.items():  # compiled pages and controls: BuildManager (LoadControl, page methods) finds them
+        open(os.path.join(out, 'bin', p.replace('/', '_') + '.compiled'), 'w').write('<preserve resultType="3" virtualPath="/%s" assembly="Web" type="ASP.%s" />' % (p, c))
+        m = os.path.join(out, p)
+        if p.endswith('.aspx') and not os.path.exists(m):
+            os.makedirs(os.path.dirname(m), exist_ok=True); open(m, 'w').close()
+    pages = {p: c for p, c in pages.items() if not p.endswith('.ascx')}
     lines = '\n'.join('      <add verb="*" path="/%s" type="ASP.%s, Web" validate="false" />' % (p, c) for p, c in sorted(pages.items()))
     cfg = open(os.path.join(ROOT, 'Web.config'), encoding='utf-8').read()
     cfg = cfg.replace('@COMPILED_PAGES@', lines).replace('@SQL_PORT@', os.environ.get('SQL_PORT', '14330'))
+    cfg = cfg.replace('@VALIDATION_KEY@', os.urandom(64).hex().upper()).replace('@DECRYPTION_KEY@', os.urandom(32).hex().upper())
     open(os.path.join(out, 'Web.config'), 'w', encoding='utf-8').write(cfg)
     shutil.copyfile(os.path.join(ROOT, 'Global.asax'), os.path.join(out, 'Global.asax'))
 

@@ -44,7 +44,7 @@ namespace WebOA
             string code = (node ?? "").Replace("'", "''");
             string prefix = code == "9999" ? "" : code.Substring(0, Math.Min(4, code.Length));
             DataTable dt = GetTable(table, "Code, Name", "Code LIKE '" + prefix + "%' AND CHARINDEX('," + code + ",', ',' + ISNULL(Target,'') + ',') > 0 ORDER BY OrderNo, Code");
-            if (dt.Rows.Count == 0) dt = GetTable(table, "TOP 1 Code, Name", "Code LIKE '" + prefix + "%' AND OrderNo < (SELECT OrderNo FROM " + table + " WHERE Code = '" + code + "') ORDER BY OrderNo DESC, Code DESC");
+            if (dt.Rows.Count == 0) dt = GetTable(table, "TOP 1 Code, Name", "Code LIKE '" + prefix + "%' AND ISNULL(OrderNo,'') < (SELECT ISNULL(OrderNo,'') FROM " + table + " WHERE Code = '" + code + "') ORDER BY OrderNo DESC, Code DESC");
             return ToJson(dt);
         }
 

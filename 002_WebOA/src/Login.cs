@@ -33,8 +33,10 @@ namespace WebOA
             data["size"] = row == null ? "0" : row["FileSize"].ToString();
             data["kind"] = row == null ? "" : row["Kind"].ToString();
             data["mass"] = row == null ? "0" : row["MsgAmount"].ToString();
-            FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(1, user, DateTime.Now, DateTime.Now.AddMinutes(FormsAuthentication.Timeout.TotalMinutes), false, new JavaScriptSerializer().Serialize(data));
-            Response.Cookies.Add(new HttpCookie(FormsAuthentication.FormsCookieName, FormsAuthentication.Encrypt(ticket)) { Path = FormsAuthentication.FormsCookiePath, HttpOnly = true });
+            HttpCookie cookie = FormsAuthentication.GetAuthCookie(user, false);
+            FormsAuthenticationTicket t = FormsAuthentication.Decrypt(cookie.Value);
+            cookie.Value = FormsAuthentication.Encrypt(new FormsAuthenticationTicket(t.Version, t.Name, t.IssueDate, t.Expiration, t.IsPersistent, new JavaScriptSerializer().Serialize(data)));
+            Response.Cookies.Add(cookie);
             Session["userData"] = data;
             Lib.MyLog("应用日志", 0, "用户“" + user + "”登录成功", "", Request.UserHostAddress, user);
             Response.Redirect(FormsAuthentication.GetRedirectUrl(user, false));

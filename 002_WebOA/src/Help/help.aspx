@@ -11,7 +11,7 @@
     <pre id="out"></pre>
 </form>
 <form id="form1" runat="server">
-    <asp:TreeView ID="TreeView1" runat="server" OnSelectedNodeChanged="Page_Load" />
+    <asp:TreeView ID="TreeView1" runat="server" />
     <asp:HiddenField ID="hdfId" runat="server" />
     <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnDataBound="FormView1_DataBound">
         <ItemTemplate>
@@ -22,8 +22,8 @@
         </ItemTemplate>
     </asp:FormView>
     <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>"
-        SelectCommand="SELECT Id, Subject, Body, AddresserText, SendTime, ViewAmount, File0Name, File0Type, File1Name, File1Type, File2Name, File2Type, File3Name, File3Type, File4Name, File4Type, File5Name, File5Type, File6Name, File6Type, File7Name, File7Type, File8Name, File8Type, File9Name, File9Type FROM system_Help WHERE Id = @Id">
-        <SelectParameters><asp:ControlParameter Name="Id" ControlID="hdfId" PropertyName="Value" Type="Int32" /></SelectParameters>
+        SelectCommand="SELECT TOP 1 Id, Subject, Body, AddresserText, SendTime, ViewAmount, File0Name, File0Type, File1Name, File1Type, File2Name, File2Type, File3Name, File3Type, File4Name, File4Type, File5Name, File5Type, File6Name, File6Type, File7Name, File7Type, File8Name, File8Type, File9Name, File9Type FROM system_Help WHERE Censor = 1 AND Kind = @Kind ORDER BY Id DESC">
+        <SelectParameters><asp:ControlParameter Name="Kind" ControlID="TreeView1" PropertyName="SelectedValue" /></SelectParameters>
     </asp:SqlDataSource>
 </form>
 </body>

@@ -949,7 +949,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = ((System.Web.UI.TemplateControl)(this));
             @__ctrl.ApplyStyleSheetSkin(((System.Web.UI.Page)(this)));
-            @__ctrl.ID = "Label11";
+            @__ctrl.ID = "Label12";
             @__ctrl.DataBinding += new System.EventHandler(this.@__DataBinding__control62);
             return @__ctrl;
         }
@@ -974,7 +974,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public System.Collections.Specialized.IOrderedDictionary @__ExtractValues__control61(System.Web.UI.Control @__container) {
             System.Web.UI.WebControls.Label @__ctrl1;
-            @__ctrl1 = ((System.Web.UI.WebControls.Label)(@__container.FindControl("Label11")));
+            @__ctrl1 = ((System.Web.UI.WebControls.Label)(@__container.FindControl("Label12")));
             System.Collections.Specialized.OrderedDictionary extractedValues = new System.Collections.Specialized.OrderedDictionary();
             if ((@__ctrl1 != null)) {
                 extractedValues["Months"] = ((object)(@__ctrl1.Text));

@@ -297,7 +297,7 @@ namespace ASP
             tel.FooterStyle.Width = Unit.Pixel(65);
             columns.Add(tel);
 
-            TemplateField months = CreateLabelField("剩余寿命(月)", "Months", "Label11", "Months", null);
+            TemplateField months = CreateLabelField("剩余寿命(月)", "Months", "Label12", "Months", null);
             months.ItemStyle.HorizontalAlign = HorizontalAlign.Center;
             months.ItemStyle.Width = Unit.Pixel(80);
             columns.Add(months);

@@ -229,6 +229,8 @@ namespace ASP
             __parser.AddParsedSubObject(__BuildControlbtnSearch());
             __parser.AddParsedSubObject(new LiteralControl("\r\n           </dd>\r\n        </dl>\r\n        "));
             __parser.AddParsedSubObject(__BuildControlGridView1());
+            // Mono's GridView leaves the data-key fields (TrueName) out of the new values; take them from the edit row.
+            GridView1.RowUpdating += (s, e) => { foreach (DataControlFieldCell c in GridView1.Rows[e.RowIndex].Cells) c.ContainingField.ExtractValuesFromCell(e.NewValues, c, GridView1.Rows[e.RowIndex].RowState, true); };
             __parser.AddParsedSubObject(new LiteralControl("\r\n    <div class=\"tip\">\r\n        "));
             __parser.AddParsedSubObject(__BuildControlblsMsg());
             __parser.AddParsedSubObject(new LiteralControl("\r\n    </div>\r\n    "));

@@ -49,20 +49,20 @@ IM<asp:TextBox ID="tbxIM" runat="server" Text='<%# Bind("IM") %>' /><br />
 <asp:Button ID="btnSave" runat="server" CommandName="Insert" Text="保存" />
 </InsertItemTemplate>
 <ItemTemplate>
-姓名：<%#: Eval("TrueName") %><br />
-昵称：<%#: Eval("NickName") %><br />
-职位：<%#: Eval("Station") %><br />
-证件号：<%#: Eval("IdCard") %><br />
-生日：<%#: Eval("BirthDay") %><br />
-联系日期：<%#: Eval("ContactDate") %><br />
-手机：<%#: Eval("MobilePhone") %><br />
-电话：<%#: Eval("TelePhone") %><br />
-单位：<%#: Eval("CompanyName") %><br />
-IM：<%#: Eval("IM") %><br />
-地址：<%#: Eval("Address") %><br />
-邮编：<%#: Eval("Postcode") %><br />
-主页：<%#: Eval("Website") %><br />
-邮箱：<%#: Eval("PrivateEmail") %><br />
+姓名：<%# Server.HtmlEncode("" + Eval("TrueName")) %><br />
+昵称：<%# Server.HtmlEncode("" + Eval("NickName")) %><br />
+职位：<%# Server.HtmlEncode("" + Eval("Station")) %><br />
+证件号：<%# Server.HtmlEncode("" + Eval("IdCard")) %><br />
+生日：<%# Server.HtmlEncode("" + Eval("BirthDay")) %><br />
+联系日期：<%# Server.HtmlEncode("" + Eval("ContactDate")) %><br />
+手机：<%# Server.HtmlEncode("" + Eval("MobilePhone")) %><br />
+电话：<%# Server.HtmlEncode("" + Eval("TelePhone")) %><br />
+单位：<%# Server.HtmlEncode("" + Eval("CompanyName")) %><br />
+IM：<%# Server.HtmlEncode("" + Eval("IM")) %><br />
+地址：<%# Server.HtmlEncode("" + Eval("Address")) %><br />
+邮编：<%# Server.HtmlEncode("" + Eval("Postcode")) %><br />
+主页：<%# Server.HtmlEncode("" + Eval("Website")) %><br />
+邮箱：<%# Server.HtmlEncode("" + Eval("PrivateEmail")) %><br />
 </ItemTemplate>
 </asp:FormView>
 <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>" OnInserted="SqlDataSource1_Inserted" OldValuesParameterFormatString="original_{0}"

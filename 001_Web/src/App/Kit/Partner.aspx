@@ -18,7 +18,7 @@
 <DeleteParameters><asp:ControlParameter Name="RuleManage" ControlID="UserName" PropertyName="Value" /></DeleteParameters>
 </asp:SqlDataSource>
 <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnItemInserting="FormView1_ItemInserting" OnItemInserted="FormView1_ItemInserted" OnItemUpdated="FormView1_ItemUpdated" OnItemDeleted="FormView1_ItemDeleted">
-<ItemTemplate><%#: Eval("Name") %> <asp:Button ID="EditButton" runat="server" CommandName="Edit" Text="修改" /><asp:Button ID="DeleteButton" runat="server" CommandName="Delete" Text="删除" /><asp:Button ID="NewButton" runat="server" CommandName="New" Text="新建" /></ItemTemplate>
+<ItemTemplate><%# Server.HtmlEncode("" + Eval("Name")) %> <asp:Button ID="EditButton" runat="server" CommandName="Edit" Text="修改" /><asp:Button ID="DeleteButton" runat="server" CommandName="Delete" Text="删除" /><asp:Button ID="NewButton" runat="server" CommandName="New" Text="新建" /></ItemTemplate>
 <EmptyDataTemplate><asp:Button ID="NewButton" runat="server" CommandName="New" Text="新建" /></EmptyDataTemplate>
 <EditItemTemplate><asp:TextBox ID="tbxName" runat="server" Text='<%# Bind("Name") %>' /><asp:Button ID="UpdateButton" runat="server" CommandName="Update" Text="保存" /><asp:Button ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" /></EditItemTemplate>
 <InsertItemTemplate><asp:TextBox ID="tbxName" runat="server" OnInit="tbxName_Init" Text='<%# Bind("Name") %>' /><asp:Button ID="InsertButton" runat="server" Text="新建分组" OnClick="InsertButton_Click" /><asp:Button ID="InsertSubButton" runat="server" CommandName="Insert" Text="新建子分组" /><asp:Button ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" /></InsertItemTemplate>

@@ -29,7 +29,7 @@
 <asp:Button ID="btnSubmit" runat="server" CommandName="Update" Text="保存" />
 </EditItemTemplate>
 <ItemTemplate>
-<%#: Eval("Name") %> <%# Eval("BeginDate", "{0:yyyy-MM-dd}") %>/<%# Eval("EndDate", "{0:yyyy-MM-dd}") %> <%#: Eval("StationText") %><br /><%#: Eval("Description") %><br /><pre><%#: Eval("Comment") %></pre>
+<%# Server.HtmlEncode("" + Eval("Name")) %> <%# Eval("BeginDate", "{0:yyyy-MM-dd}") %>/<%# Eval("EndDate", "{0:yyyy-MM-dd}") %> <%# Server.HtmlEncode("" + Eval("StationText")) %><br /><%# Server.HtmlEncode("" + Eval("Description")) %><br /><pre><%# Server.HtmlEncode("" + Eval("Comment")) %></pre>
 <asp:DropDownList ID="ddlOrderId" runat="server" SelectedValue='<%# Eval("OrderId") %>'><asp:ListItem>未开始</asp:ListItem><asp:ListItem>进行中</asp:ListItem><asp:ListItem>等他人</asp:ListItem><asp:ListItem>已推迟</asp:ListItem><asp:ListItem>已放弃</asp:ListItem><asp:ListItem>已完成</asp:ListItem></asp:DropDownList>
 <asp:TextBox ID="tbxComment" runat="server" TextMode="MultiLine" Text='<%# Eval("Comment") %>' /><asp:Button ID="btnSave" runat="server" Text="办理" OnClick="btnSave_Click" />
 </ItemTemplate>

@@ -3,7 +3,7 @@
 <html><head runat="server"><meta charset="utf-8" /><title>消息记录</title><script src="../OA/pm.js"></script></head>
 <body><form id="form1" runat="server">
 <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>" OnSelected="SqlDataSource1_Selected"
- SelectCommand="SELECT Id, SendTime, Subject, Body, RecipientsText, Comment, Censor FROM system_SMS WHERE (@Censor = '*' OR Censor = @Censor) AND DATEDIFF(day, @Date1, SendTime) >= 0 AND DATEDIFF(day, @Date2, SendTime) <= 0 AND Body LIKE '%' + @Keyword + '%' ORDER BY SendTime DESC">
+ SelectCommand="SELECT Id, SendTime, Subject, Body, RecipientsText, Comment, Censor FROM system_SMS WHERE Censor = REPLACE(@Censor, '*', Censor) AND DATEDIFF(day, @Date1, SendTime) >= 0 AND DATEDIFF(day, @Date2, SendTime) <= 0 AND Body LIKE '%' + @Keyword + '%' ORDER BY SendTime DESC">
 <SelectParameters><asp:ControlParameter Name="Censor" ControlID="ddlCensor" PropertyName="SelectedValue" />
 <asp:ControlParameter Name="Date1" ControlID="Date1" PropertyName="Text" Type="DateTime" /><asp:ControlParameter Name="Date2" ControlID="Date2" PropertyName="Text" Type="DateTime" />
 <asp:ControlParameter Name="Keyword" ControlID="tbxKeyword" PropertyName="Text" ConvertEmptyStringToNull="false" /></SelectParameters>

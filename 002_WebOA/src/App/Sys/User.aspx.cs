@@ -360,6 +360,7 @@ namespace WebOA.App.Sys
             context.Response.ContentType = "application/vnd.ms-excel";
             context.Response.AddHeader("content-disposition", "attachment;filename=" + HttpUtility.UrlEncode("用户信息.xls"));
             GridView2.Visible = true;
+            GridView2.DataBind(); // Mono renders an unbound grid empty
             GridView2.RenderControl(htmlWrite);
             context.Response.Write(stringWrite.ToString());
             GridView2.Visible = false;

@@ -206,7 +206,7 @@
                     </tr>
                     <tr id="tr99">
                         <td align="center"  colspan="6">
-                            <asp:Button ID="btnSave" CommandName="update" Width="60px" 
+                            <asp:Button ID="btnSave" CommandName="Update" Width="60px" 
                                 runat="server" Text="保 存" ToolTip="Enter保存" TabIndex="99"/>
                         </td>
                     </tr>
@@ -382,7 +382,7 @@
                     </tr>
                     <tr id="tr99">
                         <td align="center"  colspan="6">
-                            <asp:Button ID="btnSave" CommandName="insert" Width="60px" 
+                            <asp:Button ID="btnSave" CommandName="Insert" Width="60px" 
                                 runat="server" Text="保 存" ToolTip="Enter保存" TabIndex="99"/>
                         </td>
                     </tr>

@@ -66,7 +66,7 @@
                         <asp:CheckBox ID="cbxImageEmpty" runat="server" Text="清除" ForeColor="Red" />
                     </div>
                 </div>
-                <div style="text-align: center; width: 600px;"><asp:Button ID="btnSave" runat="server" CommandName="update" Text=" 保 存 " />                    
+                <div style="text-align: center; width: 600px;"><asp:Button ID="btnSave" runat="server" CommandName="Update" Text=" 保 存 " />                    
             </EditItemTemplate>
             <ItemTemplate>
                 <asp:Label ID="lblTrueName" runat="server" CssClass="alignright" Text="姓&nbsp;名：" Width="70px"></asp:Label>

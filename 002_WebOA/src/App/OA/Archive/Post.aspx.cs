@@ -121,7 +121,7 @@ namespace WebOA.App.OA.Archive
         {
             String json = "";
             StringBuilder fileData = new StringBuilder();
-            if (FormView1.DataKey.Value == null)
+            if (FormView1.DataItem == null)
             {
                 DataRow row = Lib.GetFields("WebOA_Archive", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + SqlText(User.Identity.Name) + "' ORDER BY Id");
                 if (row != null)
@@ -138,7 +138,7 @@ namespace WebOA.App.OA.Archive
             }
             else
             {
-                hdfId.Value = FormView1.DataKey.Value.ToString();
+                hdfId.Value = System.Web.UI.DataBinder.Eval(FormView1.DataItem, "Id").ToString();
                 DataRowView row = (DataRowView)FormView1.DataItem;
                 for (int i = 0; i <= 9; i++)
                 {

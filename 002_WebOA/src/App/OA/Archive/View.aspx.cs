@@ -105,7 +105,7 @@ namespace WebOA.App.OA.Archive
         {
             if (FormView1.DefaultMode == FormViewMode.ReadOnly)
             {
-                Lib.MyView("WebOA_Archive", int.Parse(FormView1.DataKey["Id"].ToString()));
+                Lib.MyView("WebOA_Archive", int.Parse(System.Web.UI.DataBinder.Eval(FormView1.DataItem, "Id").ToString()));
             }
         }
         #endregion

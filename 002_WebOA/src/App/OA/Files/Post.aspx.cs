@@ -119,7 +119,7 @@ namespace WebOA.App.OA.Files {
         protected void FormView1_DataBound(object sender, EventArgs e) {
             string files = "";
             System.Text.StringBuilder Attach = new System.Text.StringBuilder();
-            if (FormView1.DataKey.Value == null) {
+            if (FormView1.DataItem == null) {
                 DataRow dr = Web.Lib.GetFields("WebOA_File", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + SqlText(User.Identity.Name) + "' ORDER BY Id");
                 if (dr != null) {
                     hdfId.Value = dr["Id"].ToString();
@@ -130,7 +130,7 @@ namespace WebOA.App.OA.Files {
                     }
                 }
             } else {
-                hdfId.Value = FormView1.DataKey.Value.ToString();
+                hdfId.Value = System.Web.UI.DataBinder.Eval(FormView1.DataItem, "Id").ToString();
                 DataRowView dr = (DataRowView)FormView1.DataItem;
                 for (int i = 0; i <= 9; i++) {
                     if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString())) {

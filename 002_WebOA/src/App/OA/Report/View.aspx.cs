@@ -70,7 +70,7 @@ namespace WebOA.App.OA.Report
                 }
                 else
                 {
-                    string strReg = @"\u005B"".{19}"",""" + HttpContext.Current.User.Identity.Name + @""".*?]";//任意字符(日期19个字符)等于用户名且为]结尾的数组
+                    string strReg = @"\{""date"":"".{19}"",""user"":""" + HttpContext.Current.User.Identity.Name + @""".*?\}";//日期(19个字符)后为当前用户的记录对象
                     System.Text.RegularExpressions.MatchCollection mc = System.Text.RegularExpressions.Regex.Matches(dr["Memo"].ToString(), "(" + strReg + ")");
                     foreach (System.Text.RegularExpressions.Match mt in mc)
                     {

@@ -41,7 +41,7 @@
                     <asp:Parameter Name="RuleManageText" />
                     <asp:Parameter Name="RuleRead" />
                     <asp:Parameter Name="RuleReadText" />
-                    <asp:Parameter DbType="Int32" Direction="Output" Name="Id" />
+                    <asp:Parameter DbType="Int32" Direction="Output" Name="Id" Size="4" />
                 </InsertParameters>
                 <SelectParameters>
                     <asp:ControlParameter ControlID="TreeView1" Name="Code" PropertyName="SelectedValue" />

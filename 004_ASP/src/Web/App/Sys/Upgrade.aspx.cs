@@ -10,7 +10,7 @@ using System.Configuration;
 
 namespace Web.App.Sys
 {
-    partial class Upgrade : System.Web.UI.Page
+    public partial class Upgrade : System.Web.UI.Page
     {
         protected MultiView MultiView1;
         protected GridView GridView1;

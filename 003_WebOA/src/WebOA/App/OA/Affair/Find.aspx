@@ -49,7 +49,7 @@
                 <asp:TemplateField HeaderText="主题" SortExpression="Subject">
                     <ItemTemplate>
                         <asp:LinkButton ID="lbtSubject" runat="server" 
-                            onclientclick='<%# "parent.addTab(\'AffairView" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + "\',\'浏览：" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Subject").ToString()) + "\', \'OA/Affair/View.aspx?Id=" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + "\', \'\');" %>' 
+                            onclientclick='<%# "parent.addTab(\u0027AffairView" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + "\u0027,\u0027浏览：" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Subject").ToString()) + "\u0027, \u0027OA/Affair/View.aspx?Id=" + System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + "\u0027, \u0027\u0027);" %>' 
                             Text='<%# Bind("Subject") %>'></asp:LinkButton>
                     </ItemTemplate>
                 </asp:TemplateField>

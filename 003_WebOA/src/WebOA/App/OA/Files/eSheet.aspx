@@ -93,7 +93,7 @@
             </dt>
             <dd id="edit">
                 文件夹：<asp:DropDownList ID="ddlKind" CssClass="border" 
-                runat="server" DataSource='<%# WebOA.Lib.MyCode("WebOA_FileKind", "", "RuleManage = '" + User.Identity.Name.Replace("'", "''") + "'") %>' DataTextField="Name" DataValueField="Code" 
+                runat="server" DataSource='<%# WebOA.Lib.MyCode("WebOA_FileKind", "", "RuleManage", User.Identity.Name, 0) %>' DataTextField="Name" DataValueField="Code" 
                     ClientIDMode="Static">
                 </asp:DropDownList>
                 <asp:Button CausesValidation="true" ID="btnSave" Font-Bold="True" ForeColor="Blue" 

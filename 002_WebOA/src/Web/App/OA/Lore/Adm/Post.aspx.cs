@@ -119,7 +119,7 @@ namespace Web.App.OA.Lore.Adm
             string init = "";
             StringBuilder att = new StringBuilder();
 
-            if (FormView1.DataKey.Value == null)
+            if (FormView1.DataItem == null)
             {
                 DataRow dr = WebOA.Lib.GetFields("WebOA_Lore", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + SqlText(User.Identity.Name) + "' ORDER BY Id");
             
@@ -133,7 +133,7 @@ namespace Web.App.OA.Lore.Adm
             }
             else
             {
-                hdfId.Value = FormView1.DataKey.Value.ToString();
+                hdfId.Value = System.Web.UI.DataBinder.Eval(FormView1.DataItem, "Id").ToString();
 
                 DataRowView dr = (DataRowView)FormView1.DataItem;
                 

@@ -146,7 +146,7 @@ namespace Web.App.OA.News.Adm
             string sqlText, script = "";
             System.Data.DataRow dr;
             StringBuilder json = new StringBuilder();
-            if (FormView1.DataKey.Value == null)
+            if (FormView1.DataItem == null)
             {
                 sqlText = "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size";
                 dr = WebOA.Lib.GetFields("WebOA_News", sqlText, "Subject Is Null AND Addresser = '" + SqlEscape(User.Identity.Name) + "' ORDER BY Id");
@@ -165,7 +165,7 @@ namespace Web.App.OA.News.Adm
             }
             else
             {
-                hdfId.Value = FormView1.DataKey.Value.ToString();
+                hdfId.Value = System.Web.UI.DataBinder.Eval(FormView1.DataItem, "Id").ToString();
                 var drv = (System.Data.DataRowView)FormView1.DataItem;
                 for (int i = 0; i < 10; i++)
                 {

@@ -32,7 +32,7 @@
                 文件名：<asp:TextBox ID="tbxSubject" runat="server" CssClass="border" Font-Bold="False" Width="280px"></asp:TextBox>
                 <asp:LinkButton ID="lbtSaveAs" runat="server" OnClientClick="saveAs();return false;">导出</asp:LinkButton>
                 文件夹：<asp:DropDownList ID="ddlKind" runat="server" CssClass="border" DataTextField="Name" DataValueField="Code"
-                    DataSource='<%# WebOA.Lib.MyCode("WebOA_FileKind", "", "RuleManage = '" + (User.Identity.Name ?? "").Replace("'", "''") + "'") %>'>
+                    DataSource='<%# WebOA.Lib.MyCode("WebOA_FileKind", "", "RuleManage = \u0027" + (User.Identity.Name ?? "").Replace("\u0027", "\u0027\u0027") + "\u0027") %>'>
                 </asp:DropDownList>
                 <asp:Button ID="btnSave" runat="server" CausesValidation="True" CommandName="Update" Font-Bold="True" ForeColor="Blue"
                     OnClientClick="save();return false;" Text="保存" UseSubmitBehavior="False" />

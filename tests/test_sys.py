@@ -1,0 +1,165 @@
+"""System administration (JOBS W5): users, organisation, parameters, message log, attendance sheet,
+registration and upgrades, help documents, traffic statistics, the WeChat queue; WeChat calls go to
+the stand-in in stubs/wechat."""
+import os, re, sqlite3, time
+import pytest, requests
+from conftest import ENV, form_fields, page_method
+
+SYS = 'App/Sys/'
+WX = 'http://127.0.0.1:%s/' % ENV['WX_PORT']
+
+
+def write(query, *params):
+    """SQL that changes rows, on the stand-in's file (its type triggers call these functions)."""
+    with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite')) as c:
+        for f in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
+            c.create_function(f, 1, lambda v: v)
+        c.execute(query, params)
+
+
+@pytest.fixture(scope='module')
+def wx(admin):
+    write("UPDATE system_Service SET Name = ?, SMTP_Password = 'contacts' WHERE Owner = 'SYS_WX1'", WX)
+    return lambda: requests.get(WX + '_state').json()
+
+
+def post(s, url, r, **fields):
+    f = form_fields(r.text)
+    f.update(fields)
+    return s.post(url, data=f)
+
+
+def alerts(r):
+    return re.findall(r"alert\('([^']*)'\)", r.text)
+
+
+def add_user(s, base, name, true_name, mobile):
+    return page_method(s, base + SYS + 'User.aspx/setData', userId='', trueName=true_name, userName=name, password=name + '123',
+                       kind='0001', director=False, userNo='7', mobilePhone=mobile, profession='Oa', mailSpace='100', fileSpace='100',
+                       fileSize='10', msgAmount=True, censor=True, isApproved=True, isLocked=False)
+
+
+def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, sql, wx):
+    url, bar = base + SYS + 'User.aspx', {'cbl_Limit$0': '%', 'ddl_Kind': '', 'ddl_OrderBy': ' Order By Kind,UserNo'}
+    r = admin.get(url)
+    f = re.search(r'name="(GridView1\$ctl\d+\$)btnSave"', r.text).group(1)
+    r = post(admin, url, r, **dict(bar, **{f + 'tbx_TrueName': '甲', f + 'tbx_UserName': 'jia', f + 'tbx_Password': 'jia123',
+                                          f + 'ddl_Kind': '0001', f + 'tbx_UserNo': '5', f + 'btnSave': '添 加'}))
+    assert '当前用户数超过许可用户数！' in r.text and not sql("SELECT 1 FROM aspnet_Users WHERE UserName = 'jia'")
+    assert add_user(admin, base, 'yi', '乙', '13800000001') == '{"data":"用户创建成功！","error":""}'
+    assert wx()['users']['yi']['name'] == '乙'
+    r = admin.get(url)
+    f = 'GridView1$%s$' % re.search(r'GridView1_(ctl\d+)_Label14_\d+">yi<', r.text).group(1)
+    r = post(admin, url, r, **dict(bar, __EVENTTARGET=f + 'LinkButton3'))
+    r = post(admin, url, r, **dict(bar, **{f + 'TextBox1': '乙二', f + 'tbx_Password': '', f + 'ddl_Kind': '0001', f + 'TextBox2': '7',
+                                          f + 'TextBox3': '13900000001', f + 'cbl_Role$0': 'Oa', f + 'cbx_Censor': 'on', f + 'tbx_MailSpace': '200',
+                                          f + 'tbx_FileSpace': '100', f + 'tbx_FileSize': '10', f + 'tbx_MsgAmount': '1', '__EVENTTARGET': f + 'LinkButton1'}))
+    assert sql("SELECT TrueName, MobilePhone, MailSpace FROM system_UserDetail WHERE UserName = 'yi'") == [('乙二', '13900000001', 200)]
+    assert wx()['users']['yi']['mobile'] == '13900000001'
+    pager = re.search(r'GridView1\$(ctl\d+)\$lbt_Exp', r.text).group(1)
+    x = post(admin, url, r, **dict(bar, __EVENTTARGET='GridView1$%s$lbt_Exp' % pager))
+    assert x.headers['Content-Type'] == 'application/vnd.ms-excel' and '乙二' in x.text and 'admin' in x.text
+    r = post(admin, url, r, **dict(bar, **{f + 'cbxCheck': 'on', '__EVENTTARGET': 'GridView1$%s$lbtDeleteAll' % pager}))
+    assert '用户“乙二”删除成功！' in r.text and not sql("SELECT 1 FROM system_UserDetail WHERE UserName = 'yi'") and 'yi' not in wx()['users']
+
+
+def test_w5_2_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
+    url = base + SYS + 'Organization.aspx'
+    r = post(admin, url, admin.get(url), __EVENTTARGET='TreeView1', __EVENTARGUMENT='sel|0_0')
+    r = post(admin, url, r, __EVENTTARGET='FormView1$NewButton')
+    r = post(admin, url, r, **{'FormView1$NameTextBox11': '研发部', 'FormView1$OrderNoTextBox11': '3', 'FormView1$cbx_Censor11': 'on', 'FormView1$btnSave': '保存'})
+    assert alerts(r) == ['当前机构增加成功！'] and '研发部' in r.text
+    id, code = sql("SELECT Id, Code FROM system_UserKind WHERE Name = '研发部'")[0]
+    assert code == '00010001' and wx()['departments'][str(id)] == {'id': id, 'name': '研发部', 'parentid': 1, 'order': 3}
+
+
+def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
+    add_user(admin, base, 'bing', '丙', '13800000003')
+    url = base + SYS + 'Parameter.aspx'
+    r = admin.get(url)
+    assert '成功：当前微信提醒接口配置有效！' in r.text
+    r = post(admin, url, r, **{'FormView1$tbxTouser': 'bing,nobody', 'FormView1$tbxContent': '参数页测试', 'FormView1$btnSend': '发送消息'})
+    assert '成功：当前微信提醒消息发送成功！（nobody 用户ID不存在）' in r.text
+    assert {'touser': ['bing'], 'content': '参数页测试'} in wx()['messages']
+
+
+def test_w5_3_wrong_secret_fails_the_token_check(admin, base, wx):
+    write("UPDATE system_Service SET Password = 'wrong', POP3 = NULL WHERE Owner = 'SYS_WX1'")
+    try:
+        assert '失败：当前微信提醒接口配置无效！' in admin.get(base + SYS + 'Parameter.aspx').text
+    finally:
+        write("UPDATE system_Service SET Password = 'secret' WHERE Owner = 'SYS_WX1'")
+
+
+def test_w5_4_message_log_lists_filters_and_deletes(admin, base, sql):
+    assert requests.post(base + 'API/Messenger.asmx/AddMessage', json={'Addresser': 'admin', 'Password': 'Admin@123',
+                                                                     'Recipients': 'admin', 'Message': '日志测试'}).json()['d'] == ''
+    url, dates = base + SYS + 'SmsList.aspx', {'Date1': '2000/1/1', 'Date2': '2100/1/1', 'tbxKeyword': '日志测试'}
+    r = post(admin, url, admin.get(url), **dict(dates, ddlCensor='0', btnSearch='查询'))
+    assert '当前有0条消息' in r.text
+    r = post(admin, url, r, **dict(dates, ddlCensor='*', btnSearch='查询'))
+    assert '当前有1条消息' in r.text and '日志测试' in page_method(admin, url + '/getData', date1='2000-1-1', date2='2100-1-1', censor='1', search='日志测试')
+    pager = re.search(r'GridView1\$(ctl\d+)\$lbtDeleteAll', r.text).group(1)
+    r = post(admin, url, r, **dict(dates, ddlCensor='*', __EVENTTARGET='GridView1$%s$lbtDeleteAll' % pager, **{'GridView1$ctl02$cbxCheck': 'on'}))
+    assert '共1条' in r.text and not sql("SELECT 1 FROM system_SMS WHERE Body LIKE '%日志测试%'")
+
+
+def test_w5_5_attendance_sheet_and_export(admin, base, sql):
+    assert page_method(admin, base + 'App/Kit/Task.aspx/setAttendance').startswith('{"data":"')
+    month, day = time.strftime('%Y-%m'), int(time.strftime('%d'))
+    url = base + SYS + 'AttendanceList.aspx'
+    r = post(admin, url, admin.get(url), tbxYearMonth=month, btnSearch='查询')
+    clock = re.search(r'_lb?l%d_11_0">([^<]+)<' % day, r.text).group(1)
+    assert '系统管理员' in r.text
+    x = post(admin, url, r, tbxYearMonth=month, **{re.search(r'name="(GridView1\$ctl\d+\$btn_Exp)"', r.text).group(1): '导出'})
+    assert x.headers['Content-Type'] == 'application/vnd.ms-excel' and 'id="GridView2"' in x.text
+    assert re.search(r'lbl%d_32_0">%s<' % (day, clock), x.text)
+
+
+def test_w5_6_registration_refuses_and_upgrade_packages_are_stored(admin, base, sql):
+    url = base + SYS + 'Upgrade.aspx'
+    r = admin.get(url)
+    reg = post(admin, url, r, ddlProductCode='WebOA', ddlLicenses='10', tbxRegName='某单位', tbxRegCode='ABC', btnRegSoft=' 注册 ')
+    assert alerts(reg) == ['注册失败：注册代码无效！'] and not sql("SELECT 1 FROM system_Licenses WHERE RegCode = 'ABC'")
+    r = post(admin, url, r, __EVENTTARGET='Menu1', __EVENTARGUMENT='1')
+    sql_text = "UPDATE system_Upgrade SET Description = N'已运行' WHERE Version = '9.1'"
+    r = post(admin, url, r, ddlConnStr='ConnWeb', **{'FormView1$SubjectTextBox': '补丁', 'FormView1$VersionTextBox': '9.1', 'FormView1$ReleaseDateTextBox': '2026/1/1',
+                                                     'FormView1$UpdateDataBaseTextBox': sql_text, 'FormView1$cbx_Censor1': 'on', 'FormView1$InsertPack': '新增升级包'})
+    assert alerts(r) == ['升级包新增成功！'] and '补丁\t9.1</option>' in r.text
+    r = post(admin, url, r, ddlConnStr='ConnWeb', DropDownList1='9.1', __EVENTTARGET='FormView1$btnRun', **{'FormView1$UpdateDataBaseTextBox': sql_text})
+    assert alerts(r) == ['升级包运行成功（影响1行）！'] and sql("SELECT Description FROM system_Upgrade WHERE Version = '9.1'") == [('已运行',)]
+
+
+def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
+    url = base + SYS + 'Help/'
+    r = post(admin, url + 'Kind.aspx', admin.get(url + 'Kind.aspx'), **{'FormView1$NameTextBox': '手册', 'FormView1$OrderNoTextBox': '1',
+                                                                       'FormView1$CommentTextBox': '', 'FormView1$cbx_Censor': 'on', 'FormView1$InsertButton': '新增分类'})
+    code = sql("SELECT Code FROM system_HelpKind WHERE Name = '手册'")[0][0]
+    up = admin.post(url + 'Upload.ashx', data={'id': ''}, files={'f': ('说明.txt', b'help text', 'text/plain')}).json()
+    r = admin.get(url + 'Post.aspx')
+    assert '"fileName":"说明.txt"' in r.text
+    r = post(admin, url + 'Post.aspx', r, **{'FormView1$ddl_Kind': code, 'FormView1$tbx_Subject': '怎样登录', 'FormView1$tbxBody': '输入账号',
+                                             'FormView1$InsertButton': '保存'})
+    assert '成功：当前文档添加成功！' in r.text
+    assert sql("SELECT Id, Kind, AddresserText, File0Name FROM system_Help WHERE Subject = '怎样登录'") == [(int(up['data'][0]['id']), code, '系统管理员', '说明.txt')]
+    assert '怎样登录' in admin.get(url + 'List.aspx').text
+    assert admin.get(url + 'File.ashx', params={'id': up['data'][0]['id'], 'fid': 0, 'down': 1}).content == b'help text'
+
+
+def test_w5_8_traffic_statistics_from_getflux(admin, base):
+    write("INSERT INTO system_Flux (VisitDate, Visit, Browse) VALUES (?, 5, 12)", time.strftime('%Y-%m-%d 00:00:00.000'))
+    text = admin.get(base + 'App/Web/Sys/m_Flux.aspx').text
+    assert '今日流量：5人 12次' in text and '最高流量：5人 ' + time.strftime('%Y-%m-%d') in text
+
+
+def test_w5_9_queued_wechat_message_is_sent_by_the_timer(admin, base, sql, wx):
+    add_user(admin, base, 'ding', '丁', '13800000004')
+    write("INSERT INTO system_SMS (Owner, Censor, Subject, Body, Recipients, RevertAmount, SendTime) VALUES ('SYS_WX1', 0, 'q', '排队消息', 'ding', 0, ?)",
+          time.strftime('%Y-%m-%d %H:%M:%S.000'))
+    write("UPDATE system_Service SET Amount = 1 WHERE Owner = 'SYS_WX1'")
+    for _ in range(80):
+        if sql("SELECT Censor FROM system_SMS WHERE Body = '排队消息'") == [(1,)]:
+            break
+        time.sleep(1)
+    assert sql("SELECT Censor, RevertAmount FROM system_SMS WHERE Body = '排队消息'") == [(1, 1)]
+    assert {'touser': ['ding'], 'content': '排队消息'} in wx()['messages']
