@@ -65,8 +65,11 @@ def admin(base):
 
 @pytest.fixture(scope='session')
 def sql(base):
-    """Runs SQLite SQL on the stand-in's database file and returns the rows."""
+    """Runs SQLite SQL on the stand-in's database file and returns the rows (the stand-in's
+    type-normalising triggers get pass-through functions, so test data can be written too)."""
     def run(query, *params):
-        with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite')) as c:
+        with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite'), timeout=30) as c:
+            for name in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
+                c.create_function(name, 1, lambda v: v)
             return c.execute(query, params).fetchall()
     return run

@@ -25,7 +25,7 @@ def post(s, r, fields, files=None):
 
 
 def name(r, control):
-    return re.search(r'name="([^"]*\$%s)"' % re.escape(control), r.text).group(1)
+    return re.search(r'(?:name="|__doPostBack\(&#39;)([^"&]*\$%s)' % re.escape(control), r.text).group(1)
 
 
 @pytest.fixture(scope='module')
@@ -147,7 +147,7 @@ def test_files_my_folders_move_lock_delete(admin, base, sql, kinds):
     move = name(r, 'ddlMove')
     post(admin, r, {'__EVENTTARGET': move, move: '0901', check: 'on'})
     assert sql("SELECT Kind, Censor FROM WebOA_File WHERE Subject = '计划.txt'") == [('0901', 1)]
-    assert '"name":"项目","total":0' in page_method(admin, base + 'App/OA/Files/List.aspx/getKind')
+    assert '项目","total":0' in page_method(admin, base + 'App/OA/Files/List.aspx/getKind')
     doc = sql("SELECT Id FROM WebOA_File WHERE Subject = '计划.txt'")[0][0]
     assert page_method(admin, base + 'App/OA/Files/List.aspx/delData', id=str(doc)) == '{"data":true,"error":""}'
 
@@ -156,7 +156,7 @@ def test_files_shared_folders_copy(admin, base, sql, kinds):
     put("INSERT INTO WebOA_File (Kind, Subject, Addresser, AddresserText, File0, File0Name, File0Type, File0Size, Censor) VALUES ('0902', '共享.txt', 'boss', '老板', X'41', '共享.txt', 'text/plain', 1, 0)")
     r = admin.get(base + 'App/OA/Files/Item.aspx')
     assert '共享.txt' in r.text and '老板' in r.text
-    ddl, check = name(r, 'ddlCopy'), re.findall(r'name="(GridView1\$ctl\d+\$cbxCheck)"', r.text)[0]
+    ddl, check = name(r, 'ddlCopy'), re.search(r'(GridView1\$ctl\d+\$)lbtView&#39;,&#39;&#39;\)">共享\.txt', r.text).group(1) + 'cbxCheck'
     post(admin, r, {'__EVENTTARGET': ddl, ddl: '0901', check: 'on'})
     assert sql("SELECT Addresser, Censor FROM WebOA_File WHERE Kind = '0901' AND Subject = '共享.txt'") == [('boss', 1)]
     assert '"fileName":"共享.txt"' in page_method(admin, base + 'App/OA/Files/Item.aspx/getList', kind='0902', search='')

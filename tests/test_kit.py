@@ -93,3 +93,107 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     assert '当前有1个联系人' in text(r) and '赵六' in r.text
     r = again(admin, r, tbx_Keyword='zl', __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl02$cbxCheck': 'on'})
     assert '当前有0个联系人' in text(r) and [t for (t,) in sql("SELECT TrueName FROM system_Address")] == ['王五']
+
+
+def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
+    r = postback(admin, base + K + 'TaskPost.aspx', {'FormView1$tbxName': '写月报', 'FormView1$tbxBeginDate': '2026-01-31', 'FormView1$ddlCycle': '1',
+                                                      'FormView1$ddlOrderId': '进行中', 'FormView1$btnSubmit': '保存'})
+    assert '当前任务添加成功' in text(r)
+    tid, station, end = sql("SELECT Id, Station, EndDate FROM system_UserTask WHERE Name = '写月报'")[0]
+    assert station == 'admin' and end.startswith('2026-02-28')
+    r = postback(admin, base + K + 'TaskPost.aspx?id=%d&mode=read' % tid, {'FormView1$ddlOrderId': '已完成', 'FormView1$tbxComment': '完成', 'FormView1$btnSave': '办理'})
+    assert '办理信息提交成功' in text(r)
+    assert sql("SELECT OrderId, Comment, BeginDate, FinishDate FROM system_UserTask WHERE Id = ?", tid) == [('已完成', '完成', end, end)]
+    assert pm(admin, base + K + 'TaskPost.aspx/setComment', json='{"id":"%d","orderId":"等他人","comment":"等"}' % tid)['data'] == '数据保存成功！'
+    assert pm(admin, base + K + 'TaskPost.aspx/getData', id=str(tid))['data'][0]['orderId'] == '等他人'
+    assert page_method(admin, base + 'App/m_Task.aspx/setTask', Id='', Name='打电话', Date='2026-12-20', Cycle='0', ContactName='', ContactId='', Description='', Finish='未开始')
+    got = json.loads(page_method(admin, base + 'App/m_Task.aspx/GetTask', date1='2026-01-01', date2='2027-12-31', finish="OrderId <> '已完成'"))
+    assert [t['Name'] for t in got] == ['写月报', '打电话']
+    assert [t['name'] for t in pm(admin, base + K + 'Task.aspx/getList', date1='2026-01-01', date2='2027-12-31', status='未开始', search='dd')['data']] == ['打电话']
+    r = admin.get(base + K + 'Task.aspx')
+    assert '当前有2项任务' in text(r) and '写月报' in r.text
+    assert '20 1' in text(again(admin, r, __EVENTTARGET='Menu1', __EVENTARGUMENT='1'))
+    assert '无传阅的任务' in text(again(admin, r, __EVENTTARGET='Menu1', __EVENTARGUMENT='2'))
+    assert '·任务“写月报”删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
+    r = admin.get(base + 'App/Task.aspx')
+    assert '当前有1项任务' in text(r)
+    r = again(admin, r, __EVENTTARGET='GridView1$ctl02$ddlOrderId', **{'GridView1$ctl02$ddlOrderId': '进行中'})
+    assert sql("SELECT OrderId, Comment LIKE '%系统管理员 进行中%' FROM system_UserTask WHERE Name = '打电话'") == [('进行中', 1)]
+    assert '·任务“打电话”删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
+    assert pm(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask")
+
+
+def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
+    r = postback(admin, base + K + 'Task.aspx', {'__EVENTTARGET': 'Menu1', '__EVENTARGUMENT': '3'})
+    assert '签到' in text(r) and '31日' in r.text
+    assert pm(admin, base + K + 'Task.aspx/setAttendance')['data']
+    month = pm(admin, base + K + 'Task.aspx/getAttendance')['data']
+    assert len(month) == 1 and month[0]['HumanId'] == 'admin'
+    assert sql("SELECT COUNT(*) FROM system_Attendance WHERE HumanId = 'admin'") == [(1,)]
+
+
+def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
+    assert page_method(admin, base + 'App/m_Money.aspx/setMoney', Id='', Date='2026-12-01', Name='工资', Income='1000', Payout='0', Description='')
+    got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='2026-01-01', date2='2026-12-31', key='gz'))
+    assert got[-1]['Name'] == '1000(余额)' and page_method(admin, base + 'App/m_Money.aspx/getItem', q='gz', limit=5) == ['工资']
+    r = admin.get(base + K + 'money.aspx')
+    assert '当前有1条记录' in text(r) and '结余 1000' in text(r)
+    f = {'GridView1$ctl03$tbxDate': '2026-12-02 12:00:00', 'GridView1$ctl03$tbxName': '午餐', 'GridView1$ctl03$tbxIncome': '0', 'GridView1$ctl03$tbxPayout': '30'}
+    r = again(admin, r, **dict(f, **{'GridView1$ctl03$btnSave': '添加'}))
+    assert '·收支项目“午餐”添加成功' in text(r) and sql("SELECT Owner, Payout FROM system_Money WHERE Name = '午餐'") == [('admin', 30)]
+    assert pm(admin, base + K + 'money.aspx/setData', json='{"id":"","date":"2026-12-03","name":"奖金","income":"200","payout":"0"}')['error'] == ''
+    assert [m['name'] for m in pm(admin, base + K + 'money.aspx/getData', date1='2026-12-01', date2='2026-12-31', search='')['data']] == ['工资', '午餐', '奖金']
+    assert page_method(admin, base + K + 'money.aspx/getItem', query='wc', limit=5) == ['午餐']
+    r = admin.get(base + K + 'money.aspx')
+    r = again(admin, r, __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl03$cbxCheck': 'on'})
+    assert '·收支项目“午餐”删除成功' in text(r) and [n for (n,) in sql("SELECT Name FROM system_Money ORDER BY Id")] == ['工资', '奖金']
+
+
+def test_w3_9_notes_old_new_mobile(admin, base, sql):
+    notes = {'Note%d' % i: '记事%d' % i for i in range(10)}
+    assert page_method(admin, base + 'App/Note.aspx/setNote', **notes)
+    assert '>记事3</textarea>' in admin.get(base + 'App/Note.aspx').text
+    assert json.loads(page_method(admin, base + 'App/m_Note.aspx/GetNote'))[0]['Note9'] == '记事9'
+    assert page_method(admin, base + 'App/m_Note.aspx/setNote', **dict(notes, Note0='手机'))
+    assert pm(admin, base + K + 'note.aspx/setData', json='{"note1":"新记事"}')['data'] == '数据保存成功！'
+    assert pm(admin, base + K + 'note.aspx/getData')['data'][0]['note1'] == '新记事'
+    assert pm(admin, base + K + 'note.aspx/setData', json='{"note1 = 1 --":"x"}')['error'] == '数据保存失败！'
+    assert sql("SELECT Note0, Note1, Note2 FROM system_UserDetail WHERE UserName = 'admin'") == [('手机', '新记事', '记事2')]
+
+
+def test_w3_10_partner_groups_and_members(admin, base, sql):
+    r = again(admin, admin.get(base + 'App/Partner.aspx'), **{'FormView1$NewButton': '新建'})
+    r = again(admin, r, **{'FormView1$tbxName': '好友', 'FormView1$InsertButton': '新建分组'})
+    assert '当前分组创建成功' in text(r) and sql("SELECT Code, Name, RuleManage, ParentId FROM system_UserTeam") == [('0001', '好友', 'admin', 0)]
+    r = again(admin, r, __EVENTTARGET='TreeView2', __EVENTARGUMENT='sel|0_0')
+    r = again(admin, r, tbx_Keyword='admin', btn_Query='搜索')
+    r = again(admin, r, btnAdd='添加成员', TreeView1_cs_0_0='on')
+    assert sql("SELECT Memo FROM system_UserTeam") == [('admin',)] and 'TreeView2_cs_0_0_0' in r.text
+    r = again(admin, r, btnDel='移除成员', TreeView2_cs_0_0_0='on')
+    assert sql("SELECT Memo FROM system_UserTeam") == [('',)]
+    assert pm(admin, base + K + 'Partner.aspx/setData', json='{"id":"","name":"客户群","memo":"admin"}')['data'] == '2'
+    assert [g['name'] for g in pm(admin, base + K + 'Partner.aspx/getData')['data']] == ['好友', '客户群']
+    r = again(admin, admin.get(base + K + 'Partner.aspx'), __EVENTTARGET='TreeView2', __EVENTARGUMENT='sel|0_1')
+    r = again(admin, r, **{'FormView1$DeleteButton': '删除'})
+    assert '当前分组删除成功' in text(r) and sql("SELECT Name FROM system_UserTeam") == [('好友',)]
+
+
+def test_w3_11_postcode_lookup(admin, base):
+    r = postback(admin, base + 'App/Postcode.aspx', {'tbxKeyword': '0512', 'btnSearch': '搜索'})
+    assert '当前有1条记录' in text(r) and '苏州市' in r.text
+    assert [x['name'] for x in pm(admin, base + K + 'postcode.aspx/getData', search='bj')['data']] == ['北京市']
+    assert '当前有' in text(admin.get(base + K + 'postcode.aspx'))
+
+
+def test_w3_12_shortcuts_by_role(admin, base, sql):
+    code = sql("SELECT Code FROM system_Applications WHERE Name = '邮编区号'")[0][0]
+    r = admin.get(base + 'App/Shortcut.aspx')
+    box = re.findall(r'name="(TreeView1_cs_[0-9_]+)" type="checkbox" /><a[^>]*>邮编区号', r.text)[0]
+    r = again(admin, r, btnAdd='添加', **{box: 'on'})
+    assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'")[0][0].endswith(',' + code) and '邮编区号' in r.text.split('id="TreeView2"')[1]
+    data = pm(admin, base + K + 'shortcut.aspx/getData')['data']
+    assert [a['Checked'] for a in data if a['Code'] == code] == [1]
+    assert pm(admin, base + K + 'shortcut.aspx/setData', json='{"interest":"%s"}' % code)['data'] == '数据保存成功！'
+    r = admin.get(base + K + 'shortcut.aspx')
+    r = again(admin, r, btnDel='删除', TreeView2_cs_0_0_0='on')
+    assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'") == [('',)]

@@ -34,7 +34,7 @@ def alerts(r):
 
 
 def add_user(s, base, name, true_name, mobile):
-    return page_method(s, base + SYS + 'User.aspx/setData', userId='', trueName=true_name, userName=name, password=name + '123',
+    return page_method(s, base + SYS + 'User.aspx/setData', userId='', trueName=true_name, userName=name, password=name + '12345',
                        kind='0001', director=False, userNo='7', mobilePhone=mobile, profession='Oa', mailSpace='100', fileSpace='100',
                        fileSize='10', msgAmount=True, censor=True, isApproved=True, isLocked=False)
 
@@ -52,7 +52,7 @@ def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, 
     f = 'GridView1$%s$' % re.search(r'GridView1_(ctl\d+)_Label14_\d+">yi<', r.text).group(1)
     r = post(admin, url, r, **dict(bar, __EVENTTARGET=f + 'LinkButton3'))
     r = post(admin, url, r, **dict(bar, **{f + 'TextBox1': '乙二', f + 'tbx_Password': '', f + 'ddl_Kind': '0001', f + 'TextBox2': '7',
-                                          f + 'TextBox3': '13900000001', f + 'cbl_Role$0': 'Oa', f + 'cbx_Censor': 'on', f + 'tbx_MailSpace': '200',
+                                          f + 'TextBox3': '13900000001', f + 'cbl_Role$0': 'Oa', f + 'cbx_IsApproved': 'on', f + 'cbx_Censor': 'on', f + 'tbx_MailSpace': '200',
                                           f + 'tbx_FileSpace': '100', f + 'tbx_FileSize': '10', f + 'tbx_MsgAmount': '1', '__EVENTTARGET': f + 'LinkButton1'}))
     assert sql("SELECT TrueName, MobilePhone, MailSpace FROM system_UserDetail WHERE UserName = 'yi'") == [('乙二', '13900000001', 200)]
     assert wx()['users']['yi']['mobile'] == '13900000001'

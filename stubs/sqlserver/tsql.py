@@ -325,7 +325,7 @@ class Translator:
     def statement(self, nodes, vtypes=None):
         self.vtypes = vtypes or {}
         meta = {'kind': kw(nodes[0]) if nodes else None, 'table': None, 'cols': None, 'tables': []}
-        meta['tables'] = self.collect_tables(nodes)
+        meta['tables'] = self.ctx_tables = self.collect_tables(nodes)
         if meta['kind'] in ('INSERT', 'UPDATE', 'DELETE'):
             rest = [n for n in nodes[1:] if kw(n) not in ('INTO', 'FROM', 'TOP') and not isinstance(n, Group)]
             if rest and isinstance(rest[0], Tok) and rest[0].kind == 'id': meta['table'] = strip_schema(rest[0].parts)[-1]
@@ -334,8 +334,13 @@ class Translator:
         return emit(self.rw(list(nodes))), meta
 
     def expr(self, nodes, vtypes=None):
-        self.vtypes = vtypes or {}
+        self.vtypes, self.ctx_tables = vtypes or {}, []
         return emit(self.rw(list(nodes)))
+
+    def int_col(self, parts):
+        tabs = getattr(self, 'ctx_tables', [])
+        qual = next((t for t, a in tabs if len(parts) > 1 and parts[-2].lower() in (t.lower(), (a or '').lower())), None)
+        return self.cat.col_type([t for t, a in tabs], parts[-1], qual)
 
     def collect_tables(self, nodes, acc=None):
         acc = [] if acc is None else acc
@@ -510,6 +515,9 @@ class Translator:
                                 'version': "'SQL Server stand-in 11.0'", 'servername': "'localhost'"}.get(v, 'NULL')))
             elif n.kind == 'str' and _DATE_LIKE.match(n.v) and funcs.norm_dt_text(n.v):
                 out.append(Tok('str', funcs.norm_dt_text(n.v)))
+            elif n.kind == 'id' and is_op(nxt, '=') and i + 2 < len(nodes) and isinstance(nodes[i + 2], Tok) and nodes[i + 2].kind == 'str' \
+                    and nodes[i + 2].v == '' and base_of(self.int_col(n.parts)) in ('int', 'bigint', 'smallint', 'tinyint'):
+                out.extend([n, nxt, raw('0')]); i += 2  # '' converts to 0 against an int column
             elif n.kw == 'COLLATE': i += 1
             elif n.kw == 'CURRENT_TIMESTAMP': out.append(raw('getdate()'))
             elif n.kw in ('INSERT',) and isinstance(nxt, Tok) and nxt.kind == 'id' and nxt.kw != 'INTO':

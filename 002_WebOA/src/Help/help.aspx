@@ -13,7 +13,7 @@
 <form id="form1" runat="server">
     <asp:TreeView ID="TreeView1" runat="server" />
     <asp:HiddenField ID="hdfId" runat="server" />
-    <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnDataBound="FormView1_DataBound">
+    <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnPreRender="FormView1_DataBound">
         <ItemTemplate>
             <h3><asp:Label ID="SubjectLabel" runat="server" Text='<%# Eval("Subject") %>' /></h3>
             <%# Eval("AddresserText") %> <%# Eval("SendTime") %> <%# Eval("ViewAmount") %>
