@@ -197,6 +197,6 @@ INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('00010002', N'互联�
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0002', N'制造业', 4);
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0003', N'金融业', 5);
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0004', N'教育', 6);
-INSERT INTO system_Service (Owner, Name, Email, UserName, Password, SavePass, Amount) VALUES ('SYS_WX1', 'http://127.0.0.1:18080/', 'ww0000000000000001', '1000002', 'secret', 1, 0);
+INSERT INTO system_Service (Owner, Name, Email, UserName, Password, SMTP_Password, SavePass, Amount) VALUES ('SYS_WX1', 'http://127.0.0.1:18080/', 'ww0000000000000001', '1000002', 'secret', 'contacts', 1, 0);
 INSERT INTO system_Service (Owner, Name, Email, SMTP, SMTP_Port, SMTP_SSL, SavePass) VALUES ('SMS', 'COM3', '9600', '+8613800100500', 0, 0, 0);
 GO

@@ -197,3 +197,22 @@ def test_w3_12_shortcuts_by_role(admin, base, sql):
     r = admin.get(base + K + 'shortcut.aspx')
     r = again(admin, r, btnDel='删除', TreeView2_cs_0_0_0='on')
     assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'") == [('',)]
+
+
+def test_w4_selectors_return_chosen_values_to_opener(admin, base):
+    pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"钱七","privateEmail":"q@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
+    cases = [('SelectApplication', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','办公自动化'"),
+             ('SelectRegion', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, None, "'110000','北京市'"),
+             ('SelectIndustry', {'TreeView1_cs_0_0_1': 'on', 'btnSave': '确定'}, None, "'00010002','互联网服务'"),
+             ('SelectContact', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, {'tbx_Keyword': 'qq', 'btnSearch': '搜索'}, "','钱七'"),
+             ('SelectEmail', {'TreeView1_cs_0_0': 'on', 'tbx_Email': 'a@b.cn', 'btnSave': '确定'}, {'tbx_Keyword': '钱', 'btnSearch': '搜索'}, "'a@b.cn;q@x.cn','a@b.cn;钱七'"),
+             ('SelectSingleUser', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','总部'"),
+             ('SelectUser', {'TreeView2_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','总部'")]
+    for page, fields, search, chosen in cases:
+        r = admin.get(base + 'App/Common/%s.aspx?frm=f1' % page)
+        if search:
+            r = again(admin, r, **search)
+        out = again(admin, r, **fields).text
+        assert "parent.parent.popup(new Array('f1'," in out and chosen + '));' in out, page
+    assert pm(admin, base + 'App/Common/SelectContact.aspx/search', search='qq')['data'][0]['trueName'] == '钱七'
+    assert pm(admin, base + 'App/Common/SelectUser.aspx/getKind')['data'][0]['total'] == 1

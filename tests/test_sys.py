@@ -1,7 +1,7 @@
 """System administration (JOBS W5): users, organisation, parameters, message log, attendance sheet,
 registration and upgrades, help documents, traffic statistics, the WeChat queue; WeChat calls go to
 the stand-in in stubs/wechat."""
-import os, re, sqlite3, time
+import re, time
 import pytest, requests
 from conftest import ENV, form_fields, page_method
 
@@ -9,17 +9,8 @@ SYS = 'App/Sys/'
 WX = 'http://127.0.0.1:%s/' % ENV['WX_PORT']
 
 
-def write(query, *params):
-    """SQL that changes rows, on the stand-in's file (its type triggers call these functions)."""
-    with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite')) as c:
-        for f in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
-            c.create_function(f, 1, lambda v: v)
-        c.execute(query, params)
-
-
 @pytest.fixture(scope='module')
 def wx(admin):
-    write("UPDATE system_Service SET Name = ?, SMTP_Password = 'contacts' WHERE Owner = 'SYS_WX1'", WX)
     return lambda: requests.get(WX + '_state').json()
 
 
@@ -83,12 +74,12 @@ def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
     assert {'touser': ['bing'], 'content': '参数页测试'} in wx()['messages']
 
 
-def test_w5_3_wrong_secret_fails_the_token_check(admin, base, wx):
-    write("UPDATE system_Service SET Password = 'wrong', POP3 = NULL WHERE Owner = 'SYS_WX1'")
+def test_w5_3_wrong_secret_fails_the_token_check(admin, base, sql, wx):
+    sql("UPDATE system_Service SET Password = 'wrong', POP3 = NULL WHERE Owner = 'SYS_WX1'")
     try:
         assert '失败：当前微信提醒接口配置无效！' in admin.get(base + SYS + 'Parameter.aspx').text
     finally:
-        write("UPDATE system_Service SET Password = 'secret' WHERE Owner = 'SYS_WX1'")
+        sql("UPDATE system_Service SET Password = 'secret' WHERE Owner = 'SYS_WX1'")
 
 
 def test_w5_4_message_log_lists_filters_and_deletes(admin, base, sql):
@@ -146,17 +137,17 @@ def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
     assert admin.get(url + 'File.ashx', params={'id': up['data'][0]['id'], 'fid': 0, 'down': 1}).content == b'help text'
 
 
-def test_w5_8_traffic_statistics_from_getflux(admin, base):
-    write("INSERT INTO system_Flux (VisitDate, Visit, Browse) VALUES (?, 5, 12)", time.strftime('%Y-%m-%d 00:00:00.000'))
+def test_w5_8_traffic_statistics_from_getflux(admin, base, sql):
+    sql("INSERT INTO system_Flux (VisitDate, Visit, Browse) VALUES (?, 5, 12)", time.strftime('%Y-%m-%d 00:00:00.000'))
     text = admin.get(base + 'App/Web/Sys/m_Flux.aspx').text
     assert '今日流量：5人 12次' in text and '最高流量：5人 ' + time.strftime('%Y-%m-%d') in text
 
 
 def test_w5_9_queued_wechat_message_is_sent_by_the_timer(admin, base, sql, wx):
     add_user(admin, base, 'ding', '丁', '13800000004')
-    write("INSERT INTO system_SMS (Owner, Censor, Subject, Body, Recipients, RevertAmount, SendTime) VALUES ('SYS_WX1', 0, 'q', '排队消息', 'ding', 0, ?)",
+    sql("INSERT INTO system_SMS (Owner, Censor, Subject, Body, Recipients, RevertAmount, SendTime) VALUES ('SYS_WX1', 0, 'q', '排队消息', 'ding', 0, ?)",
           time.strftime('%Y-%m-%d %H:%M:%S.000'))
-    write("UPDATE system_Service SET Amount = 1 WHERE Owner = 'SYS_WX1'")
+    sql("UPDATE system_Service SET Amount = 1 WHERE Owner = 'SYS_WX1'")
     for _ in range(80):
         if sql("SELECT Censor FROM system_SMS WHERE Body = '排队消息'") == [(1,)]:
             break
