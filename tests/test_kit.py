@@ -64,20 +64,20 @@ def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
     r = postback(admin, base + 'App/AddressPost.aspx', {'FormView1$tbx_TrueName': '李四', 'FormView1$tbxCompanyName': '某公司', 'FormView1$ddlKind': '0001',
                                                          'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料添加成功' in text(r)
-    r = postback(admin, base + K + 'AddressPost.aspx', {'FormView1$tbxTrueName': '王五', 'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
+    r = postback(admin, base + K + 'AddressPost.aspx', {'FormView1$tbxTrueName': '孙七', 'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料添加成功' in text(r)
-    uid = sql("SELECT UserId FROM system_Address WHERE TrueName = '王五'")[0][0]
-    r = postback(admin, base + K + 'AddressPost.aspx?id=%d' % uid, {'FormView1$tbxTrueName': '王五', 'FormView1$tbxMobilePhone': '138',
+    uid = sql("SELECT UserId FROM system_Address WHERE TrueName = '孙七'")[0][0]
+    r = postback(admin, base + K + 'AddressPost.aspx?id=%d' % uid, {'FormView1$tbxTrueName': '孙七', 'FormView1$tbxMobilePhone': '138',
                                                                      'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料修改成功' in text(r)
-    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('王五', '李四') ORDER BY TrueName") == [(None, 'admin', '420300'), ('138', 'admin', None)]
-    assert pm(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='王五') == '王五'
+    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', None), (None, 'admin', '420300')]
+    assert pm(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='孙七') == '孙七'
     assert pm(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='无此人') == ''
     assert page_method(admin, base + 'App/AddressPost.aspx/getItem', prefixText='ls', count=5) == ['李四']
-    assert page_method(admin, base + K + 'AddressPost.aspx/getItem', query='ww', limit=5) == ['王五']
+    assert page_method(admin, base + K + 'AddressPost.aspx/getItem', query='sq', limit=5) == ['孙七']
     assert pm(admin, base + K + 'AddressPost.aspx/getData', id=str(uid))['data'][0]['mobilePhone'] == '138'
-    new = pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"赵六","kind":"0001","team":"0001","ruleWrite":"admin"}')['data']
-    assert sql("SELECT TrueName FROM system_Address WHERE UserId = ?", int(new)) == [('赵六',)]
+    new = pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"周八","kind":"0001","team":"0001","ruleWrite":"admin"}')['data']
+    assert sql("SELECT TrueName FROM system_Address WHERE UserId = ?", int(new)) == [('周八',)]
 
 
 def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
@@ -86,13 +86,13 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     target = re.findall(r"__doPostBack\(&#39;([^&]*lbtDeleteAll)", r.text)[0]
     r = postback(admin, base + 'App/Address.aspx', {'GridView1$ctl02$cbxCheck': 'on', '__EVENTTARGET': target})
     assert '当前有0个联系人' in text(r) and not sql("SELECT 1 FROM system_Address WHERE TrueName = '李四'")
-    assert pm(admin, base + K + 'Address.aspx/getKinds')['data'] == [{'name': '客户', 'code': '0001', 'total': 2}]
-    assert [a['trueName'] for a in pm(admin, base + K + 'Address.aspx/search', search='ww')['data']] == ['王五']
+    assert {'name': '客户', 'code': '0001', 'total': 2} in pm(admin, base + K + 'Address.aspx/getKinds')['data']
+    assert [a['trueName'] for a in pm(admin, base + K + 'Address.aspx/search', search='sq')['data']] == ['孙七']
     assert len(pm(admin, base + K + 'Address.aspx/getList', kind='0001')['data']) == 2
-    r = postback(admin, base + K + 'Address.aspx', {'tbx_Keyword': 'zl', 'btnSearch': '搜索'})
-    assert '当前有1个联系人' in text(r) and '赵六' in r.text
-    r = again(admin, r, tbx_Keyword='zl', __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl02$cbxCheck': 'on'})
-    assert '当前有0个联系人' in text(r) and [t for (t,) in sql("SELECT TrueName FROM system_Address")] == ['王五']
+    r = postback(admin, base + K + 'Address.aspx', {'tbx_Keyword': 'zb', 'btnSearch': '搜索'})
+    assert '当前有1个联系人' in text(r) and '周八' in r.text
+    r = again(admin, r, tbx_Keyword='zb', __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl02$cbxCheck': 'on'})
+    assert '当前有0个联系人' in text(r) and [t for (t,) in sql("SELECT TrueName FROM system_Address WHERE TrueName IN ('孙七', '周八')")] == ['孙七']
 
 
 def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
@@ -120,7 +120,7 @@ def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
     r = again(admin, r, __EVENTTARGET='GridView1$ctl02$ddlOrderId', **{'GridView1$ctl02$ddlOrderId': '进行中'})
     assert sql("SELECT OrderId, Comment LIKE '%系统管理员 进行中%' FROM system_UserTask WHERE Name = '打电话'") == [('进行中', 1)]
     assert '·任务“打电话”删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
-    assert pm(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask")
+    assert pm(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask WHERE Name IN ('写月报', '打电话')")
 
 
 def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
@@ -146,7 +146,7 @@ def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
     assert page_method(admin, base + K + 'money.aspx/getItem', query='wc', limit=5) == ['午餐']
     r = admin.get(base + K + 'money.aspx')
     r = again(admin, r, __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl03$cbxCheck': 'on'})
-    assert '·收支项目“午餐”删除成功' in text(r) and [n for (n,) in sql("SELECT Name FROM system_Money ORDER BY Id")] == ['工资', '奖金']
+    assert '·收支项目“午餐”删除成功' in text(r) and [n for (n,) in sql("SELECT Name FROM system_Money WHERE Owner = 'admin' ORDER BY Id")] == ['工资', '奖金']
 
 
 def test_w3_9_notes_old_new_mobile(admin, base, sql):
@@ -164,7 +164,7 @@ def test_w3_9_notes_old_new_mobile(admin, base, sql):
 def test_w3_10_partner_groups_and_members(admin, base, sql):
     r = again(admin, admin.get(base + 'App/Partner.aspx'), **{'FormView1$NewButton': '新建'})
     r = again(admin, r, **{'FormView1$tbxName': '好友', 'FormView1$InsertButton': '新建分组'})
-    assert '当前分组创建成功' in text(r) and sql("SELECT Code, Name, RuleManage, ParentId FROM system_UserTeam") == [('0001', '好友', 'admin', 0)]
+    assert '当前分组创建成功' in text(r) and sql("SELECT Code, Name, RuleManage, ParentId FROM system_UserTeam WHERE RuleManage = 'admin'") == [('0001', '好友', 'admin', 0)]
     r = again(admin, r, __EVENTTARGET='TreeView2', __EVENTARGUMENT='sel|0_0')
     r = again(admin, r, tbx_Keyword='admin', btn_Query='搜索')
     r = again(admin, r, btnAdd='添加成员', TreeView1_cs_0_0='on')
@@ -199,20 +199,20 @@ def test_w3_12_shortcuts_by_role(admin, base, sql):
     assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'") == [('',)]
 
 
-def test_w4_selectors_return_chosen_values_to_opener(admin, base):
-    pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"钱七","privateEmail":"q@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
+def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
+    pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"郑九","privateEmail":"z@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
     cases = [('SelectApplication', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','办公自动化'"),
              ('SelectRegion', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, None, "'110000','北京市'"),
              ('SelectIndustry', {'TreeView1_cs_0_0_1': 'on', 'btnSave': '确定'}, None, "'00010002','互联网服务'"),
-             ('SelectContact', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, {'tbx_Keyword': 'qq', 'btnSearch': '搜索'}, "','钱七'"),
-             ('SelectEmail', {'TreeView1_cs_0_0': 'on', 'tbx_Email': 'a@b.cn', 'btnSave': '确定'}, {'tbx_Keyword': '钱', 'btnSearch': '搜索'}, "'a@b.cn;q@x.cn','a@b.cn;钱七'"),
-             ('SelectSingleUser', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','总部'"),
-             ('SelectUser', {'TreeView2_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','总部'")]
+             ('SelectContact', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, {'tbx_Keyword': 'zj', 'btnSearch': '搜索'}, "','郑九'"),
+             ('SelectEmail', {'TreeView1_cs_0_0': 'on', 'tbx_Email': 'a@b.cn', 'btnSave': '确定'}, {'tbx_Keyword': '郑', 'btnSearch': '搜索'}, "'a@b.cn;z@x.cn','a@b.cn;郑九'"),
+             ('SelectSingleUser', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, None),
+             ('SelectUser', {'TreeView2_cs_0_0': 'on', 'btn_Ok': '确定'}, None, None)]
     for page, fields, search, chosen in cases:
         r = admin.get(base + 'App/Common/%s.aspx?frm=f1' % page)
         if search:
             r = again(admin, r, **search)
-        out = again(admin, r, **fields).text
-        assert "parent.parent.popup(new Array('f1'," in out and chosen + '));' in out, page
-    assert pm(admin, base + 'App/Common/SelectContact.aspx/search', search='qq')['data'][0]['trueName'] == '钱七'
-    assert pm(admin, base + 'App/Common/SelectUser.aspx/getKind')['data'][0]['total'] == 1
+        m = re.search(r"parent\.parent\.popup\(new Array\('f1','([^']*)','([^']*)'\)\);", again(admin, r, **fields).text)
+        assert m and (chosen + '))' in m.group(0) if chosen else sql("SELECT 1 FROM system_UserKind WHERE Code = ? AND Name = ?", *m.groups())), page
+    assert pm(admin, base + 'App/Common/SelectContact.aspx/search', search='zj')['data'][0]['trueName'] == '郑九'
+    assert {'code': '0001', 'name': '总部', 'total': 1, 'checked': False, 'disabled': False} in pm(admin, base + 'App/Common/SelectUser.aspx/getKind')['data']

@@ -9,6 +9,7 @@ def test_start_page_redirects_to_the_configured_application(base):
 
 
 def test_login_with_good_and_wrong_password_and_exit(base, sql):
+    sql("UPDATE system_UserDetail SET AllowMAC = '' WHERE UserName = 'admin'")
     s, r = login(base, 'admin', 'wrong-password')
     assert '.WEBOA' not in s.cookies and '用户名或密码错误' in r.text
     s, r = login(base, 'admin', 'Admin@123')

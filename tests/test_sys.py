@@ -56,12 +56,14 @@ def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, 
 
 def test_w5_2_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
     url = base + SYS + 'Organization.aspx'
-    r = post(admin, url, admin.get(url), __EVENTTARGET='TreeView1', __EVENTARGUMENT='sel|0_0')
+    tops = [c for (c,) in sql("SELECT Code FROM system_UserKind WHERE length(Code) = 4 ORDER BY OrderNo DESC, Code")]
+    r = post(admin, url, admin.get(url), __EVENTTARGET='TreeView1', __EVENTARGUMENT='sel|0_%d' % tops.index('0001'))
     r = post(admin, url, r, __EVENTTARGET='FormView1$NewButton')
     r = post(admin, url, r, **{'FormView1$NameTextBox11': '研发部', 'FormView1$OrderNoTextBox11': '3', 'FormView1$cbx_Censor11': 'on', 'FormView1$btnSave': '保存'})
     assert alerts(r) == ['当前机构增加成功！'] and '研发部' in r.text
     id, code = sql("SELECT Id, Code FROM system_UserKind WHERE Name = '研发部'")[0]
-    assert code == '00010001' and wx()['departments'][str(id)] == {'id': id, 'name': '研发部', 'parentid': 1, 'order': 3}
+    (parent,), = sql("SELECT Id FROM system_UserKind WHERE Code = ?", code[:4])
+    assert code == '00010001' and wx()['departments'][str(id)] == {'id': id, 'name': '研发部', 'parentid': parent, 'order': 3}
 
 
 def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
@@ -86,8 +88,10 @@ def test_w5_4_message_log_lists_filters_and_deletes(admin, base, sql):
     assert requests.post(base + 'API/Messenger.asmx/AddMessage', json={'Addresser': 'admin', 'Password': 'Admin@123',
                                                                      'Recipients': 'admin', 'Message': '日志测试'}).json()['d'] == ''
     url, dates = base + SYS + 'SmsList.aspx', {'Date1': '2000/1/1', 'Date2': '2100/1/1', 'tbxKeyword': '日志测试'}
-    r = post(admin, url, admin.get(url), **dict(dates, ddlCensor='0', btnSearch='查询'))
+    r = post(admin, url, admin.get(url), **dict(dates, ddlCensor='0'))  # a new filter clears the keyword
+    r = post(admin, url, r, **dict(dates, ddlCensor='0', btnSearch='查询'))
     assert '当前有0条消息' in r.text
+    r = post(admin, url, r, **dict(dates, ddlCensor='*'))
     r = post(admin, url, r, **dict(dates, ddlCensor='*', btnSearch='查询'))
     assert '当前有1条消息' in r.text and '日志测试' in page_method(admin, url + '/getData', date1='2000-1-1', date2='2100-1-1', censor='1', search='日志测试')
     pager = re.search(r'GridView1\$(ctl\d+)\$lbtDeleteAll', r.text).group(1)
