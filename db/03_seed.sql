@@ -24,6 +24,7 @@ INSERT INTO aspnet_UsersInRoles (UserId, RoleId) VALUES ('A9D1E6F0-3B2C-4D5E-8F7
 INSERT INTO aspnet_UsersInRoles (UserId, RoleId) VALUES ('A9D1E6F0-3B2C-4D5E-8F70-1A2B3C4D5E02', 'B7C10000-0000-4000-8000-000000000004');
 GO
 INSERT INTO system_UserKind (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0001', N'总部', 1, 1);
+INSERT INTO WebOA_AssetTeam (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0000', N'报废', 0, 1);
 INSERT INTO system_UserDetail (UserId, UserName, TrueName, Kind, UserNo, Director, Profession, MailSpace, FileSpace, FileSize, MsgAmount, Censor, PrivateEmail, Sex, Interest)
   VALUES ('A9D1E6F0-3B2C-4D5E-8F70-1A2B3C4D5E02', 'admin', N'系统管理员', '0001', '1', 1, 'System,OaAdmin', 100, 100, 10, 1, 1, 'admin@localhost', N'男性', '000100020002,00020005');
 GO
@@ -197,6 +198,8 @@ INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('00010002', N'互联�
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0002', N'制造业', 4);
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0003', N'金融业', 5);
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0004', N'教育', 6);
+INSERT INTO system_AddressKind (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0001', N'客户', 1, 1);
+INSERT INTO system_AddressTeam (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0001', N'默认', 1, 1);
 INSERT INTO system_Service (Owner, Name, Email, UserName, Password, SMTP_Password, SavePass, Amount) VALUES ('SYS_WX1', 'http://127.0.0.1:18080/', 'ww0000000000000001', '1000002', 'secret', 'contacts', 1, 0);
 INSERT INTO system_Service (Owner, Name, Email, SMTP, SMTP_Port, SMTP_SSL, SavePass) VALUES ('SMS', 'COM3', '9600', '+8613800100500', 0, 0, 0);
 GO

@@ -60,8 +60,6 @@ def trees(admin, base, sql):
     global KIND, TEAM
     new_node(admin, base, 'Kind.aspx', '办公设备')
     new_node(admin, base, 'Team.aspx', '在用')
-    if not sql("SELECT 1 FROM WebOA_AssetTeam WHERE Code = '0000'"):
-        put("INSERT INTO WebOA_AssetTeam (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0000', '报废', 0, 1)")
     KIND = sql("SELECT Code FROM WebOA_AssetKind WHERE Name = '办公设备'")[0][0]
     TEAM = sql("SELECT Code FROM WebOA_AssetTeam WHERE Name = '在用'")[0][0]
 

@@ -8,7 +8,7 @@ namespace Web
     [Database]
     public class DB : DataContext
     {
-        public DB() : base(new System.Data.SqlClient.SqlConnection(Lib.ConnWeb)) { }
+        public DB() : base(Lib.ConnWeb) { }
         public Table<system_Address> system_Address { get { return GetTable<system_Address>(); } }
         public Table<system_Money> system_Money { get { return GetTable<system_Money>(); } }
         public Table<system_UserDetail> system_UserDetail { get { return GetTable<system_UserDetail>(); } }

@@ -775,7 +775,7 @@ namespace ASP {
             // button's id fragment, so the popup writes into the same row. The callback posts the
             // page back so the changed text raises TextChanged, and return false stops the image
             // button's own submit.
-            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择查阅权限\',\'../../../com/SelectUser.asp" +
+            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择查阅权限\',\'../../../Common/SelectUser.asp" +
                 "x\',[this.id.replace(\'ibtRecipients\',\'hdfRecipients\'), this.id.replace(\'ibtRecipients\',\'" +
                 "tbxRecipients\'), function(){__doPostBack()}]);return false;";
             @__ctrl.CssClass = "noPrint";
