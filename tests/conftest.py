@@ -58,7 +58,10 @@ def page_method(session, url, **args):
 
 @pytest.fixture(scope='session')
 def admin(base):
-    s, r = login(base, 'admin', 'Admin@123')
+    for _ in range(3):  # the application may still be starting on the first try
+        s, r = login(base, 'admin', 'Admin@123')
+        if r.url.endswith('/App/default.aspx'):
+            break
     assert '.WEBOA' in s.cookies
     return s
 
