@@ -1,6 +1,6 @@
 """End-to-end test harness: starts the program (start.sh) once for the session, on its own ports,
 and gives the tests its address, a logged-in administrator and read access to the database."""
-import html, os, re, sqlite3, subprocess
+import html, os, re, sqlite3, subprocess, sys
 import pytest, requests
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
@@ -66,13 +66,28 @@ def admin(base):
     return s
 
 
+def connect():
+    """The stand-in's database file, with its T-SQL functions (table defaults use getdate()) and
+    pass-through type-normalising triggers, so test input can be written too."""
+    sys.path.insert(0, os.path.join(ROOT, 'stubs', 'sqlserver'))
+    import funcs
+    c = sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite'), timeout=30)
+    funcs.register(c)
+    for name in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
+        c.create_function(name, 1, lambda v: v)
+    return c
+
+
+def put(query, *params):
+    """Writes rows that no page of a job makes; returns the new row's id."""
+    with connect() as c:
+        return c.execute(query, params).lastrowid
+
+
 @pytest.fixture(scope='session')
 def sql(base):
-    """Runs SQLite SQL on the stand-in's database file and returns the rows (the stand-in's
-    type-normalising triggers get pass-through functions, so test data can be written too)."""
+    """Runs SQLite SQL on the stand-in's database file and returns the rows."""
     def run(query, *params):
-        with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite'), timeout=30) as c:
-            for name in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
-                c.create_function(name, 1, lambda v: v)
+        with connect() as c:
             return c.execute(query, params).fetchall()
     return run

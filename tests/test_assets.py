@@ -1,24 +1,13 @@
 """Assets, inbox, help viewer and mobile selectors (JOBS O7, O8)."""
 import datetime, json, os, re, sqlite3, sys, zlib, struct
 import pytest
-from conftest import ENV, ROOT, form_fields, page_method
+from conftest import ENV, ROOT, form_fields, page_method, put
 
 A = 'App/OA/Asset/'
 
 
 def text(r):
     return r.content.decode('utf-8')
-
-
-def put(query, *params):
-    """Writes rows that no page of these jobs makes (mail, help, contacts) into the stand-in's database file."""
-    sys.path.insert(0, os.path.join(ROOT, 'stubs', 'sqlserver'))
-    import funcs
-    with sqlite3.connect(os.path.join(ENV['OUT'], 'db.sqlite'), timeout=30) as c:
-        funcs.register(c)
-        for f in ('tsql_norm_int', 'tsql_norm_bit', 'tsql_norm_dt'):
-            c.create_function(f, 1, lambda v: v)
-        return c.execute(query, params).lastrowid
 
 
 def post(s, url, page, target='', **fields):
