@@ -203,3 +203,5 @@ INSERT INTO system_AddressTeam (ParentId, Code, Name, OrderNo, Censor) VALUES (0
 INSERT INTO system_Service (Owner, Name, Email, UserName, Password, SMTP_Password, SavePass, Amount) VALUES ('SYS_WX1', 'http://127.0.0.1:18080/', 'ww0000000000000001', '1000002', 'secret', 'contacts', 1, 0);
 INSERT INTO system_Service (Owner, Name, Email, SMTP, SMTP_Port, SMTP_SSL, SavePass) VALUES ('SMS', 'COM3', '9600', '+8613800100500', 0, 0, 0);
 GO
+UPDATE system_Applications SET IconType = 'image/png', Icon = 0x89504E470D0A1A0A0000000D494844520000001000000010080200000090916836000000164944415478DA63D0C8DB47126218D530AA61F86A00002B885410DBC4729C0000000049454E44AE426082 WHERE Code <> 'SysApplication';
+GO

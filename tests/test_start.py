@@ -25,6 +25,8 @@ def test_shell_menus_and_notify_follow_roles(admin, base, sql):
     tops = sql("SELECT Name FROM system_Applications WHERE Enable = 1 AND ParentCode IS NULL")
     assert tops and all(name in menu for (name,) in tops)
     assert page_method(admin, base + 'App/default.aspx/getNotify') == '{messenger:0,remind:0}'
+    icon = admin.get(base + 'App/Icon.ashx', params={'code': '0001', 'size': 32})
+    assert icon.content[:4] == b'\x89PNG' and icon.content[16:24] == bytes([0, 0, 0, 32, 0, 0, 0, 32])
     other = sql("SELECT Name FROM system_Applications WHERE Enable = 1 AND Roles IS NOT NULL AND ',' || Roles || ',' NOT LIKE '%,System,%' AND ',' || Roles || ',' NOT LIKE '%,OaAdmin,%' AND ParentCode IS NULL")
     assert all(name not in menu for (name,) in other)
 
