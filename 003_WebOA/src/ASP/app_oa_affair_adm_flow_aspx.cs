@@ -14,7 +14,7 @@ namespace ASP
     {
         private const string CellBreak = "\r\n                        ";
         private const string CellEnd = "\r\n                    ";
-        private const string SelectWriterScript = "parent.popup(window.frameElement.contentWindow,'选择办理人员','../../../com/SelectUserAffair.aspx',[this.id.replace('ibtWrite','hdfWrite'),this.id.replace('ibtWrite','tbxWrite')]);return false;";
+        private const string SelectWriterScript = "parent.popup(window.frameElement.contentWindow,'选择办理人员','../../../Common/SelectUser.aspx',[this.id.replace('ibtWrite','hdfWrite'),this.id.replace('ibtWrite','tbxWrite')]);return false;";
 
         private static bool initialized;
         private static object stringResource;

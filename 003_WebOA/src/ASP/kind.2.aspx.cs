@@ -35,7 +35,7 @@ namespace ASP
             // own id, so all three ids must keep the same prefix. ClientIDMode.Static keeps the id
             // as written. The trailing "return false" stops the click from posting back, so only
             // the popup runs.
-            __ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择办理人员\',\'../../../com/SelectUserAffair.aspx\',[this.id.replace(\'ibtWrite\',\'hdfWrite\'),this.id.replace(\'ibtWrite\',\'tbxWrite\')]);return false;";
+            __ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择办理人员\',\'../../../Common/SelectUser.aspx\',[this.id.replace(\'ibtWrite\',\'hdfWrite\'),this.id.replace(\'ibtWrite\',\'tbxWrite\')]);return false;";
             return __ctrl;
         }
         

@@ -561,8 +561,8 @@ namespace ASP
             @__ctrl.ClientIDMode = System.Web.UI.ClientIDMode.Static;
             // The popup gets the hidden-field id first and the text-box id second. The trailing
             // "return false" stops the image button from posting back.
-            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择管理人员\',\'../../../com/SelectUser" +
-                "Affair.aspx\',[this.id.replace(\'ibtManage\',\'hdfManage\'),this.id.replace(\'ibtManage" +
+            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择管理人员\',\'../../../Common/SelectUser" +
+                ".aspx\',[this.id.replace(\'ibtManage\',\'hdfManage\'),this.id.replace(\'ibtManage" +
                 "\',\'tbxManage\')]);return false;";
             return @__ctrl;
         }
@@ -630,8 +630,8 @@ namespace ASP
             @__ctrl.ClientIDMode = System.Web.UI.ClientIDMode.Static;
             // This works like the managers picker but targets hdfWrite and tbxWrite. The id swap
             // relies on the shared "Write" suffix.
-            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择办理人员\',\'../../../com/SelectUser" +
-                "Affair.aspx\',[this.id.replace(\'ibtWrite\',\'hdfWrite\'),this.id.replace(\'ibtWrite\'" +
+            @__ctrl.OnClientClick = "parent.popup(window.frameElement.contentWindow,\'选择办理人员\',\'../../../Common/SelectUser" +
+                ".aspx\',[this.id.replace(\'ibtWrite\',\'hdfWrite\'),this.id.replace(\'ibtWrite\'" +
                 ",\'tbxWrite\')]);return false;";
             return @__ctrl;
         }

@@ -529,7 +529,7 @@ namespace ASP
             // The picker writes back into the controls whose IDs come from replacing "ibtManage"
             // in this button's ID, so the three IDs must keep this naming pattern. Returning false
             // stops the postback.
-            ibtManage.OnClientClick = "parent.popup(window.frameElement.contentWindow,'选择管理人员','../../../com/SelectUserAffair.aspx',[this.id.replace('ibtManage','hdfManage'),this.id.replace('ibtManage','tbxManage')]);return false;";
+            ibtManage.OnClientClick = "parent.popup(window.frameElement.contentWindow,'选择管理人员','../../../Common/SelectUser.aspx',[this.id.replace('ibtManage','hdfManage'),this.id.replace('ibtManage','tbxManage')]);return false;";
             return ibtManage;
         }
 
