@@ -35,3 +35,10 @@ def test_query_string_keyword_is_refused_and_plain_words_pass(base):
     refused = requests.get(base + 'login.aspx', params={'q': "1 or 1=1"})
     assert 'window.history.go(-1)' in refused.text
     assert 'window.history.go(-1)' not in requests.get(base + 'login.aspx', params={'q': 'order'}).text
+
+
+def test_unregistered_licence_signs_out_other_than_system_users(admin, base):
+    from test_sys import add_user
+    add_user(admin, base, 'wu', '戊', '13800000009')
+    s, r = login(base, 'wu', 'wu12345')
+    assert '系统已超过使用期限' in r.text and s.get(base + 'App/default.aspx', allow_redirects=False).status_code == 302
