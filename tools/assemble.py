@@ -11,9 +11,8 @@ site OUT_DIR FILE...  assembles the site root: markup and static files of every 
 import os, re, shutil, struct, sys
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
-# part folder -> URL folder; the first match wins
-PARTS = [('001_Web/src', ''), ('002_WebOA/src/Web', ''), ('002_WebOA/src', ''),
-         ('003_WebOA/src/WebOA', ''), ('004_ASP/src/Web', '')]
+# part folders, each the site root of its files (002_WebOA/src/Web is its own root, not ~/Web)
+PARTS = ['001_Web/src', '002_WebOA/src/Web', '002_WebOA/src', '003_WebOA/src/WebOA', '004_ASP/src/Web']
 SKIP = {'004_ASP/src/app/sys/user.aspx', '003_WebOA/src/WebOA/App/Sys/user.aspx'}  # foreign markup (README)
 KEEP = re.compile(r'\.(aspx|ashx|asmx|ascx|master|js|css|png|gif|jpg|html|htm)$', re.I)
 
@@ -35,7 +34,7 @@ def res(out, files):
 
 
 def site(out, files):
-    for part, url in PARTS:
+    for part in PARTS:
         base = os.path.join(ROOT, part)
         for d, dirs, names in os.walk(base):
             rel = os.path.relpath(d, ROOT)
@@ -46,8 +45,8 @@ def site(out, files):
                 relsrc = os.path.relpath(src, ROOT)
                 if not KEEP.search(n) or relsrc in SKIP:
                     continue
-                dst = os.path.join(out, url, os.path.relpath(src, base))
-                if os.path.exists(dst) and not os.path.samefile(src, dst):
+                dst = os.path.join(out, os.path.relpath(src, base))
+                if os.path.exists(dst):
                     sys.exit('two files for one URL: ' + dst)
                 os.makedirs(os.path.dirname(dst), exist_ok=True)
                 shutil.copyfile(src, dst)

@@ -34,11 +34,13 @@ namespace Web
             return table.TrimStart('[', ' ').StartsWith("WebOA_", StringComparison.OrdinalIgnoreCase) ? ConnWebOA : ConnWeb;
         }
 
-        private static int Execute(string table, string sql)
+        /// <summary>Runs a statement whose values, if any, are the parameters @p0, @p1 ...</summary>
+        protected static int Execute(string table, string sql, params object[] values)
         {
             using (SqlConnection conn = new SqlConnection(Conn(table)))
             using (SqlCommand cmd = new SqlCommand(sql, conn))
             {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
                 return cmd.ExecuteNonQuery();
             }
@@ -52,6 +54,13 @@ namespace Web
                 conn.Open();
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>The first cell as an int, 0 when it is NULL.</summary>
+        private static int ScalarInt(string table, string sql)
+        {
+            object value = Scalar(table, sql);
+            return value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
         }
 
         private static DataTable Fill(string table, string sql)
@@ -72,8 +81,8 @@ namespace Web
 
         public static DataTable GetTable(string sql)
         {
-            string from = sql.Substring(sql.IndexOf(" FROM ", StringComparison.OrdinalIgnoreCase) + 1);
-            return Fill(from.Length > 5 ? from.Substring(5) : "", sql);
+            int from = sql.IndexOf(" FROM ", StringComparison.OrdinalIgnoreCase);
+            return Fill(from < 0 ? "" : sql.Substring(from + 6), sql);
         }
 
         public static DataTable GetTable(string table, string fields, string where)
@@ -110,7 +119,7 @@ namespace Web
 
         public static bool SetField(string table, string sets, string where)
         {
-            return Execute(table, "UPDATE " + table + " SET " + sets + Where(where)) > 0;
+            return UPD(table, sets, where) > 0;
         }
 
         public static int UPD(string table, string sets, string where)
@@ -126,15 +135,13 @@ namespace Web
         /// <summary>Copies rows: INSERT INTO table (fields) SELECT selectList FROM table WHERE where; returns the new Id.</summary>
         public static int Insert(string table, string fields, string selectList, string where)
         {
-            object id = Scalar(table, "INSERT INTO " + table + " (" + fields + ") SELECT " + selectList + " FROM " + table + Where(where) + "; SELECT SCOPE_IDENTITY()");
-            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
+            return ScalarInt(table, "INSERT INTO " + table + " (" + fields + ") SELECT " + selectList + " FROM " + table + Where(where) + "; SELECT SCOPE_IDENTITY()");
         }
 
         /// <summary>INSERT and return the new identity.</summary>
         public static int INS(string table, string fields, string values)
         {
-            object id = Scalar(table, "INSERT INTO " + table + " (" + fields + ") VALUES (" + values + "); SELECT SCOPE_IDENTITY()");
-            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
+            return ScalarInt(table, "INSERT INTO " + table + " (" + fields + ") VALUES (" + values + "); SELECT SCOPE_IDENTITY()");
         }
 
         public static int DEL(string table, string where)
@@ -144,7 +151,7 @@ namespace Web
 
         public static int CountCode(string table, string where)
         {
-            return Convert.ToInt32(Scalar(table, "SELECT COUNT(*) FROM " + table + Where(where)));
+            return ScalarInt(table, "SELECT COUNT(*) FROM " + table + Where(where));
         }
 
         public static int Count(string table, string where)
@@ -155,14 +162,12 @@ namespace Web
         /// <summary>The last identity of the table (its identity column need not be named Id).</summary>
         public static int GetMaxId(string table)
         {
-            object id = Scalar(table, "SELECT IDENT_CURRENT('" + table.Replace("'", "''") + "')");
-            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
+            return ScalarInt(table, "SELECT IDENT_CURRENT('" + table.Replace("'", "''") + "')");
         }
 
         public static int GetMaxId(string table, string where)
         {
-            object id = Scalar(table, "SELECT MAX(Id) FROM " + table + Where(where));
-            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
+            return ScalarInt(table, "SELECT MAX(Id) FROM " + table + Where(where));
         }
 
         /// <summary>The next free child code under parentCode (four characters a level).</summary>
@@ -290,18 +295,8 @@ namespace Web
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection(ConnWeb))
-                using (SqlCommand cmd = new SqlCommand("INSERT INTO system_Log (Kind, Level, Message, Memo, Source, UserName) VALUES (@Kind, @Level, @Message, @Memo, @Source, @UserName)", conn))
-                {
-                    cmd.Parameters.AddWithValue("@Kind", kind ?? "");
-                    cmd.Parameters.AddWithValue("@Level", level);
-                    cmd.Parameters.AddWithValue("@Message", message ?? "");
-                    cmd.Parameters.AddWithValue("@Memo", memo ?? "");
-                    cmd.Parameters.AddWithValue("@Source", source ?? "");
-                    cmd.Parameters.AddWithValue("@UserName", user ?? "");
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                }
+                Execute("system_Log", "INSERT INTO system_Log (Kind, Level, Message, Memo, Source, UserName) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                    kind ?? "", level, message ?? "", memo ?? "", source ?? "", user ?? "");
             }
             catch (Exception)
             {
@@ -316,13 +311,14 @@ namespace Web
         /// <summary>Counts a view and, with a user, adds the user to the item's readers.</summary>
         public static void MyView(string table, int id, string user)
         {
-            string sets = "ViewAmount = ISNULL(ViewAmount,0) + 1";
-            if (!string.IsNullOrEmpty(user))
-            {
-                string u = user.Replace("'", "''");
-                sets += ", RuleRead = CASE WHEN ISNULL(RuleRead,'') = '' THEN '" + u + "' WHEN CHARINDEX('," + u + ",', ',' + RuleRead + ',') = 0 THEN RuleRead + '," + u + "' ELSE RuleRead END";
-            }
-            SetField(table, sets, "Id = " + id);
+            SetField(table, "ViewAmount = ISNULL(ViewAmount,0) + 1", "Id = " + id);
+            if (!string.IsNullOrEmpty(user)) SetRule(table, "RuleRead", id, user);
+        }
+
+        /// <summary>Adds the user to the comma list column of a row.</summary>
+        public static bool SetRule(string table, string field, int id, string user)
+        {
+            return Execute(table, "UPDATE " + table + " SET " + field + " = CASE WHEN ISNULL(" + field + ",'') = '' THEN @p0 WHEN CHARINDEX(',' + @p0 + ',', ',' + " + field + " + ',') = 0 THEN " + field + " + ',' + @p0 ELSE " + field + " END WHERE Id = @p1", user ?? "", id) > 0;
         }
 
         public static void MyRevert(string table, int id)
@@ -333,17 +329,9 @@ namespace Web
         /// <summary>Stores an internal message for a user (a system_SMS row of Owner MSG, unread while RevertTime is NULL).</summary>
         public static void AddMessage(string recipient, string sender, string text)
         {
-            using (SqlConnection conn = new SqlConnection(ConnWeb))
-            using (SqlCommand cmd = new SqlCommand("INSERT INTO system_SMS (Owner, Kind, Censor, Subject, Body, BodySize, Recipients, RecipientsText, RevertAmount) VALUES ('MSG', 0, 1, @Sender, @Body, @Size, @Recipient, @Name, 0)", conn))
-            {
-                cmd.Parameters.AddWithValue("@Sender", sender ?? "");
-                cmd.Parameters.AddWithValue("@Body", text ?? "");
-                cmd.Parameters.AddWithValue("@Size", (text ?? "").Length);
-                cmd.Parameters.AddWithValue("@Recipient", recipient ?? "");
-                cmd.Parameters.AddWithValue("@Name", GetField("system_UserDetail", "TrueName", "UserName = '" + (recipient ?? "").Replace("'", "''") + "'"));
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Execute("system_SMS", "INSERT INTO system_SMS (Owner, Kind, Censor, Subject, Body, BodySize, Recipients, RecipientsText, RevertAmount) VALUES ('MSG', 0, 1, @p0, @p1, @p2, @p3, @p4, 0)",
+                sender ?? "", text ?? "", (text ?? "").Length, recipient ?? "",
+                GetField("system_UserDetail", "TrueName", "UserName = '" + (recipient ?? "").Replace("'", "''") + "'"));
         }
 
         public static string ToJson(DataTable table)

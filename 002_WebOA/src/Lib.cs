@@ -68,12 +68,6 @@ namespace WebOA
             return new string[] { string.Join(",", users.ToArray()), string.Join(",", names.ToArray()) };
         }
 
-        /// <summary>Adds the user to the comma list column of a row.</summary>
-        public static bool SetRule(string table, string field, int id, string user)
-        {
-            return Exec(table, "UPDATE " + table + " SET " + field + " = CASE WHEN ISNULL(" + field + ",'') = '' THEN @p0 WHEN CHARINDEX(',' + @p0 + ',', ',' + " + field + " + ',') = 0 THEN " + field + " + ',' + @p0 ELSE " + field + " END WHERE Id = @p1", user ?? "", id) > 0;
-        }
-
         /// <summary>Copies a mail row, attachments included, into the user's saved mail (Owner).</summary>
         public static void SaveAs(string table, string saveTable, string id, string user)
         {
@@ -82,19 +76,7 @@ namespace WebOA
             foreach (DataColumn c in GetTable(saveTable, "TOP 0 *", "").Columns)
                 if (src.Contains(c.ColumnName) && c.ColumnName != "Id" && c.ColumnName != "Owner") cols.Add(c.ColumnName);
             string list = string.Join(",", cols.ToArray());
-            Exec(saveTable, "INSERT INTO " + saveTable + " (" + list + ",Owner) SELECT " + list + ",@p0 FROM " + table + " WHERE Id = @p1", user ?? "", int.Parse(id));
-        }
-
-        /// <summary>Runs a statement whose values are the parameters @p0, @p1 ...</summary>
-        private static int Exec(string table, string sql, params object[] values)
-        {
-            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Conn(table)))
-            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return cmd.ExecuteNonQuery();
-            }
+            Execute(saveTable, "INSERT INTO " + saveTable + " (" + list + ",Owner) SELECT " + list + ",@p0 FROM " + table + " WHERE Id = @p1", user ?? "", int.Parse(id));
         }
     }
 }
