@@ -1,6 +1,6 @@
 """End-to-end test harness: starts the program (start.sh) once for the session, on its own ports,
 and gives the tests its address, a logged-in administrator and read access to the database."""
-import html, os, re, sqlite3, subprocess, sys
+import html, json, os, re, sqlite3, subprocess, sys
 import pytest, requests
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
@@ -43,17 +43,28 @@ def postback(session, url, fields, **kw):
     return session.post(url, data=data, **kw)
 
 
+def again(session, r, url=None, files=None, **fields):
+    """Posts the page of answer r back (to url, else to r's own) with its hidden fields and the given ones."""
+    return session.post(url or r.url, data=dict(form_fields(r.text), **fields), files=files)
+
+
 def login(base, user, password):
     s = requests.Session()
     r = postback(s, base + 'login.aspx', {'tbxUserName': user, 'tbxPassword': password, 'btnLogin': '登录'})
     return s, r
 
 
-def page_method(session, url, **args):
+def page_method(session, url, /, **args):
     """Calls a [WebMethod] of a page; returns its answer (the d member)."""
     r = session.post(url, json=args, headers={'Content-Type': 'application/json; charset=utf-8'})
     r.raise_for_status()
     return r.json()['d']
+
+
+def page_data(session, url, /, **args):
+    """A page method's answer, decoded when it is JSON text."""
+    d = page_method(session, url, **args)
+    return json.loads(d) if isinstance(d, str) and d[:1] in ('{', '[') else d
 
 
 @pytest.fixture(scope='session')

@@ -2,7 +2,7 @@
 affairs posted, worked at each node by their clerk (admin), listed, printed, their attachments served."""
 import json, re
 import pytest
-from conftest import ENV, page_method, postback, form_fields
+from conftest import ENV, page_data, page_method, postback, form_fields
 
 A = 'App/OA/Affair/'
 D = dict(date1='2000-01-01', date2='2100-01-01')
@@ -11,8 +11,7 @@ PNG = bytes.fromhex('89504e470d0a1a0a0000000d4948445200000002000000020802000000f
 
 
 def call(s, base, page, method, **args):
-    d = s.post(base + A + page + '/' + method, json=args).json()['d']
-    return json.loads(d) if isinstance(d, str) and d[:1] in '{[' else d
+    return page_data(s, base + A + page + '/' + method, **args)
 
 
 def upload(s, base, id='', name='单.txt', data=b'abc', mime='text/plain'):

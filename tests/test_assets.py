@@ -1,7 +1,7 @@
 """Assets, inbox, help viewer and mobile selectors (JOBS O7, O8)."""
-import datetime, json, os, re, sqlite3, sys, zlib, struct
+import datetime, json, re, zlib, struct
 import pytest
-from conftest import ENV, ROOT, form_fields, page_method, put
+from conftest import again, page_method, put
 
 A = 'App/OA/Asset/'
 
@@ -11,9 +11,7 @@ def text(r):
 
 
 def post(s, url, page, target='', **fields):
-    data = form_fields(text(page))
-    data.update({'__EVENTTARGET': target, '__EVENTARGUMENT': ''}, **fields)
-    return s.post(url, data=data)
+    return again(s, page, url, **dict({'__EVENTTARGET': target, '__EVENTARGUMENT': ''}, **fields))
 
 
 def grid_action(s, url, page, keys, action):

@@ -1,25 +1,15 @@
 """Personal kit and selectors (JOBS W3, W4): old (~/App/X), new (~/App/Kit/X) and mobile (~/App/m_X) pages."""
 import base64, json, re
-from conftest import page_method, postback, form_fields, login
+from conftest import again, page_data, page_method, postback, form_fields, login
 
 K = 'App/Kit/'
 PNG = base64.b64decode('iVBORw0KGgoAAAANSUhEUgAAAAIAAAACCAIAAAD91JpzAAAAEElEQVR4nGP4z8AARAwQCgAf7gP9i18U1AAAAABJRU5ErkJggg==')
 CP = 'ChangePassword1$ChangePasswordContainerID$'
 
 
-def pm(s, url, **args):
-    d = page_method(s, url, **args)
-    return json.loads(d) if isinstance(d, str) and d[:1] in ('{', '[') else d
-
-
 def text(r):
     assert r.status_code == 200, r.text[:2000]
     return re.sub(r'\s+', ' ', re.sub('<[^!>][^>]*>', ' ', r.text))
-
-
-def again(s, r, **fields):
-    """Posts the page of response r back with its hidden fields and the given ones."""
-    return s.post(r.url, data=dict(form_fields(r.text), **fields))
 
 
 def change_password(s, base, page, old, new):
@@ -45,9 +35,9 @@ def test_w3_2_profile_photo_and_image_handlers(admin, base, sql):
     assert sql("SELECT NickName, Station, ImageType FROM system_UserDetail WHERE UserName = 'admin'") == [('小管', '经理', 'image/png')]
     for u in ('App/Img.ashx?user=admin&size=20', K + 'UserImg.ashx?user=admin&size=10&gray=1'):
         assert admin.get(base + u).content[:4] == b'\x89PNG'
-    assert pm(admin, base + K + 'UserDetail.aspx/setData', json='{"signature":"签名"}')['data'] == '数据保存成功！'
-    assert pm(admin, base + K + 'UserDetail.aspx/getData')['data'][0]['signature'] == '签名'
-    assert pm(admin, base + K + 'UserDetail.aspx/setPassword', oldPassword='bad', newPassword='x12345')['error'] == '原密码错误！'
+    assert page_data(admin, base + K + 'UserDetail.aspx/setData', json='{"signature":"签名"}')['data'] == '数据保存成功！'
+    assert page_data(admin, base + K + 'UserDetail.aspx/getData')['data'][0]['signature'] == '签名'
+    assert page_data(admin, base + K + 'UserDetail.aspx/setPassword', oldPassword='bad', newPassword='x12345')['error'] == '原密码错误！'
     assert '当前用户信息修改成功' in text(postback(admin, base + K + 'UserDetail.aspx', {'FormView1$tbxNickName': '管', 'FormView1$btnSave': '保存'}))
     assert sql("SELECT NickName, ImageType, length(Image) > 0 FROM system_UserDetail WHERE UserName = 'admin'") == [('管', 'image/png', 1)]
 
@@ -71,12 +61,12 @@ def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
                                                                      'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料修改成功' in text(r)
     assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', None), (None, 'admin', '420300')]
-    assert pm(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='孙七') == '孙七'
-    assert pm(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='无此人') == ''
+    assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='孙七') == '孙七'
+    assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='无此人') == ''
     assert page_method(admin, base + 'App/AddressPost.aspx/getItem', prefixText='ls', count=5) == ['李四']
     assert page_method(admin, base + K + 'AddressPost.aspx/getItem', query='sq', limit=5) == ['孙七']
-    assert pm(admin, base + K + 'AddressPost.aspx/getData', id=str(uid))['data'][0]['mobilePhone'] == '138'
-    new = pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"周八","kind":"0001","team":"0001","ruleWrite":"admin"}')['data']
+    assert page_data(admin, base + K + 'AddressPost.aspx/getData', id=str(uid))['data'][0]['mobilePhone'] == '138'
+    new = page_data(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"周八","kind":"0001","team":"0001","ruleWrite":"admin"}')['data']
     assert sql("SELECT TrueName FROM system_Address WHERE UserId = ?", int(new)) == [('周八',)]
 
 
@@ -86,9 +76,9 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     target = re.findall(r"__doPostBack\(&#39;([^&]*lbtDeleteAll)", r.text)[0]
     r = postback(admin, base + 'App/Address.aspx', {'GridView1$ctl02$cbxCheck': 'on', '__EVENTTARGET': target})
     assert '当前有0个联系人' in text(r) and not sql("SELECT 1 FROM system_Address WHERE TrueName = '李四'")
-    assert {'name': '客户', 'code': '0001', 'total': 2} in pm(admin, base + K + 'Address.aspx/getKinds')['data']
-    assert [a['trueName'] for a in pm(admin, base + K + 'Address.aspx/search', search='sq')['data']] == ['孙七']
-    assert len(pm(admin, base + K + 'Address.aspx/getList', kind='0001')['data']) == 2
+    assert {'name': '客户', 'code': '0001', 'total': 2} in page_data(admin, base + K + 'Address.aspx/getKinds')['data']
+    assert [a['trueName'] for a in page_data(admin, base + K + 'Address.aspx/search', search='sq')['data']] == ['孙七']
+    assert len(page_data(admin, base + K + 'Address.aspx/getList', kind='0001')['data']) == 2
     r = postback(admin, base + K + 'Address.aspx', {'tbx_Keyword': 'zb', 'btnSearch': '搜索'})
     assert '当前有1个联系人' in text(r) and '周八' in r.text
     r = again(admin, r, tbx_Keyword='zb', __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl02$cbxCheck': 'on'})
@@ -104,12 +94,12 @@ def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
     r = postback(admin, base + K + 'TaskPost.aspx?id=%d&mode=read' % tid, {'FormView1$ddlOrderId': '已完成', 'FormView1$tbxComment': '完成', 'FormView1$btnSave': '办理'})
     assert '办理信息提交成功' in text(r)
     assert sql("SELECT OrderId, Comment, BeginDate, FinishDate FROM system_UserTask WHERE Id = ?", tid) == [('已完成', '完成', end, end)]
-    assert pm(admin, base + K + 'TaskPost.aspx/setComment', json='{"id":"%d","orderId":"等他人","comment":"等"}' % tid)['data'] == '数据保存成功！'
-    assert pm(admin, base + K + 'TaskPost.aspx/getData', id=str(tid))['data'][0]['orderId'] == '等他人'
+    assert page_data(admin, base + K + 'TaskPost.aspx/setComment', json='{"id":"%d","orderId":"等他人","comment":"等"}' % tid)['data'] == '数据保存成功！'
+    assert page_data(admin, base + K + 'TaskPost.aspx/getData', id=str(tid))['data'][0]['orderId'] == '等他人'
     assert page_method(admin, base + 'App/m_Task.aspx/setTask', Id='', Name='打电话', Date='2026-12-20', Cycle='0', ContactName='', ContactId='', Description='', Finish='未开始')
     got = json.loads(page_method(admin, base + 'App/m_Task.aspx/GetTask', date1='2026-01-01', date2='2027-12-31', finish="OrderId <> '已完成'"))
     assert [t['Name'] for t in got] == ['写月报', '打电话']
-    assert [t['name'] for t in pm(admin, base + K + 'Task.aspx/getList', date1='2026-01-01', date2='2027-12-31', status='未开始', search='dd')['data']] == ['打电话']
+    assert [t['name'] for t in page_data(admin, base + K + 'Task.aspx/getList', date1='2026-01-01', date2='2027-12-31', status='未开始', search='dd')['data']] == ['打电话']
     r = admin.get(base + K + 'Task.aspx')
     assert '当前有2项任务' in text(r) and '写月报' in r.text
     assert '20 1' in text(again(admin, r, __EVENTTARGET='Menu1', __EVENTARGUMENT='1'))
@@ -120,14 +110,14 @@ def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
     r = again(admin, r, __EVENTTARGET='GridView1$ctl02$ddlOrderId', **{'GridView1$ctl02$ddlOrderId': '进行中'})
     assert sql("SELECT OrderId, Comment LIKE '%系统管理员 进行中%' FROM system_UserTask WHERE Name = '打电话'") == [('进行中', 1)]
     assert '·任务“打电话”删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
-    assert pm(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask WHERE Name IN ('写月报', '打电话')")
+    assert page_data(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask WHERE Name IN ('写月报', '打电话')")
 
 
 def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
     r = postback(admin, base + K + 'Task.aspx', {'__EVENTTARGET': 'Menu1', '__EVENTARGUMENT': '3'})
     assert '签到' in text(r) and '31日' in r.text
-    assert pm(admin, base + K + 'Task.aspx/setAttendance')['data']
-    month = pm(admin, base + K + 'Task.aspx/getAttendance')['data']
+    assert page_data(admin, base + K + 'Task.aspx/setAttendance')['data']
+    month = page_data(admin, base + K + 'Task.aspx/getAttendance')['data']
     assert len(month) == 1 and month[0]['HumanId'] == 'admin'
     assert sql("SELECT COUNT(*) FROM system_Attendance WHERE HumanId = 'admin'") == [(1,)]
 
@@ -141,8 +131,8 @@ def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
     f = {'GridView1$ctl03$tbxDate': '2026-12-02 12:00:00', 'GridView1$ctl03$tbxName': '午餐', 'GridView1$ctl03$tbxIncome': '0', 'GridView1$ctl03$tbxPayout': '30'}
     r = again(admin, r, **dict(f, **{'GridView1$ctl03$btnSave': '添加'}))
     assert '·收支项目“午餐”添加成功' in text(r) and sql("SELECT Owner, Payout FROM system_Money WHERE Name = '午餐'") == [('admin', 30)]
-    assert pm(admin, base + K + 'money.aspx/setData', json='{"id":"","date":"2026-12-03","name":"奖金","income":"200","payout":"0"}')['error'] == ''
-    assert [m['name'] for m in pm(admin, base + K + 'money.aspx/getData', date1='2026-12-01', date2='2026-12-31', search='')['data']] == ['工资', '午餐', '奖金']
+    assert page_data(admin, base + K + 'money.aspx/setData', json='{"id":"","date":"2026-12-03","name":"奖金","income":"200","payout":"0"}')['error'] == ''
+    assert [m['name'] for m in page_data(admin, base + K + 'money.aspx/getData', date1='2026-12-01', date2='2026-12-31', search='')['data']] == ['工资', '午餐', '奖金']
     assert page_method(admin, base + K + 'money.aspx/getItem', query='wc', limit=5) == ['午餐']
     r = admin.get(base + K + 'money.aspx')
     r = again(admin, r, __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl03$cbxCheck': 'on'})
@@ -155,9 +145,9 @@ def test_w3_9_notes_old_new_mobile(admin, base, sql):
     assert '>记事3</textarea>' in admin.get(base + 'App/Note.aspx').text
     assert json.loads(page_method(admin, base + 'App/m_Note.aspx/GetNote'))[0]['Note9'] == '记事9'
     assert page_method(admin, base + 'App/m_Note.aspx/setNote', **dict(notes, Note0='手机'))
-    assert pm(admin, base + K + 'note.aspx/setData', json='{"note1":"新记事"}')['data'] == '数据保存成功！'
-    assert pm(admin, base + K + 'note.aspx/getData')['data'][0]['note1'] == '新记事'
-    assert pm(admin, base + K + 'note.aspx/setData', json='{"note1 = 1 --":"x"}')['error'] == '数据保存失败！'
+    assert page_data(admin, base + K + 'note.aspx/setData', json='{"note1":"新记事"}')['data'] == '数据保存成功！'
+    assert page_data(admin, base + K + 'note.aspx/getData')['data'][0]['note1'] == '新记事'
+    assert page_data(admin, base + K + 'note.aspx/setData', json='{"note1 = 1 --":"x"}')['error'] == '数据保存失败！'
     assert sql("SELECT Note0, Note1, Note2 FROM system_UserDetail WHERE UserName = 'admin'") == [('手机', '新记事', '记事2')]
 
 
@@ -171,8 +161,8 @@ def test_w3_10_partner_groups_and_members(admin, base, sql):
     assert sql("SELECT Memo FROM system_UserTeam") == [('admin',)] and 'TreeView2_cs_0_0_0' in r.text
     r = again(admin, r, btnDel='移除成员', TreeView2_cs_0_0_0='on')
     assert sql("SELECT Memo FROM system_UserTeam") == [('',)]
-    assert pm(admin, base + K + 'Partner.aspx/setData', json='{"id":"","name":"客户群","memo":"admin"}')['data'] == '2'
-    assert [g['name'] for g in pm(admin, base + K + 'Partner.aspx/getData')['data']] == ['好友', '客户群']
+    assert page_data(admin, base + K + 'Partner.aspx/setData', json='{"id":"","name":"客户群","memo":"admin"}')['data'] == '2'
+    assert [g['name'] for g in page_data(admin, base + K + 'Partner.aspx/getData')['data']] == ['好友', '客户群']
     r = again(admin, admin.get(base + K + 'Partner.aspx'), __EVENTTARGET='TreeView2', __EVENTARGUMENT='sel|0_1')
     r = again(admin, r, **{'FormView1$DeleteButton': '删除'})
     assert '当前分组删除成功' in text(r) and sql("SELECT Name FROM system_UserTeam") == [('好友',)]
@@ -181,7 +171,7 @@ def test_w3_10_partner_groups_and_members(admin, base, sql):
 def test_w3_11_postcode_lookup(admin, base):
     r = postback(admin, base + 'App/Postcode.aspx', {'tbxKeyword': '0512', 'btnSearch': '搜索'})
     assert '当前有1条记录' in text(r) and '苏州市' in r.text
-    assert [x['name'] for x in pm(admin, base + K + 'postcode.aspx/getData', search='bj')['data']] == ['北京市']
+    assert [x['name'] for x in page_data(admin, base + K + 'postcode.aspx/getData', search='bj')['data']] == ['北京市']
     assert '当前有' in text(admin.get(base + K + 'postcode.aspx'))
 
 
@@ -191,16 +181,16 @@ def test_w3_12_shortcuts_by_role(admin, base, sql):
     box = re.findall(r'name="(TreeView1_cs_[0-9_]+)" type="checkbox" /><a[^>]*>邮编区号', r.text)[0]
     r = again(admin, r, btnAdd='添加', **{box: 'on'})
     assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'")[0][0].endswith(',' + code) and '邮编区号' in r.text.split('id="TreeView2"')[1]
-    data = pm(admin, base + K + 'shortcut.aspx/getData')['data']
+    data = page_data(admin, base + K + 'shortcut.aspx/getData')['data']
     assert [a['Checked'] for a in data if a['Code'] == code] == [1]
-    assert pm(admin, base + K + 'shortcut.aspx/setData', json='{"interest":"%s"}' % code)['data'] == '数据保存成功！'
+    assert page_data(admin, base + K + 'shortcut.aspx/setData', json='{"interest":"%s"}' % code)['data'] == '数据保存成功！'
     r = admin.get(base + K + 'shortcut.aspx')
     r = again(admin, r, btnDel='删除', TreeView2_cs_0_0_0='on')
     assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'") == [('',)]
 
 
 def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
-    pm(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"郑九","privateEmail":"z@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
+    page_data(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"郑九","privateEmail":"z@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
     cases = [('SelectApplication', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','办公自动化'"),
              ('SelectRegion', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, None, "'110000','北京市'"),
              ('SelectIndustry', {'TreeView1_cs_0_0_1': 'on', 'btnSave': '确定'}, None, "'00010002','互联网服务'"),
@@ -214,5 +204,5 @@ def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
             r = again(admin, r, **search)
         m = re.search(r"parent\.parent\.popup\(new Array\('f1','([^']*)','([^']*)'\)\);", again(admin, r, **fields).text)
         assert m and (chosen + '))' in m.group(0) if chosen else sql("SELECT 1 FROM system_UserKind WHERE Code = ? AND Name = ?", *m.groups())), page
-    assert pm(admin, base + 'App/Common/SelectContact.aspx/search', search='zj')['data'][0]['trueName'] == '郑九'
-    assert {'code': '0001', 'name': '总部', 'total': 1, 'checked': False, 'disabled': False} in pm(admin, base + 'App/Common/SelectUser.aspx/getKind')['data']
+    assert page_data(admin, base + 'App/Common/SelectContact.aspx/search', search='zj')['data'][0]['trueName'] == '郑九'
+    assert {'code': '0001', 'name': '总部', 'total': 1, 'checked': False, 'disabled': False} in page_data(admin, base + 'App/Common/SelectUser.aspx/getKind')['data']

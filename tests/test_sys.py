@@ -3,7 +3,7 @@ registration and upgrades, help documents, traffic statistics, the WeChat queue;
 the stand-in in stubs/wechat."""
 import re, time
 import pytest, requests
-from conftest import ENV, form_fields, page_method
+from conftest import ENV, again, page_method
 
 SYS = 'App/Sys/'
 WX = 'http://127.0.0.1:%s/' % ENV['WX_PORT']
@@ -15,9 +15,7 @@ def wx(admin):
 
 
 def post(s, url, r, **fields):
-    f = form_fields(r.text)
-    f.update(fields)
-    return s.post(url, data=f)
+    return again(s, r, url, **fields)
 
 
 def alerts(r):
