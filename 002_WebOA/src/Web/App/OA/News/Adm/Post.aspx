@@ -5,7 +5,7 @@
 <script>
 function getKindRule(k) {
     pm('GetKindRule', { kind: k }, function (d) {
-        var r = JSON.parse(d)[0] || {}, f = document.forms[0].elements;
+        var r = d[0] || {}, f = document.forms[0].elements;
         f['FormView1$cbx_Priority'].checked = r.priority == 1;
         f['FormView1$hdfRecipients'].value = r.ruleRead || '';
         f['FormView1$tbxRecipients'].value = r.ruleReadText || '';

@@ -14,7 +14,7 @@
         <UpdateParameters><asp:Parameter Name="RevertTime" Type="DateTime" /><asp:Parameter Name="Censor" Type="Boolean" /><asp:Parameter Name="original_Id" Type="Int32" /></UpdateParameters>
     </asp:SqlDataSource>
     模板：<asp:DropDownList ID="ddlTemplate" runat="server" AppendDataBoundItems="true" DataTextField="Name" DataValueField="Code" DataSource='<%# WebOA.Lib.GetTable("WebOA_ReportKind", "Code, Name", "Censor = 1 ORDER BY Code") %>'
-        onchange="pm('getTemplate', { code: this.value }, function (d) { var t = JSON.parse(d); form1.elements['FormView1$tbxSubject'].value = t.name; form1.elements['FormView1$tbxComment'].value = t.comment; })"><asp:ListItem Value="">选择模板…</asp:ListItem></asp:DropDownList>
+        onchange="pm('getTemplate', { code: this.value }, function (t) { form1.elements['FormView1$tbxSubject'].value = t.name; form1.elements['FormView1$tbxComment'].value = t.comment; })"><asp:ListItem Value="">选择模板…</asp:ListItem></asp:DropDownList>
     <asp:Literal ID="ltlTip" runat="server" Text="选择模板后填写标题、接收人和截止日期。" />
     <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnItemInserted="FormView1_ItemInserted" OnItemUpdated="FormView1_ItemUpdated">
         <InsertItemTemplate>
