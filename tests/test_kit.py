@@ -206,3 +206,22 @@ def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
         assert m and (chosen + '))' in m.group(0) if chosen else sql("SELECT 1 FROM system_UserKind WHERE Code = ? AND Name = ?", *m.groups())), page
     assert page_data(admin, base + 'App/Common/SelectContact.aspx/search', search='zj')['data'][0]['trueName'] == '郑九'
     assert {'code': '0001', 'name': '总部', 'total': 1, 'checked': False, 'disabled': False} in page_data(admin, base + 'App/Common/SelectUser.aspx/getKind')['data']
+
+
+def test_w3_8_ledger_add_from_empty_grid_and_edit_row(admin, base, sql):
+    find = {'Date1': '2020-1-1', 'Date2': '2030-12-31', 'tbxKeyword': '书费'}
+    r = postback(admin, base + K + 'money.aspx', dict(find, btnSearch='搜索'))
+    r = again(admin, r, **dict(find, **{'GridView1$ctl01$tbxDate': '2025-05-01', 'GridView1$ctl01$tbxName': '书费', 'GridView1$ctl01$tbxIncome': '0',
+                                        'GridView1$ctl01$tbxPayout': '12', 'GridView1$ctl01$btnSave': '添加'}))
+    assert '·收支项目“书费”添加成功' in text(r)
+    r = again(admin, r, __EVENTTARGET='GridView1', __EVENTARGUMENT='Edit$0', **find)
+    row = 'GridView1$ctl02$'
+    r = again(admin, r, __EVENTTARGET=row + 'ctl05', **dict(find, **{row + 'ctl00': '2025-05-02', row + 'ctl01': '书费2', row + 'ctl03': '0', row + 'ctl04': '15'}))
+    assert r.status_code == 200 and sql("SELECT Name, Payout FROM system_Money WHERE Name LIKE '书费%'") == [('书费2', 15)]
+    sql("DELETE FROM system_Money WHERE Name = '书费2'")
+
+
+def test_w3_10_partner_member_buttons_wait_for_a_group(admin, base):
+    for page in ('App/Partner.aspx', K + 'Partner.aspx'):  # clicked with no group chosen they answered HTTP 500
+        r = admin.get(base + page)
+        assert all(re.search(r'<input [^>]*name="%s"[^>]*disabled="disabled"' % b, r.text) for b in ('btnAdd', 'btnDel'))

@@ -5,7 +5,7 @@
 <asp:HiddenField ID="UserName" runat="server" OnInit="UserName_Init" />
 <asp:DropDownList ID="ddl_Expand" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddl_Expand_SelectedIndexChanged"><asp:ListItem Value="1">展开/收缩</asp:ListItem><asp:ListItem Value="-1">全部展开</asp:ListItem><asp:ListItem Value="0">全部收缩</asp:ListItem></asp:DropDownList> <asp:TextBox ID="tbx_Keyword" runat="server" /><asp:Button ID="btn_Query" runat="server" Text="搜索" OnClick="btn_Query_Click" />
 <asp:TreeView ID="TreeView1" runat="server" ShowCheckBoxes="All" OnTreeNodePopulate="TreeView1_TreeNodePopulate"><Nodes><asp:TreeNode Text="全部用户" Value="*" /></Nodes></asp:TreeView>
-<asp:Button ID="btnAdd" runat="server" Text="添加成员" OnClick="btnAdd_Click" /><asp:Button ID="btnDel" runat="server" Text="移除成员" OnClick="btnDel_Click" />
+<asp:Button ID="btnAdd" runat="server" Text="添加成员" OnClick="btnAdd_Click" Enabled="false" /><asp:Button ID="btnDel" runat="server" Text="移除成员" OnClick="btnDel_Click" Enabled="false" />
 <asp:TreeView ID="TreeView2" runat="server" ShowCheckBoxes="Leaf" OnSelectedNodeChanged="TreeView2_SelectedNodeChanged"><Nodes><asp:TreeNode Text="我的分组" Value="" SelectAction="None" /></Nodes></asp:TreeView>
 <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>"
  SelectCommand="SELECT Id, Name FROM system_UserTeam WHERE Code = @Code AND RuleManage = @RuleManage"

@@ -40,7 +40,7 @@ namespace Web.App.Kit
             if (ViewState["Date"] != null)
             {
 
-                (sender as TextBox).Text = ViewState["Date"].ToString().Remove(11) + DateTime.Now.ToLongTimeString();
+                (sender as TextBox).Text = Convert.ToDateTime(ViewState["Date"]).ToString("yyyy-MM-dd ") + DateTime.Now.ToLongTimeString();
             }
             else
             {
