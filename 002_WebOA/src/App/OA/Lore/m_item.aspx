@@ -1,14 +1,50 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Lore.m_item" %>
 <!DOCTYPE html>
-<html><head><meta charset="utf-8" /><title>知识库</title><script src="../pm.js"></script></head>
-<body><form>
-<input name="kind" placeholder="kind" />
-<input name="key" placeholder="key" />
-<input name="id" placeholder="id" />
-<button onclick="return pm('GetKinds','')">GetKinds</button>
-<button onclick="return pm('GetKind','')">GetKind</button>
-<button onclick="return pm('GetList','kind,key')">GetList</button>
-<button onclick="return pm('GetView','id')">GetView</button>
-<button onclick="return pm('SetView','id')">SetView</button>
-<pre id="out"></pre>
+<html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>知识库</title><script src="../pm.js"></script>
+<script>
+function load() {
+    pm('GetList', 'kind,key', function (d) {
+        table('list', d, [['主题', function (r) { return '<a href="#" onclick="return view(' + r.Id + ')">' + r.Subject.replace(/</g, '&lt;') + '</a>'; }],
+            ['发布人', 'AddresserText'], ['日期', 'SendTime']]);
+    });
+    return false;
+}
+function pick(k) { document.forms[0].kind.value = k; return load(); }
+function view(id) {
+    pm('GetView', { id: String(id) }, function (d) {
+        document.getElementById('title').textContent = d.title;
+        document.getElementById('body').innerHTML = d.body;
+        document.getElementById('foot').innerHTML = d.foot;
+        document.getElementById('items').style.display = 'none';
+        document.getElementById('view').style.display = '';
+        pm('SetView', { id: String(id) }, function () { });
+    });
+    return false;
+}
+function back() { document.getElementById('view').style.display = 'none'; document.getElementById('items').style.display = ''; return load(); }
+window.onload = function () {
+    pm('GetKind', {}, function (d) {
+        document.getElementById('kinds').innerHTML = (d || []).map(function (k) {
+            return '<li><a href="#" onclick="return pick(\'' + k.Code + '\')">' + k.Name.replace(/</g, '&lt;') + '</a> (' + k.Total + ')</li>';
+        }).join('');
+    });
+    pm('GetKinds', {}, function (d) {
+        var s = document.forms[0].kind;
+        (d || []).forEach(function (k) { s.add(new Option(k.Name, k.Code)); });
+        load();
+    });
+};
+</script></head>
+<body><form onsubmit="return load()">
+<div id="items">
+<h3>知识库</h3>
+<ul id="kinds"></ul>
+<select name="kind" onchange="load()"><option value="">全部类别</option></select>
+<input name="key" placeholder="主题关键字" /><button>搜索</button>
+<div id="list"></div>
+</div>
+<div id="view" style="display:none">
+<p><a href="#" onclick="return back()">返回列表</a></p>
+<h3 id="title"></h3><div id="body"></div><p id="foot"></p>
+</div>
 </form></body></html>

@@ -11,6 +11,33 @@ function getKindRule(k) {
         f['FormView1$tbxRecipients'].value = r.ruleReadText || '';
     });
 }
+// a selector through the shell's popup, else in its own window (it hands the values back into the fields ids)
+function pick(title, url, ids, cb) {
+    if (parent != window && parent.popup) parent.popup(window, title, url, ids, cb);
+    else window.open(url + '?frm=' + ids.join(','));
+}
+// attaches the personal files picked into #srcId (the first makes the draft whose id hdfId keeps)
+function attach() {
+    var s = document.getElementById('srcId'), h = document.getElementById('hdfId');
+    if (!s.value) return;
+    pm('setAttach', { id: h.value, srcId: s.value }, function (d) {
+        s.value = '';
+        if (d && d.length) { h.value = d[0].id; insertFile('Files', '/App/OA/News/File.ashx', d); dels(); }
+    });
+}
+// a 删除 button after each attachment listed in #Files
+function dels() {
+    $('#Files a').each(function () {
+        var a = this, size = a.nextSibling, m = /id=(\d+)&fid=(\d+)/.exec(a.href);
+        if (!m || $(a).data('del')) return;
+        $(a).data('del', 1);
+        $('<button type="button">删除</button>').insertAfter(size || a).click(function () {
+            var b = this;
+            pm('delFile', { id: m[1], fid: m[2] }, function (ok) { if (ok) { $(size).remove(); $(a).remove(); $(b).remove(); } else alert('删除失败！'); });
+        });
+    });
+}
+$(dels);
 </script></head>
 <body>
 <form id="form1" runat="server">
@@ -36,7 +63,7 @@ function getKindRule(k) {
             标题：<asp:TextBox ID="tbx_Subject" runat="server" Text='<%# Bind("Subject") %>' OnInit="tbx_Subject_Init" />
             排序：<asp:TextBox ID="tbx_OrderNo" runat="server" Text='<%# Bind("OrderNo") %>' OnInit="tbx_OrderNo_Init" />
             <asp:CheckBox ID="cbx_Censor" runat="server" Text="发布" Checked='<%# Bind("Censor") %>' OnInit="cbx_Censor_Init" /><asp:CheckBox ID="cbx_Priority" runat="server" Text="微信通知" /><br />
-            接收人：<asp:TextBox ID="tbxRecipients" runat="server" Text='<%# Bind("RecipientsText") %>' OnInit="Readonly_Init" /><asp:HiddenField ID="hdfRecipients" runat="server" Value='<%# Bind("Recipients") %>' /><br />
+            接收人：<asp:TextBox ID="tbxRecipients" runat="server" Text='<%# Bind("RecipientsText") %>' OnInit="Readonly_Init" /><asp:HiddenField ID="hdfRecipients" runat="server" Value='<%# Bind("Recipients") %>' /><button type="button" onclick="pick('选择接收人', '../../../Common/SelectUser.aspx', ['FormView1_hdfRecipients', 'FormView1_tbxRecipients'])">选择</button><br />
             <asp:TextBox ID="tbxBody" runat="server" Text='<%# Bind("Body") %>' TextMode="MultiLine" Rows="10" Columns="80" />
             <asp:HiddenField ID="hdfAddresser" runat="server" Value='<%# Bind("Addresser") %>' OnInit="Addresser_Init" />
             <asp:HiddenField ID="hdfAddresserText" runat="server" Value='<%# Bind("AddresserText") %>' OnInit="AddresserText_Init" /><br />
@@ -46,7 +73,7 @@ function getKindRule(k) {
             类别：<asp:DropDownList ID="ddl_Kind" runat="server" DataTextField="Name" DataValueField="Code" DataSource='<%# WebOA.Lib.MyCode("WebOA_NewsKind", "", "RuleWrite", User.Identity.Name, 1) %>' SelectedValue='<%# Bind("Kind") %>' OnInit="ddl_Kind_Init" />
             标题：<asp:TextBox ID="tbx_Subject" runat="server" Text='<%# Bind("Subject") %>' />
             <asp:CheckBox ID="cbx_Censor" runat="server" Text="发布" Checked='<%# Bind("Censor") %>' /><br />
-            接收人：<asp:TextBox ID="tbxRecipients" runat="server" Text='<%# Bind("RecipientsText") %>' OnInit="Readonly_Init" /><asp:HiddenField ID="hdfRecipients" runat="server" Value='<%# Bind("Recipients") %>' /><br />
+            接收人：<asp:TextBox ID="tbxRecipients" runat="server" Text='<%# Bind("RecipientsText") %>' OnInit="Readonly_Init" /><asp:HiddenField ID="hdfRecipients" runat="server" Value='<%# Bind("Recipients") %>' /><button type="button" onclick="pick('选择接收人', '../../../Common/SelectUser.aspx', ['FormView1_hdfRecipients', 'FormView1_tbxRecipients'])">选择</button><br />
             <asp:TextBox ID="tbxBody" runat="server" Text='<%# Bind("Body") %>' TextMode="MultiLine" Rows="10" Columns="80" />
             <asp:HiddenField ID="hdfAddresser" runat="server" Value='<%# Bind("Addresser") %>' />
             <asp:HiddenField ID="hdfAddresserText" runat="server" Value='<%# Bind("AddresserText") %>' /><br />
@@ -55,9 +82,7 @@ function getKindRule(k) {
         <ItemTemplate><h3><%# Eval("Subject") %></h3><%# Eval("Body") %><br /><%# Eval("AddresserText") %> <%# Eval("SendTime") %></ItemTemplate>
     </asp:FormView>
     附件：<span id="Files"></span>
-    <input name="srcId" placeholder="个人文档Id,…" /><button onclick="return pm('setAttach','id:hdfId,srcId')">添加附件</button>
-    <input name="fid" placeholder="fid" /><button onclick="return pm('delFile','id:hdfId,fid')">删除附件</button>
-    <pre id="out"></pre>
+    <input type="hidden" id="srcId" onchange="attach()" /><button type="button" onclick="pick('选择文档', '../../../Common/m_selectFile.aspx', ['srcId'], attach)">添加附件</button>
 </form>
 </body>
 </html>
