@@ -5,7 +5,7 @@
 <asp:HiddenField ID="hdfUserId" runat="server" OnInit="hdfUserId_Init" />
 <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="UserId" OnItemInserted="FormView1_ItemInserted" OnItemUpdated="FormView1_ItemUpdated">
 <EditItemTemplate>
-姓名<asp:TextBox ID="tbxTrueName" runat="server" Text='<%# Bind("TrueName") %>' OnInit="tbxTrueName_Init" /><br />
+姓名<asp:TextBox ID="tbxTrueName" runat="server" Text='<%# Bind("TrueName") %>' OnInit="tbxTrueName_Init" required="required" list="names" /><br />
 昵称<asp:TextBox ID="tbxNickName" runat="server" Text='<%# Bind("NickName") %>' /><br />
 职位<asp:TextBox ID="tbxStation" runat="server" Text='<%# Bind("Station") %>' /><br />
 证件号<asp:TextBox ID="tbxIdCard" runat="server" Text='<%# Bind("IdCard") %>' /><br />
@@ -21,13 +21,13 @@ IM<asp:TextBox ID="tbxIM" runat="server" Text='<%# Bind("IM") %>' /><br />
 邮箱<asp:TextBox ID="tbxPrivateEmail" runat="server" Text='<%# Bind("PrivateEmail") %>' /><br />
 分类<asp:DropDownList ID="ddlKind" runat="server" DataSource='<%# Web.Lib.MyCode("system_AddressKind", "") %>' DataTextField="Name" DataValueField="Code" SelectedValue='<%# Bind("Kind") %>' OnInit="ddlKind_Init" /><br />
 分组<asp:DropDownList ID="ddlTeam" runat="server" DataSource='<%# Web.Lib.MyCode("system_AddressTeam", "") %>' DataTextField="Name" DataValueField="Code" SelectedValue='<%# Bind("Team") %>' OnInit="ddlTeam_Init" /><br />
-管理权限<asp:TextBox ID="tbxRuleWriteText" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="tbxRuleWriteText_Init" /><asp:HiddenField ID="hdfRuleWrite" runat="server" Value='<%# Bind("RuleWrite") %>' OnInit="hdfRuleWrite_Init" /><br />
-浏览权限<asp:TextBox ID="tbxRuleReadText" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="tbxRuleReadText_Init" /><asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' OnInit="hdfRuleRead_Init" /><br />
+管理权限<asp:TextBox ID="tbxRuleWriteText" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="tbxRuleWriteText_Init" /><asp:HiddenField ID="hdfRuleWrite" runat="server" Value='<%# Bind("RuleWrite") %>' OnInit="hdfRuleWrite_Init" /><button type="button" onclick="pick('选择管理权限', 'hdfRuleWrite', 'tbxRuleWriteText')">选择</button><br />
+浏览权限<asp:TextBox ID="tbxRuleReadText" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="tbxRuleReadText_Init" /><asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' OnInit="hdfRuleRead_Init" /><button type="button" onclick="pick('选择浏览权限', 'hdfRuleRead', 'tbxRuleReadText')">选择</button><br />
 简介<asp:TextBox ID="tbxIntroduction" runat="server" TextMode="MultiLine" Text='<%# Bind("Introduction") %>' /><br />
 <asp:Button ID="btnSave" runat="server" CommandName="Update" Text="保存" />
 </EditItemTemplate>
 <InsertItemTemplate>
-姓名<asp:TextBox ID="tbxTrueName" runat="server" Text='<%# Bind("TrueName") %>' OnInit="tbxTrueName_Init" /><br />
+姓名<asp:TextBox ID="tbxTrueName" runat="server" Text='<%# Bind("TrueName") %>' OnInit="tbxTrueName_Init" required="required" list="names" /><br />
 昵称<asp:TextBox ID="tbxNickName" runat="server" Text='<%# Bind("NickName") %>' /><br />
 职位<asp:TextBox ID="tbxStation" runat="server" Text='<%# Bind("Station") %>' /><br />
 证件号<asp:TextBox ID="tbxIdCard" runat="server" Text='<%# Bind("IdCard") %>' /><br />
@@ -43,8 +43,8 @@ IM<asp:TextBox ID="tbxIM" runat="server" Text='<%# Bind("IM") %>' /><br />
 邮箱<asp:TextBox ID="tbxPrivateEmail" runat="server" Text='<%# Bind("PrivateEmail") %>' /><br />
 分类<asp:DropDownList ID="ddlKind" runat="server" DataSource='<%# Web.Lib.MyCode("system_AddressKind", "") %>' DataTextField="Name" DataValueField="Code" SelectedValue='<%# Bind("Kind") %>' OnInit="ddlKind_Init" /><br />
 分组<asp:DropDownList ID="ddlTeam" runat="server" DataSource='<%# Web.Lib.MyCode("system_AddressTeam", "") %>' DataTextField="Name" DataValueField="Code" SelectedValue='<%# Bind("Team") %>' OnInit="ddlTeam_Init" /><br />
-管理权限<asp:TextBox ID="tbxRuleWriteText" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="tbxRuleWriteText_Init" /><asp:HiddenField ID="hdfRuleWrite" runat="server" Value='<%# Bind("RuleWrite") %>' OnInit="hdfRuleWrite_Init" /><br />
-浏览权限<asp:TextBox ID="tbxRuleReadText" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="tbxRuleReadText_Init" /><asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' OnInit="hdfRuleRead_Init" /><br />
+管理权限<asp:TextBox ID="tbxRuleWriteText" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="tbxRuleWriteText_Init" /><asp:HiddenField ID="hdfRuleWrite" runat="server" Value='<%# Bind("RuleWrite") %>' OnInit="hdfRuleWrite_Init" /><button type="button" onclick="pick('选择管理权限', 'hdfRuleWrite', 'tbxRuleWriteText')">选择</button><br />
+浏览权限<asp:TextBox ID="tbxRuleReadText" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="tbxRuleReadText_Init" /><asp:HiddenField ID="hdfRuleRead" runat="server" Value='<%# Bind("RuleRead") %>' OnInit="hdfRuleRead_Init" /><button type="button" onclick="pick('选择浏览权限', 'hdfRuleRead', 'tbxRuleReadText')">选择</button><br />
 简介<asp:TextBox ID="tbxIntroduction" runat="server" TextMode="MultiLine" Text='<%# Bind("Introduction") %>' /><br />
 <asp:Button ID="btnSave" runat="server" CommandName="Insert" Text="保存" />
 </InsertItemTemplate>
@@ -73,8 +73,23 @@ IM：<%# Server.HtmlEncode("" + Eval("IM")) %><br />
 <InsertParameters><asp:Parameter Name="TrueName" /><asp:Parameter Name="NickName" /><asp:Parameter Name="Station" /><asp:Parameter Name="IdCard" /><asp:Parameter Name="BirthDay" /><asp:Parameter Name="ContactDate" /><asp:Parameter Name="MobilePhone" /><asp:Parameter Name="TelePhone" /><asp:Parameter Name="CompanyName" /><asp:Parameter Name="IM" /><asp:Parameter Name="Address" /><asp:Parameter Name="Postcode" /><asp:Parameter Name="Website" /><asp:Parameter Name="PrivateEmail" /><asp:Parameter Name="Kind" /><asp:Parameter Name="Team" /><asp:Parameter Name="RuleWrite" /><asp:Parameter Name="RuleWriteText" /><asp:Parameter Name="RuleRead" /><asp:Parameter Name="RuleReadText" /><asp:Parameter Name="Introduction" /></InsertParameters>
 <UpdateParameters><asp:Parameter Name="TrueName" /><asp:Parameter Name="NickName" /><asp:Parameter Name="Station" /><asp:Parameter Name="IdCard" /><asp:Parameter Name="BirthDay" /><asp:Parameter Name="ContactDate" /><asp:Parameter Name="MobilePhone" /><asp:Parameter Name="TelePhone" /><asp:Parameter Name="CompanyName" /><asp:Parameter Name="IM" /><asp:Parameter Name="Address" /><asp:Parameter Name="Postcode" /><asp:Parameter Name="Website" /><asp:Parameter Name="PrivateEmail" /><asp:Parameter Name="Kind" /><asp:Parameter Name="Team" /><asp:Parameter Name="RuleWrite" /><asp:Parameter Name="RuleWriteText" /><asp:Parameter Name="RuleRead" /><asp:Parameter Name="RuleReadText" /><asp:Parameter Name="Introduction" /><asp:Parameter Name="original_UserId" /></UpdateParameters>
 </asp:SqlDataSource>
-<input name="id" placeholder="id" /><input name="json" placeholder="json" /><input name="field" placeholder="field" /><input name="value" placeholder="value" /><input name="query" placeholder="query" /><input name="limit" value="10" />
-<button onclick="return pm('getKind')">getKind</button><button onclick="return pm('getTeam')">getTeam</button><button onclick="return pm('getData','id')">getData</button><button onclick="return pm('setData','json')">setData</button>
-<button onclick="return pm('Check','field,value')">Check</button><button onclick="return pm('getItem','query,limit')">getItem</button>
-<pre id="out"></pre>
+<datalist id="names"></datalist>
+<script>
+// 管理权限/浏览权限: users picked with Common/SelectUser.aspx in the shell's dialog, handed back into the hidden value and its text.
+function pick(title, value, text) {
+    var v = document.querySelector('[name$="' + value + '"]'), t = document.querySelector('[name$="' + text + '"]');
+    parent.popup(window, title, '../Common/SelectUser.aspx?val=' + encodeURIComponent(v.value), [v.id, t.id]);
+}
+// 姓名: names of my contacts offered as I type (getItem); a name already in the contacts is told at once (Check).
+Array.prototype.forEach.call(document.querySelectorAll('input[name$="tbxTrueName"]'), function (t) {
+    t.oninput = function () {
+        pm('getItem', { query: t.value, limit: 10 }, function (a) {
+            document.getElementById('names').innerHTML = (a || []).map(function (n) { return '<option value="' + String(n).replace(/&/g, '&amp;').replace(/"/g, '&quot;') + '">'; }).join('');
+        });
+    };
+    t.onchange = function () {
+        if (t.value && t.value != t.defaultValue) pm('Check', { field: 'TrueName', value: t.value }, function (d) { if (d) alert('联系人“' + d + '”已存在！'); });
+    };
+});
+</script>
 </form></body></html>
