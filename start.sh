@@ -43,6 +43,7 @@ http {
     listen 127.0.0.1:$WEB_PORT;
     root $OUT/site;
     index Default.aspx;
+    charset utf-8;
     location / {
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;

@@ -114,7 +114,7 @@ CREATE TABLE system_HelpKind (
 GO
 CREATE TABLE system_Service (
   Id int IDENTITY(1,1) PRIMARY KEY, Owner nvarchar(256), Name nvarchar(255), Email nvarchar(256), UserName nvarchar(256), Password nvarchar(max),
-  SMTP nvarchar(255), SMTP_Port int DEFAULT ((25)), SMTP_SSL bit DEFAULT ((0)), SMTP_Password nvarchar(max), POP3 nvarchar(max),
+  SMTP nvarchar(255), SMTP_Port nvarchar(50) DEFAULT ((25)), SMTP_SSL bit DEFAULT ((0)), SMTP_Password nvarchar(max), POP3 nvarchar(max),
   POP3_Port int DEFAULT ((110)), Timeout int DEFAULT ((100)), SavePass bit DEFAULT ((0)), Amount int DEFAULT ((0)), Url nvarchar(255),
   Censor bit DEFAULT ((1))
 );

@@ -3,7 +3,7 @@
 INSERT INTO aspnet_Applications (ApplicationName, LoweredApplicationName, ApplicationId, Description) VALUES ('/', '/', '5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', NULL);
 INSERT INTO aspnet_Users (ApplicationId, UserId, UserName, LoweredUserName, MobileAlias, IsAnonymous, LastActivityDate) VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'A9D1E6F0-3B2C-4D5E-8F70-1A2B3C4D5E02', 'admin', 'admin', NULL, 0, GETUTCDATE());
 INSERT INTO aspnet_Membership (ApplicationId, UserId, Password, PasswordFormat, PasswordSalt, MobilePIN, Email, LoweredEmail, PasswordQuestion, PasswordAnswer, IsApproved, IsLockedOut, CreateDate, LastLoginDate, LastPasswordChangedDate, LastLockoutDate, FailedPasswordAttemptCount, FailedPasswordAttemptWindowStart, FailedPasswordAnswerAttemptCount, FailedPasswordAnswerAttemptWindowStart, Comment)
-  VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'A9D1E6F0-3B2C-4D5E-8F70-1A2B3C4D5E02', 'yQtY08/rQyM/BgX/6f1llxc3eZE=', 1, '6H9loTOxZnljA+w020IZjA==', NULL, 'admin@localhost', 'admin@localhost', N'管理员', N'admin', 1, 0, GETUTCDATE(), GETUTCDATE(), GETUTCDATE(), '1754-01-01', 0, '1754-01-01', 0, '1754-01-01', NULL);
+  VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'A9D1E6F0-3B2C-4D5E-8F70-1A2B3C4D5E02', 'yQtY08/rQyM/BgX/6f1llxc3eZE=', 1, '6H9loTOxZnljA+w020IZjA==', NULL, 'admin@localhost', 'admin@localhost', N'管理员', N'O6L8+u6WzHOgS0XFk3yVOJLW8kA=', 1, 0, GETUTCDATE(), GETUTCDATE(), GETUTCDATE(), '1754-01-01', 0, '1754-01-01', 0, '1754-01-01', NULL);
 INSERT INTO aspnet_Roles (ApplicationId, RoleId, RoleName, LoweredRoleName, Description) VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'B7C10000-0000-4000-8000-000000000001', 'System', 'system', NULL);
 INSERT INTO aspnet_Roles (ApplicationId, RoleId, RoleName, LoweredRoleName, Description) VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'B7C10000-0000-4000-8000-000000000002', 'Oa', 'oa', NULL);
 INSERT INTO aspnet_Roles (ApplicationId, RoleId, RoleName, LoweredRoleName, Description) VALUES ('5C2E2E0A-7F1B-4E5A-9C36-1D2B3A4C5D01', 'B7C10000-0000-4000-8000-000000000003', 'OaAdm', 'oaadm', NULL);
@@ -130,6 +130,8 @@ GO
 INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('0006', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="KindJs.ashx?kind=0001&direction=horizontal"></script></div><div class="web-part"><script type="text/javascript" src="ListJs.ashx?kind=0001&amount=10"></script></div></div>', 1);
 INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('00060001', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="KindJs.ashx"></script></div><div class="web-part"><script type="text/javascript" src="ListJs.ashx?page=1"></script></div></div>', 1);
 INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('000600010001', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="ListJs.ashx?page=1&amount=15&length=16"></script></div></div>', 1);
+INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('00060002', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="KindJs.ashx"></script></div><div class="web-part"><script type="text/javascript" src="ViewJs.ashx"></script></div></div>', 1);
+INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('000600020001', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="ViewJs.ashx"></script></div></div>', 1);
 INSERT INTO Web_Sys (Kind, Body, Censor) VALUES ('00060003', N'<div class="web-page"><h2>信息公告</h2><div class="web-part"><script type="text/javascript" src="KindJs.ashx"></script></div><div class="web-part"><script type="text/javascript" src="ImgJs.ashx"></script></div></div>', 1);
 INSERT INTO Web_InfoKind (Code, Name, Url, Target, OrderNo, Censor) VALUES ('0001', N'信息公告', '/Info/List.aspx', NULL, 1, 1);
 INSERT INTO Web_InfoKind (Code, Name, Url, Target, OrderNo, Censor) VALUES ('00010001', N'通知公告', '/Info/List.aspx', '_self', 1, 1);
@@ -200,6 +202,10 @@ INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0003', N'金融业', 
 INSERT INTO system_Industry (Code, Name, OrderNo) VALUES ('0004', N'教育', 6);
 INSERT INTO system_AddressKind (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0001', N'客户', 1, 1);
 INSERT INTO system_AddressTeam (ParentId, Code, Name, OrderNo, Censor) VALUES (0, '0001', N'默认', 1, 1);
+INSERT INTO WebOA_ArchiveKind (ParentId, Code, Name, OrderNo, Censor, RuleRead, RuleReadText, RuleWrite, RuleWriteText, RuleManage, RuleManageText) VALUES (0, '0001', N'公司文档', 1, 1, 'admin', N'系统管理员', 'admin', N'系统管理员', 'admin', N'系统管理员');
+INSERT INTO WebOA_NewsKind (ParentId, Code, Name, OrderNo, Censor, RuleRead, RuleReadText, RuleWrite, RuleWriteText, Priority) VALUES (0, '0001', N'通知公告', 1, 1, 'admin', N'系统管理员', 'admin', N'系统管理员', 1);
+INSERT INTO WebOA_LoreKind (ParentId, Code, Name, OrderNo, Censor, RuleRead, RuleReadText, RuleWrite, RuleWriteText) VALUES (0, '0001', N'规章制度', 1, 1, 'admin', N'系统管理员', 'admin', N'系统管理员');
+INSERT INTO WebOA_ReportKind (ParentId, Code, Name, OrderNo, Censor, Comment) VALUES (0, '0001', N'工作周报', 1, 1, N'{"name":"工作周报","index":"0","order":0,"status":1,"celldata":[{"r":0,"c":0,"v":{"v":"姓名","m":"姓名"}},{"r":0,"c":1,"v":{"v":"本周工作","m":"本周工作"}},{"r":0,"c":2,"v":{"v":"下周计划","m":"下周计划"}}]}');
 INSERT INTO system_Service (Owner, Name, Email, UserName, Password, SMTP_Password, SavePass, Amount) VALUES ('SYS_WX1', 'http://127.0.0.1:18080/', 'ww0000000000000001', '1000002', 'secret', 'contacts', 1, 0);
 INSERT INTO system_Service (Owner, Name, Email, SMTP, SMTP_Port, SMTP_SSL, SavePass) VALUES ('SMS', 'COM3', '9600', '+8613800100500', 0, 0, 0);
 GO

@@ -27,6 +27,14 @@ def test_w3_1_change_password_old_and_new_page(base, sql):
     assert '.WEBOA' in login(base, 'admin', 'Admin@123')[0].cookies
 
 
+def test_w3_2_password_changed_again_and_again_on_the_profile_page(admin, base):
+    old = 'Admin@123'
+    for new in ['Temp@%d' % i for i in range(9)] + ['Admin@123']:
+        assert page_data(admin, base + K + 'UserDetail.aspx/setPassword', oldPassword=old, newPassword=new) == {'data': '密码修改成功！', 'error': ''}
+        old = new
+    assert '.WEBOA' in login(base, 'admin', 'Admin@123')[0].cookies
+
+
 def test_w3_2_profile_photo_and_image_handlers(admin, base, sql):
     d = form_fields(admin.get(base + 'App/UserDetail.aspx').text)
     d.update({'FormView1$tbxNickName': '小管', 'FormView1$tbxStation': '经理', 'FormView1$btnSave': ' 保 存 '})
@@ -111,6 +119,15 @@ def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
     assert sql("SELECT OrderId, Comment LIKE '%系统管理员 进行中%' FROM system_UserTask WHERE Name = '打电话'") == [('进行中', 1)]
     assert '·任务“打电话”删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
     assert page_data(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask WHERE Name IN ('写月报', '打电话')")
+
+
+def test_w3_6_task_deleted_while_tasks_are_passed_to_me(admin, base, sql):
+    for name in ('传阅甲', '传阅乙'):
+        postback(admin, base + K + 'TaskPost.aspx', {'FormView1$tbxName': name, 'FormView1$tbxBeginDate': '2026-12-01', 'FormView1$ddlCycle': '1',
+                                                    'FormView1$hdfRuleRead': 'admin', 'FormView1$ddlOrderId': '进行中', 'FormView1$btnSubmit': '保存'})
+    r = again(admin, admin.get(base + K + 'Task.aspx'), __EVENTTARGET='GridView1$ctl02$lbtDelete')
+    assert '删除成功' in text(r) and len(sql("SELECT 1 FROM system_UserTask WHERE Name LIKE '传阅%'")) == 1
+    assert '删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
 
 
 def test_w3_7_attendance_clock_in_and_month(admin, base, sql):

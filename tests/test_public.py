@@ -5,10 +5,10 @@ import requests
 
 # section: (Web_Sys code, pages in the order home, list, view, pictures[, list, view, pictures ...]; '-' none)
 SECTIONS = {'News': ('0005', 'News List View Imgs'), 'Show': ('0007', 'Show List View Imgs'),
-            'Base': ('0004', '- List View Imgs List01 View0 Imgs0 List1 View1 Imgs1'), 'Info': ('0006', 'Info List - Imgs'),
+            'Base': ('0004', '- List View Imgs List01 View0 Imgs0 List1 View1 Imgs1'), 'Info': ('0006', 'Info List View Imgs'),
             'Archive': ('0011', 'Default list View imgs'), 'Lore': ('0008', 'Lore List View Imgs'), 'Serve': ('0009', 'Serve List View Imgs')}
 WIDGETS = {'Base': 'ListJs SectJs RollJs SlideJs ImgRollJs ImgRollJs0 ImgJs ImgsJs LinkJs SumJs ViewJs ViewJs0',
-           'Info': 'ListJs RollJs ImgRollJs ImgJs'}
+           'Info': 'ListJs RollJs ImgRollJs ImgJs ViewJs'}
 
 
 def script(url, referer):
@@ -42,8 +42,7 @@ def test_section_pages_render_templates_and_count_views(base, sql, sect):
             body = sql("SELECT Body FROM Web_Sys WHERE Kind = ?", kind)[0][0]
             assert body in requests.get(base + '%s/%s.aspx?kind=00010001' % (sect, page)).content.decode()
     views = sql("SELECT ViewAmount, Subject FROM Web_%s WHERE Id = 1" % sect)[0]
-    viewer, at = ('ImgJs', 'Imgs') if sect == 'Info' else ('ViewJs', 'View')  # Info has no View page: its links lead to Imgs
-    text = script(base + sect + '/%s.ashx' % viewer, base + sect + '/%s.aspx?kind=00010001&id=1' % at).content.decode()
+    text = script(base + sect + '/ViewJs.ashx', base + sect + '/View.aspx?kind=00010001&id=1').content.decode()
     assert views[1] in text and sql("SELECT ViewAmount FROM Web_%s WHERE Id = 1" % sect)[0][0] == views[0] + 1
 
 

@@ -44,6 +44,7 @@ def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, 
                                           f + 'TextBox3': '13900000001', f + 'cbl_Role$0': 'Oa', f + 'cbx_IsApproved': 'on', f + 'cbx_Censor': 'on', f + 'tbx_MailSpace': '200',
                                           f + 'tbx_FileSpace': '100', f + 'tbx_FileSize': '10', f + 'tbx_MsgAmount': '1', '__EVENTTARGET': f + 'LinkButton1'}))
     assert sql("SELECT TrueName, MobilePhone, MailSpace FROM system_UserDetail WHERE UserName = 'yi'") == [('乙二', '13900000001', 200)]
+    assert sql("SELECT RoleName FROM aspnet_Roles JOIN aspnet_UsersInRoles USING (RoleId) JOIN aspnet_Users USING (UserId) WHERE UserName = 'yi'") == [('Oa',)]
     assert wx()['users']['yi']['mobile'] == '13900000001'
     pager = re.search(r'GridView1\$(ctl\d+)\$lbt_Exp', r.text).group(1)
     x = post(admin, url, r, **dict(bar, __EVENTTARGET='GridView1$%s$lbt_Exp' % pager))
@@ -72,6 +73,16 @@ def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
     r = post(admin, url, r, **{'FormView1$tbxTouser': 'bing,nobody', 'FormView1$tbxContent': '参数页测试', 'FormView1$btnSend': '发送消息'})
     assert '成功：当前微信提醒消息发送成功！（nobody 用户ID不存在）' in r.text
     assert {'touser': ['bing'], 'content': '参数页测试'} in wx()['messages']
+
+
+def test_w5_3_sms_modem_settings_saved(admin, base, sql):
+    url = base + SYS + 'Parameter.aspx'
+    r = post(admin, url, admin.get(url), __EVENTTARGET='Menu1', __EVENTARGUMENT='1')
+    r = post(admin, url, r, __EVENTTARGET='FormView2$LinkButton1')
+    port = re.search(r'ddl_SMTP_Port"[^>]*>\s*<option[^>]*value="([^"]*)"', r.text).group(1)  # the machine's serial ports
+    r = post(admin, url, r, **{'FormView2$ddl_SMTP_Port': port, 'FormView2$tbx_SMTP': '+8613900000000', 'FormView2$tbx_Email': '115200',
+                               'FormView2$NameTextBox': 'COM4', 'FormView2$btn_Save': '保存'})
+    assert r.status_code == 200 and sql("SELECT Name, Email, SMTP, SMTP_Port FROM system_Service WHERE Owner = 'SMS'") == [('COM4', '115200', '+8613900000000', port)]
 
 
 def test_w5_3_wrong_secret_fails_the_token_check(admin, base, sql, wx):

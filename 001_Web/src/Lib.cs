@@ -246,6 +246,14 @@ namespace Web
             return "(" + string.Join(" OR ", parts.ToArray()) + ")";
         }
 
+        /// <summary>Resets the user's password with the answer; the new password holds no comma, which Mono's ChangePassword refuses in an old password.</summary>
+        public static string ResetPassword(MembershipUser user, string answer)
+        {
+            string password;
+            do { password = user.ResetPassword(answer); } while (password.Contains(","));
+            return password;
+        }
+
         public static bool InRule(string rule, string user)
         {
             return InRule(rule, user, 0);

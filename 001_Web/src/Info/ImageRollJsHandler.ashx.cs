@@ -14,7 +14,7 @@ namespace Web.Info
         public int width = 200;//表示图片宽度
         public int height = 150;//表示图片高度
         public int length = 8;//表示字符长度
-        public string url = "Imgs.aspx";//表示跳转链接
+        public string url = "view.aspx";//表示跳转链接
         public string target = "_blank";//表示打开方式
         public void ProcessRequest(HttpContext context)
         {

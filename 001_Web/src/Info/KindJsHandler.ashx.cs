@@ -40,7 +40,7 @@ namespace Web.Info
                     SqlDataReader MyData = MyComm.ExecuteReader();
                     while (MyData.Read())
                     {
-                        string MyURL = (string.IsNullOrEmpty(MyData["Url"].ToString()) ? (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/Imgs.aspx" : MyData["Url"].ToString()) + "?kind=" + MyData["code"].ToString();
+                        string MyURL = (string.IsNullOrEmpty(MyData["Url"].ToString()) ? (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/view.aspx" : MyData["Url"].ToString()) + "?kind=" + MyData["code"].ToString();
                         string MyTitle = MyData["code"].ToString() == kind ? "<span style=\"color:red\">" + MyData["Title"].ToString().Replace("'", "\"") + "</span>" : MyData["Title"].ToString().Replace("'", "\"");
                         if (direction == "horizontal")
                         {

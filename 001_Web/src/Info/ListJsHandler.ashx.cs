@@ -14,7 +14,7 @@ namespace Web.Info
         public int page;//表示页码
         public int amount = 30;//表示每页数量
         public int length = 19;//表示标题字符长度
-        public string url = "Imgs.aspx";//表示跳转链接
+        public string url = "view.aspx";//表示跳转链接
         public string target = "_blank";//表示打开方式
         public void ProcessRequest(HttpContext context)
         {

@@ -446,6 +446,8 @@ namespace ASP {
             // its own naming container. Code that finds the list must search the right row (edit
             // row or footer row), not the page.
             __ctrl.ID = "cbl_Role";
+            // the row lists post under their UniqueID; Mono reads the ticks back only when the ClientID matches it
+            __ctrl.ClientIDMode = System.Web.UI.ClientIDMode.AutoID;
             __ctrl.Font.Size = System.Web.UI.WebControls.FontUnit.XSmall;
             // With Flow layout the role items are laid out with spans and line breaks rather than
             // a table, two per line across (Horizontal). For example, five roles take three lines:
@@ -495,6 +497,7 @@ namespace ASP {
             __ctrl.TemplateControl = this;
             __ctrl.ApplyStyleSheetSkin(this);
             __ctrl.ID = "cbl_Role";
+            __ctrl.ClientIDMode = System.Web.UI.ClientIDMode.AutoID;
             __ctrl.Font.Size = System.Web.UI.WebControls.FontUnit.XSmall;
             __ctrl.RepeatColumns = 2;
             __ctrl.RepeatDirection = System.Web.UI.WebControls.RepeatDirection.Horizontal;

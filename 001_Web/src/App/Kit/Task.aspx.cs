@@ -113,6 +113,9 @@ namespace Web.App.Kit
         }
         protected void GridView1_RowDeleted(object sender, GridViewDeletedEventArgs e)
         {
+            // read the parameters first: a change found during the bind rebinds GridView2 inside it on Mono
+            SqlDataSource2.SelectParameters.UpdateValues(Context, SqlDataSource2);
+            SqlDataSource2.FilterParameters.UpdateValues(Context, SqlDataSource2);
             GridView2.DataBind();
             ltlTip.Text = "·任务“" + e.Keys["Name"].ToString() + "”删除成功！";
         }

@@ -185,7 +185,7 @@ namespace Web.App.Kit
                 MembershipUser UserInfo = Membership.GetUser(System.Web.HttpContext.Current.User.Identity.Name);
                 // The password is changed by reset and then set again, so the old password is
                 // checked only by ValidateUser above.
-                UserInfo.ChangePassword(UserInfo.ResetPassword("www.lorvonia.cn"), newPassword);
+                UserInfo.ChangePassword(Lib.ResetPassword(UserInfo, "www.lorvonia.cn"), newPassword);
                 //恢复登陆MAC地址
                 Lib.SetField("system_UserDetail"
                              , "AllowMAC = '," + System.Web.HttpContext.Current.Request.UserAgent.GetHashCode().ToString("X") + ",'"

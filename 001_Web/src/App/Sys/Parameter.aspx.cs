@@ -136,7 +136,7 @@ namespace Web.App.Sys
 
         protected void FormView2_ItemUpdating(object sender, FormViewUpdateEventArgs e)
         {
-            SqlDataSource1.UpdateParameters["SMTP_Port"].DefaultValue = ((DropDownList)FormView1.FindControl("ddl_SMTP_Port")).SelectedValue;
+            SqlDataSource2.UpdateParameters["SMTP_Port"].DefaultValue = ((DropDownList)FormView2.FindControl("ddl_SMTP_Port")).SelectedValue;
         }
 
         protected void FormView2_ItemUpdated(object sender, FormViewUpdatedEventArgs e)

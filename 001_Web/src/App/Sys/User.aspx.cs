@@ -272,7 +272,7 @@ namespace Web.App.Sys
                 }
                 try
                 {
-                    string s = u.ResetPassword("www.lorvonia.cn");
+                    string s = Lib.ResetPassword(u, "www.lorvonia.cn");
                     if (u.ChangePassword(s, password))
                     {
                         Lib.SetField("system_UserDetail", "AllowMAC = NULL", "UserName = '" + EscapeSql(userName) + "'");
@@ -594,7 +594,7 @@ namespace Web.App.Sys
                         if (u.IsLockedOut)
                             u.UnlockUser();
                         //将密码初始化，再修改
-                        if (u.ChangePassword(u.ResetPassword("www.lorvonia.cn"), password))
+                        if (u.ChangePassword(Lib.ResetPassword(u, "www.lorvonia.cn"), password))
                             Lib.SetField("system_UserDetail", "AllowMAC = NULL", "UserName = '" + EscapeSql(userName) + "'");
                     }
                     //用户角色重置

@@ -226,7 +226,7 @@ namespace WebOA.App.Sys
                 {
                     u.UnlockUser(); 
                 }
-                u.ChangePassword(u.ResetPassword("www.lorvonia.cn"), password);
+                u.ChangePassword(Lib.ResetPassword(u, "www.lorvonia.cn"), password);
                 Web.Lib.SetField("system_UserDetail",
                                    "AllowMAC = NULL", 
                                      "UserName = '" + SqlText(userName) + "'");
@@ -564,7 +564,7 @@ namespace WebOA.App.Sys
                             u.UnlockUser();
                         }
 
-                        if (u.ChangePassword(u.ResetPassword("www.lorvonia.cn"), password))
+                        if (u.ChangePassword(Lib.ResetPassword(u, "www.lorvonia.cn"), password))
                         {
                             Web.Lib.SetField("system_UserDetail",
                                                "AllowMAC = NULL",

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="Web.Info.View" %>
+<asp:Literal ID="ltlBody" runat="server" />
