@@ -4,6 +4,7 @@
 <body><form id="form1" runat="server">
 <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="UserName" OnDataBound="FormView1_DataBound" OnItemUpdating="FormView1_ItemUpdating" OnItemUpdated="FormView1_ItemUpdated">
 <EditItemTemplate>
+用户名：<%# Server.HtmlEncode("" + Eval("UserName")) %> 部门：<%# Server.HtmlEncode("" + Eval("Name")) %><br />
 姓名<asp:TextBox ID="tbxTrueName" runat="server" Text='<%# Bind("TrueName") %>' /><br />
 昵称<asp:TextBox ID="tbxNickName" runat="server" Text='<%# Bind("NickName") %>' /><br />
 职位<asp:TextBox ID="tbxStation" runat="server" Text='<%# Bind("Station") %>' /><br />
@@ -16,11 +17,12 @@
 主页<asp:TextBox ID="tbxWebsite" runat="server" Text='<%# Bind("Website") %>' /><br />
 签名<asp:TextBox ID="tbxSignature" runat="server" Text='<%# Bind("Signature") %>' /><br />
 简介<asp:TextBox ID="tbxIntroduction" runat="server" Text='<%# Bind("Introduction") %>' /><br />
-<asp:Image ID="Image1" runat="server" ImageUrl="UserImg.ashx?user=" Visible='<%# Eval("ImageType").ToString() != "" %>' />
-<asp:FileUpload ID="fupImage" runat="server" /><asp:CheckBox ID="cbxImageEmpty" runat="server" Text="清除" />
+照片<asp:Image ID="Image1" runat="server" ImageUrl='<%# "UserImg.ashx?user=" + Server.UrlEncode("" + Eval("UserName")) + "&t=" + DateTime.Now.Ticks %>' Visible='<%# Eval("ImageType").ToString() != "" %>' />
+<asp:FileUpload ID="fupImage" runat="server" accept="image/*" /><asp:CheckBox ID="cbxImageEmpty" runat="server" Text="清除照片" /><br />
 <asp:Button ID="btnSave" runat="server" CommandName="Update" Text="保存" />
 </EditItemTemplate>
 <ItemTemplate>
+部门：<%# Server.HtmlEncode("" + Eval("Name")) %><br />
 姓名<asp:TextBox ID="tbxTrueName" runat="server" ReadOnly="true" Text='<%# Bind("TrueName") %>' /><br />
 昵称<asp:TextBox ID="tbxNickName" runat="server" ReadOnly="true" Text='<%# Bind("NickName") %>' /><br />
 职位<asp:TextBox ID="tbxStation" runat="server" ReadOnly="true" Text='<%# Bind("Station") %>' /><br />
@@ -62,7 +64,22 @@ OnUpdating="SqlDataSource1_ImageData">
 <asp:Parameter Name="original_UserName" />
 </UpdateParameters>
 </asp:SqlDataSource>
-<input name="json" placeholder="json" /><input name="oldPassword" placeholder="oldPassword" /><input name="newPassword" placeholder="newPassword" />
-<button onclick="return pm('getData')">getData</button><button onclick="return pm('setData','json')">setData</button><button onclick="return pm('setPassword','oldPassword,newPassword')">setPassword</button>
-<pre id="out"></pre>
+<fieldset><legend>修改密码</legend>
+原密码<input type="password" id="pwdOld" autocomplete="current-password" /><br />
+新密码<input type="password" id="pwdNew" autocomplete="new-password" /><br />
+确认新密码<input type="password" id="pwdAgain" autocomplete="new-password" /><br />
+<button type="button" onclick="setPassword()">修改密码</button>
+</fieldset>
+<script>
+// 修改密码 through the page's setPassword; the answer's message is alerted.
+function setPassword() {
+    var o = document.getElementById('pwdOld'), n = document.getElementById('pwdNew'), a = document.getElementById('pwdAgain');
+    if (!o.value || !n.value) { alert('请输入原密码和新密码！'); return; }
+    if (n.value != a.value) { alert('两次输入的新密码不一致！'); return; }
+    pm('setPassword', { oldPassword: o.value, newPassword: n.value }, function (r) {
+        alert(r.error || r.data);
+        if (!r.error) o.value = n.value = a.value = '';
+    });
+}
+</script>
 </form></body></html>
