@@ -8,18 +8,25 @@
 <SelectParameters><asp:ControlParameter Name="UserName" ControlID="hdfUser" PropertyName="Value" /></SelectParameters>
 </asp:SqlDataSource>
 <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1"><ItemTemplate>
-<textarea name="Note0"><%# Server.HtmlEncode("" + Eval("Note0")) %></textarea>
-<textarea name="Note1"><%# Server.HtmlEncode("" + Eval("Note1")) %></textarea>
-<textarea name="Note2"><%# Server.HtmlEncode("" + Eval("Note2")) %></textarea>
-<textarea name="Note3"><%# Server.HtmlEncode("" + Eval("Note3")) %></textarea>
-<textarea name="Note4"><%# Server.HtmlEncode("" + Eval("Note4")) %></textarea>
-<textarea name="Note5"><%# Server.HtmlEncode("" + Eval("Note5")) %></textarea>
-<textarea name="Note6"><%# Server.HtmlEncode("" + Eval("Note6")) %></textarea>
-<textarea name="Note7"><%# Server.HtmlEncode("" + Eval("Note7")) %></textarea>
-<textarea name="Note8"><%# Server.HtmlEncode("" + Eval("Note8")) %></textarea>
-<textarea name="Note9"><%# Server.HtmlEncode("" + Eval("Note9")) %></textarea>
+<label>便笺1<br /><textarea id="note0" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note0")) %></textarea></label><br />
+<label>便笺2<br /><textarea id="note1" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note1")) %></textarea></label><br />
+<label>便笺3<br /><textarea id="note2" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note2")) %></textarea></label><br />
+<label>便笺4<br /><textarea id="note3" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note3")) %></textarea></label><br />
+<label>便笺5<br /><textarea id="note4" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note4")) %></textarea></label><br />
+<label>便笺6<br /><textarea id="note5" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note5")) %></textarea></label><br />
+<label>便笺7<br /><textarea id="note6" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note6")) %></textarea></label><br />
+<label>便笺8<br /><textarea id="note7" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note7")) %></textarea></label><br />
+<label>便笺9<br /><textarea id="note8" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note8")) %></textarea></label><br />
+<label>便笺10<br /><textarea id="note9" rows="4" cols="60"><%# Server.HtmlEncode("" + Eval("Note9")) %></textarea></label><br />
 </ItemTemplate></asp:FormView>
-<button onclick="return pm('setNote','Note0,Note1,Note2,Note3,Note4,Note5,Note6,Note7,Note8,Note9')">setNote</button>
-<input name="json" placeholder="json" /><button onclick="return pm('getData')">getData</button><button onclick="return pm('setData','json')">setData</button>
-<pre id="out"></pre>
+<button type="button" onclick="saveNotes()">保存</button>
+<script>
+// 保存 writes the ten notes through the page's setNote.
+function saveNotes() {
+    var a = {};
+    for (var i = 0; i < 10; i++) a['Note' + i] = document.getElementById('note' + i).value;
+    pm('setNote', a, function (ok) { alert(ok ? '便笺保存成功！' : '便笺保存失败！'); });
+    return false;
+}
+</script>
 </form></body></html>
