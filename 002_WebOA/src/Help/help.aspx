@@ -2,14 +2,8 @@
 <%@ Import Namespace="System.Linq" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>帮助</title><script src="../App/OA/pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>帮助</title></head>
 <body>
-<form>
-    <input name="kind" placeholder="kind" />
-    <button type="button" onclick="pm('getList')">getList</button>
-    <button type="button" onclick="pm('getData','kind')">getData</button>
-    <pre id="out"></pre>
-</form>
 <form id="form1" runat="server">
     <asp:TreeView ID="TreeView1" runat="server" />
     <asp:HiddenField ID="hdfId" runat="server" />

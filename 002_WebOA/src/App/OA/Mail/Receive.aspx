@@ -1,14 +1,15 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Mail.Receive" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>收件箱</title><script src="../pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>收件箱</title><script src="../pm.js"></script>
+<script>
+// deletes one mail from the inbox (the page's delMail), then lists the inbox again
+function delMail(id) {
+    if (confirm('确定删除？')) pm('delMail', { id: id }, function (d) { alert(d.data == 'True' ? '删除成功！' : d.error || '删除失败！'); location.replace(location.href); });
+    return false;
+}
+</script></head>
 <body>
-<form>
-    <input name="date1" placeholder="date1" /><input name="date2" placeholder="date2" /><input name="search" placeholder="search" /><input name="id" placeholder="id" />
-    <button type="button" onclick="pm('getList','date1,date2,search')">getList</button>
-    <button type="button" onclick="pm('delMail','id')">delMail</button>
-    <pre id="out"></pre>
-</form>
 <form id="form1" runat="server">
     <asp:Label ID="lblTotal" runat="server" />
     <asp:TextBox ID="Date1" runat="server" OnInit="Date1_Init" /> - <asp:TextBox ID="Date2" runat="server" OnInit="Date2_Init" />
@@ -21,6 +22,7 @@
             <asp:BoundField DataField="AddresserText" HeaderText="发件人" SortExpression="AddresserText" />
             <asp:BoundField DataField="SendTime" HeaderText="时间" SortExpression="SendTime" />
             <asp:TemplateField HeaderText="选择"><ItemTemplate><asp:CheckBox ID="cbxCheck" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="操作"><ItemTemplate><a href="#" onclick="return delMail(<%# Eval("Id") %>)">删除</a></ItemTemplate></asp:TemplateField>
         </Columns>
         <PagerTemplate>
             <asp:DropDownList ID="ddlPageSize" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPageSize_SelectedIndexChanged" SelectedValue='<%# ((GridView)Container.NamingContainer).PageSize %>'>

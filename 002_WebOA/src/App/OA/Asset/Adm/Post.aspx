@@ -1,23 +1,24 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Asset.Adm.Post" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>资产登记</title><script src="../../pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>资产登记</title><script src="../../pm.js"></script>
+<script>
+// 编号 already held by another asset: the page's check method answers it back
+function checkNum(t) {
+    if (t.value && t.value != t.defaultValue) pm('check', { field: 'Num', value: t.value }, function (d) { if (d) alert('编号“' + d + '”已存在！'); });
+}
+// 保管人 from the user selector (the shell's popup, else its own window)
+function pickKeeper() {
+    if (parent != window && parent.popup) parent.popup(window, '选择保管人', '../../../Common/SelectSingleUser.aspx', ['FormView1_hdfRecipients', 'FormView1_tbxRecipientsText']);
+    else window.open('../../../Common/m_selectUser.aspx?frm=FormView1_hdfRecipients,FormView1_tbxRecipientsText');
+}
+</script></head>
 <body>
-<form>
-    <input name="field" placeholder="field" /><input name="value" placeholder="value" /><input name="id" placeholder="id" /><input name="json" placeholder="json" />
-    <button type="button" onclick="pm('check','field,value')">check</button>
-    <button type="button" onclick="pm('getKind')">getKind</button>
-    <button type="button" onclick="pm('getTeam')">getTeam</button>
-    <button type="button" onclick="pm('getDept')">getDept</button>
-    <button type="button" onclick="pm('getData','id')">getData</button>
-    <button type="button" onclick="pm('setData','json')">setData</button>
-    <pre id="out"></pre>
-</form>
 <form id="form1" runat="server">
     <asp:Literal ID="ltlTip" runat="server" />
     <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id">
         <InsertItemTemplate>
-            编号<asp:TextBox ID="tbxNum" runat="server" Text='<%# Bind("Num") %>' OnInit="tbxNum_Init" /><br />
+            编号<asp:TextBox ID="tbxNum" runat="server" Text='<%# Bind("Num") %>' OnInit="tbxNum_Init" onchange="checkNum(this)" /><br />
             名称<asp:TextBox ID="tbxName" runat="server" Text='<%# Bind("Name") %>' /><br />
             配置<asp:TextBox ID="tbxSpec" runat="server" Text='<%# Bind("Spec") %>' /><br />
             原值<asp:TextBox ID="tbxPrice" runat="server" Text='<%# Bind("Price") %>' /><br />
@@ -32,11 +33,11 @@
             分类<asp:DropDownList ID="ddlKind" runat="server" OnInit="ddlKind_Init" DataSource='<%# WebOA.Lib.MyCode("WebOA_AssetKind", "") %>' DataTextField="Name" DataValueField="Code" AppendDataBoundItems="true" SelectedValue='<%# Bind("Kind") %>'><asp:ListItem Value="" /></asp:DropDownList><br />
             状态<asp:DropDownList ID="ddlTeam" runat="server" OnInit="ddlTeam_Init" DataSource='<%# WebOA.Lib.MyCode("WebOA_AssetTeam", "") %>' DataTextField="Name" DataValueField="Code" AppendDataBoundItems="true" SelectedValue='<%# Bind("Team") %>'><asp:ListItem Value="" /></asp:DropDownList><br />
             登记人<asp:HiddenField ID="hdfAddresser" runat="server" OnInit="hdfAddresser_Init" Value='<%# Bind("Addresser") %>' /><asp:TextBox ID="tbxAddresserText" runat="server" OnInit="tbxAddresserText_Init" Text='<%# Bind("AddresserText") %>' /><br />
-            保管人<asp:HiddenField ID="hdfRecipients" runat="server" OnInit="hdfRecipients_Init" Value='<%# Bind("Recipients") %>' /><asp:TextBox ID="tbxRecipientsText" runat="server" OnInit="tbxRecipientsText_Init" Text='<%# Bind("RecipientsText") %>' /><br />
+            保管人<asp:HiddenField ID="hdfRecipients" runat="server" OnInit="hdfRecipients_Init" Value='<%# Bind("Recipients") %>' /><asp:TextBox ID="tbxRecipientsText" runat="server" OnInit="tbxRecipientsText_Init" Text='<%# Bind("RecipientsText") %>' /><button type="button" onclick="pickKeeper()">选择</button><br />
             <asp:Button ID="InsertButton" runat="server" CommandName="Insert" Text="保存" />
         </InsertItemTemplate>
         <EditItemTemplate>
-            编号<asp:TextBox ID="tbxNum" runat="server" Text='<%# Bind("Num") %>' OnInit="tbxNum_Init" /><br />
+            编号<asp:TextBox ID="tbxNum" runat="server" Text='<%# Bind("Num") %>' OnInit="tbxNum_Init" onchange="checkNum(this)" /><br />
             名称<asp:TextBox ID="tbxName" runat="server" Text='<%# Bind("Name") %>' /><br />
             配置<asp:TextBox ID="tbxSpec" runat="server" Text='<%# Bind("Spec") %>' /><br />
             原值<asp:TextBox ID="tbxPrice" runat="server" Text='<%# Bind("Price") %>' /><br />
@@ -51,7 +52,7 @@
             分类<asp:DropDownList ID="ddlKind" runat="server" OnInit="ddlKind_Init" DataSource='<%# WebOA.Lib.MyCode("WebOA_AssetKind", "") %>' DataTextField="Name" DataValueField="Code" AppendDataBoundItems="true" SelectedValue='<%# Bind("Kind") %>'><asp:ListItem Value="" /></asp:DropDownList><br />
             状态<asp:DropDownList ID="ddlTeam" runat="server" OnInit="ddlTeam_Init" DataSource='<%# WebOA.Lib.MyCode("WebOA_AssetTeam", "") %>' DataTextField="Name" DataValueField="Code" AppendDataBoundItems="true" SelectedValue='<%# Bind("Team") %>'><asp:ListItem Value="" /></asp:DropDownList><br />
             登记人<asp:HiddenField ID="hdfAddresser" runat="server" OnInit="hdfAddresser_Init" Value='<%# Bind("Addresser") %>' /><asp:TextBox ID="tbxAddresserText" runat="server" OnInit="tbxAddresserText_Init" Text='<%# Bind("AddresserText") %>' /><br />
-            保管人<asp:HiddenField ID="hdfRecipients" runat="server" OnInit="hdfRecipients_Init" Value='<%# Bind("Recipients") %>' /><asp:TextBox ID="tbxRecipientsText" runat="server" OnInit="tbxRecipientsText_Init" Text='<%# Bind("RecipientsText") %>' /><br />
+            保管人<asp:HiddenField ID="hdfRecipients" runat="server" OnInit="hdfRecipients_Init" Value='<%# Bind("Recipients") %>' /><asp:TextBox ID="tbxRecipientsText" runat="server" OnInit="tbxRecipientsText_Init" Text='<%# Bind("RecipientsText") %>' /><button type="button" onclick="pickKeeper()">选择</button><br />
             <asp:Button ID="UpdateButton" runat="server" CommandName="Update" Text="保存" />
         </EditItemTemplate>
     </asp:FormView>

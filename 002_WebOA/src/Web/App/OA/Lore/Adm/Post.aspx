@@ -1,8 +1,36 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Post.aspx.cs" Inherits="Web.App.OA.Lore.Adm.Post" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>发布知识</title><script src="../../pm.js"></script>
-</head>
+<head runat="server"><meta charset="utf-8" /><title>发布知识</title><script src="/Scripts/jquery.min.js"></script><script src="../../pm.js"></script>
+<script>
+// a selector through the shell's popup, else in its own window (it hands the values back into the fields ids)
+function pick(title, url, ids, cb) {
+    if (parent != window && parent.popup) parent.popup(window, title, url, ids, cb);
+    else window.open(url + '?frm=' + ids.join(','));
+}
+// attaches the personal files picked into #srcId (the first makes the draft whose id hdfId keeps)
+function attach() {
+    var s = document.getElementById('srcId'), h = document.getElementById('hdfId');
+    if (!s.value) return;
+    pm('setAttach', { id: h.value, srcId: s.value }, function (d) {
+        s.value = '';
+        if (d && d.length) { h.value = d[0].id; insertFile('Files', '/App/OA/Lore/File.ashx', d); dels(); }
+    });
+}
+// a 删除 button after each attachment listed in #Files
+function dels() {
+    $('#Files a').each(function () {
+        var a = this, size = a.nextSibling, m = /id=(\d+)&fid=(\d+)/.exec(a.href);
+        if (!m || $(a).data('del')) return;
+        $(a).data('del', 1);
+        $('<button type="button">删除</button>').insertAfter(size || a).click(function () {
+            var b = this;
+            pm('delFile', { id: m[1], fid: m[2] }, function (ok) { if (ok) { $(size).remove(); $(a).remove(); $(b).remove(); } else alert('删除失败！'); });
+        });
+    });
+}
+$(dels);
+</script></head>
 <body>
 <form id="form1" runat="server">
     <asp:HiddenField ID="hdfId" runat="server" />
@@ -44,9 +72,7 @@
         <ItemTemplate><h3><%# Eval("Subject") %></h3><%# Eval("Body") %><br /><%# Eval("AddresserText") %> <%# Eval("SendTime") %></ItemTemplate>
     </asp:FormView>
     附件：<span id="Files"></span>
-    <input name="srcId" placeholder="个人文档Id,…" /><button onclick="return pm('setAttach','id:hdfId,srcId')">添加附件</button>
-    <input name="fid" placeholder="fid" /><button onclick="return pm('delFile','id:hdfId,fid')">删除附件</button>
-    <pre id="out"></pre>
+    <input type="hidden" id="srcId" onchange="attach()" /><button type="button" onclick="pick('选择文档', '../../../Common/m_selectFile.aspx', ['srcId'], attach)">添加附件</button>
 </form>
 </body>
 </html>
