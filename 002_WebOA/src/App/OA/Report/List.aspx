@@ -1,7 +1,14 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="List.aspx.cs" Inherits="WebOA.App.OA.Report.List" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>我的表单</title><script src="../pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>我的表单</title><script src="../pm.js"></script>
+<script>
+function del(id, subject) {
+    if (!confirm('删除表单“' + subject + '”？')) return false;
+    pm('delData', { id: String(id) }, function (d) { alert(d.data === true ? '删除成功！' : d.error || '删除失败！'); if (d.data === true) location.href = location.pathname; });
+    return false;
+}
+</script></head>
 <body>
 <form id="form1" runat="server">
     <asp:HiddenField ID="Addresser" runat="server" OnInit="Addresser_Init" />
@@ -16,8 +23,9 @@
         </SelectParameters>
         <DeleteParameters><asp:Parameter Name="original_Id" Type="Int32" /></DeleteParameters>
     </asp:SqlDataSource>
-    <asp:TextBox ID="Date1" runat="server" OnInit="Date1_Init" /><asp:Label ID="Label13" runat="server" Text="至" /><asp:TextBox ID="Date2" runat="server" OnInit="Date2_Init" />
-    <asp:TextBox ID="tbx_Keyword" runat="server" /><asp:Button ID="btnSearch" runat="server" Text="查询" /> <asp:Label ID="lbl_Total" runat="server" />
+    <h3>我的表单</h3>
+    日期：<asp:TextBox ID="Date1" runat="server" OnInit="Date1_Init" /><asp:Label ID="Label13" runat="server" Text="至" /><asp:TextBox ID="Date2" runat="server" OnInit="Date2_Init" />
+    标题：<asp:TextBox ID="tbx_Keyword" runat="server" /><asp:Button ID="btnSearch" runat="server" Text="查询" /> <asp:Label ID="lbl_Total" runat="server" />
     <asp:GridView ID="GridView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id,Subject" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnDataBound="GridView1_DataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbxCheck" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -25,6 +33,8 @@
             <asp:BoundField DataField="SendTime" HeaderText="日期" DataFormatString="{0:d}" />
             <asp:BoundField DataField="RevertTime" HeaderText="截止" DataFormatString="{0:d}" />
             <asp:BoundField DataField="RevertAmount" HeaderText="填写" />
+            <asp:BoundField DataField="ViewAmount" HeaderText="查看" />
+            <asp:TemplateField><ItemTemplate><a href="#" onclick='return del(<%# Eval("Id") %>, this.parentNode.parentNode.cells[1].textContent)'>删除</a></ItemTemplate></asp:TemplateField>
         </Columns>
         <PagerTemplate>
             <asp:DropDownList ID="ddlPageSize" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPageSize_SelectedIndexChanged">
@@ -35,9 +45,6 @@
         </PagerTemplate>
     </asp:GridView>
     <a href="Adm/Post.aspx">新建表单</a>
-    <input name="date1" placeholder="date1" /><input name="date2" placeholder="date2" /><input name="search" placeholder="search" /><input name="id" placeholder="id" />
-    <button onclick="return pm('getList','date1,date2,search')">getList</button><button onclick="return pm('delData','id')">delData</button>
-    <pre id="out"></pre>
 </form>
 </body>
 </html>
