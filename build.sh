@@ -11,10 +11,12 @@ python3 tools/assemble.py res "$OUT/strings.res" $FILES
 rm -rf "$OUT/site"
 dotnet build "$PROJ" -nologo -v q -clp:ErrorsOnly -p:BaseIntermediateOutputPath="$OUT/obj/" -p:OutputPath="$OUT/site/bin/" -p:StringResource="$OUT/strings.res"
 python3 tools/assemble.py site "$OUT/site" $FILES
-if [ ! -f "$OUT/npm/node_modules/jquery/dist/jquery.min.js" ]; then
-  mkdir -p "$OUT/npm" && (cd "$OUT/npm" && npm install --silent --no-save --no-package-lock jquery@2.2.1 >/dev/null)
+if [ ! -f "$OUT/npm/node_modules/jquery/dist/jquery.min.js" ] || [ ! -f "$OUT/npm/node_modules/luckysheet/dist/luckysheet.umd.js" ]; then
+  mkdir -p "$OUT/npm" && (cd "$OUT/npm" && npm install --silent --no-save --no-package-lock jquery@2.2.1 luckysheet@2.1.13 >/dev/null)
 fi
 mkdir -p "$OUT/site/JS/jquery-2.2.1" "$OUT/site/Scripts"
 cp "$OUT/npm/node_modules/jquery/dist/jquery.min.js" "$OUT/site/JS/jquery-2.2.1/jquery.min.js"
 cp "$OUT/npm/node_modules/jquery/dist/jquery.min.js" "$OUT/site/Scripts/jquery.min.js"
+mkdir -p "$OUT/site/JS/customer"
+cp -r "$OUT/npm/node_modules/luckysheet/dist" "$OUT/site/JS/customer/luckysheet"
 echo "built $OUT/site"

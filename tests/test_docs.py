@@ -85,6 +85,12 @@ def test_archive_sheet_save_load_lock(admin, base, sql, kinds, page):
     assert sql('SELECT Censor FROM WebOA_Archive WHERE Id = ?', doc) == [(0,)]
 
 
+def test_archive_sheet_read_link_keeps_the_id(admin, base, kinds):
+    doc = page_method(admin, base + 'App/OA/Archive/Sheet.aspx/save', id='', subject='读表', kind='0901', body='[["a"]]')
+    r = admin.get(base + 'App/OA/Archive/Sheet.aspx?id=%s&op=0' % doc)
+    assert re.search(r'name="hdfId"[^>]*value="%s"' % doc, r.text)
+
+
 def test_archive_template_upload_and_download(admin, base, sql, kinds):
     r = admin.get(base + 'App/OA/Archive/Template.aspx')
     r = post(admin, r, {'__EVENTTARGET': 'FormView1$NewButton'})

@@ -22,6 +22,7 @@ namespace WebOA.App.OA.Archive
             if (!IsPostBack)
             {
                 ddlKind.DataBind();
+                hdfId.DataBind();
                 if (Request.QueryString["kind"] != null)
                 {
                     ddlKind.SelectedValue = Request.QueryString["kind"].ToString();

@@ -1,6 +1,7 @@
 <%@ Page enablesessionstate="True" Language="C#" AutoEventWireup="true" CodeBehind="eSheet.aspx.cs" Inherits="WebOA.App.OA.Files.eSheet" %>
 
 <!DOCTYPE html>
+<meta charset="utf-8" />
 <link type="text/css" href="../../../JS/Css5.css" rel="Stylesheet" />
 <link type="text/css" href="../../../JS/customer/vm.toolbar.css" rel="Stylesheet" />
 <link type="text/css" href="../../../JS/customer/vm.header.css" rel="Stylesheet" />
@@ -15,6 +16,7 @@
 <script type="text/javascript" src="../../../JS/customer/luckysheet/luckysheet.umd.js"></script>
 <!--引入 fileSaver.js 来实现纯客户端的文件导出功能，导出文件名为 当前sheet 的名字+.xlsx -->
 <script type="text/javascript" src="../../../JS/customer/luckysheet/plugins/js/fileSaver.js"></script>
+<script type="text/javascript" src="../pm.js"></script>
 <script type="text/javascript" src="../../../JS/customer/sheet.js"></script>
 <script type="text/javascript" src="../../../JS/customer/jquery.blockUI.js"></script>
 <script type="text/javascript" src="../../../JS/customer/vm.toolbar.js"></script>
@@ -103,9 +105,6 @@
         </dl>
 	    <div id="sheet-markup" class="clear" style="height:95%;"></div>
         <asp:HiddenField ID="hdfId" runat="server" />
-        <textarea name="body" rows="10" cols="80"></textarea><input name="op" value="true" /><button onclick="return pm('load','id:hdfId,op')">load</button><button onclick="return pm('unlock','id:hdfId')">unlock</button><pre id="out"></pre>
-        <script src="../pm.js"></script>
-        <script>form1.hdfId.value = new URLSearchParams(location.search).get('id') || ''; function save() { pm('save', 'id:hdfId,subject:tbxSubject,kind:ddlKind,body', function (d) { if (!form1.hdfId.value) form1.hdfId.value = d; out.textContent = d; }); }</script>
     </form>
 </body>
 </html>

@@ -3,13 +3,13 @@
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head>
+    <meta charset="utf-8" />
     <title></title>
-    <script>
-        function v(id) { return document.getElementById(id).value; }
-        function call(m, a, f) { var x = new XMLHttpRequest(); x.open('POST', location.pathname + '/' + m); x.setRequestHeader('Content-Type', 'application/json; charset=utf-8'); x.onload = function () { f(JSON.parse(x.responseText).d); }; x.send(JSON.stringify(a)); }
-        function getData() { call('getData', { date1: v('Date1'), date2: v('Date2'), kind: v('Kind'), status: v('Status') }, function (d) { document.getElementById('sheet-markup').textContent = JSON.stringify(JSON.parse(d).data); }); }
-        function save() { call('save', { id: v('hdfId'), subject: v('tbxSubject'), kind: v('ddlKind'), body: document.getElementById('sheet-markup').textContent }, function (d) { if (!v('hdfId')) document.getElementById('hdfId').value = d; }); }
-    </script>
+    <link type="text/css" href="../../../../JS/customer/sheet.css" rel="Stylesheet" />
+    <script type="text/javascript" src="../../../../JS/customer/luckysheet/plugins/js/plugin.js"></script>
+    <script type="text/javascript" src="../../../../JS/customer/luckysheet/luckysheet.umd.js"></script>
+    <script type="text/javascript" src="../../pm.js"></script>
+    <script type="text/javascript" src="../../../../JS/customer/sheet.js"></script>
 </head>
 <body>
     <form id="form1" runat="server">
