@@ -72,6 +72,7 @@ namespace ASP
             head.Controls[1].RenderControl(writer);
             writer.Write("\r\n    <script type=\"text/javascript\" src=\"../../../../Scripts/jquery-1.min.js\"></script>\r\n    <script type=\"text/javascript\" src=\"../../../../Plugins/uEditor/ueditor.config.js");
             writer.Write("?" + DateTime.Now.ToString("fff"));
+            writer.Write("\"></script>"); // closes the tag: the string resource is a blank placeholder here
             WriteUTF8ResourceString(writer, 243090, 1761, true);
         }
 

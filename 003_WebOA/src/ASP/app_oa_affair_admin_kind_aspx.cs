@@ -105,6 +105,7 @@ namespace ASP
             // instead of reusing a cached copy. The write that follows continues the same script
             // tag, so the two writes must stay in this order.
             @__w.Write("?" + DateTime.Now.ToString("fff"));
+            @__w.Write("\"></script>"); // closes the tag: the string resource is a blank placeholder here
             WriteUTF8ResourceString(@__w, 169830, 1762, true);
         }
 

@@ -16,7 +16,7 @@ namespace WebOA.App.OA.Affair
         [WebMethod]
         public static string getKind()
         {
-            return "{\"data\":" + Lib.ToJson(Lib.GetTable("WebOA_AffairKind", "Code,Name", "ParentId = 0 AND Censor = 1 AND " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 1) + " ORDER BY OrderNo,Code")) + ",\"error\":\"\"}";
+            return "{\"data\":" + Lib.ToJson(Lib.GetTable("WebOA_AffairKind", "Code,Name,Memo,RuleReadText", "ParentId = 0 AND Censor = 1 AND " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 1) + " ORDER BY OrderNo,Code")) + ",\"error\":\"\"}";
         }
 
         [WebMethod]

@@ -21,7 +21,7 @@
             <asp:BoundField DataField="Id" HeaderText="单号" />
             <asp:BoundField DataField="OrderNo" HeaderText="事务编号" />
             <asp:HyperLinkField DataTextField="Subject" DataNavigateUrlFields="Id" DataNavigateUrlFormatString="Work.aspx?id={0}" HeaderText="主题" />
-            <asp:BoundField DataField="Title" HeaderText="状态" />
+            <asp:TemplateField HeaderText="状态"><ItemTemplate><a href="#" onclick='<%# "return flow(\"" + HttpUtility.JavaScriptStringEncode(Eval("Team").ToString()) + "\")" %>'><%# HttpUtility.HtmlEncode(Eval("Title")) %></a></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="AddresserText" HeaderText="创建人" />
             <asp:BoundField DataField="SendTime" HeaderText="创建日期" DataFormatString="{0:d}" />
             <asp:TemplateField HeaderText="选择"><ItemTemplate><asp:CheckBox ID="cbxCheck" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -37,9 +37,11 @@
         </SelectParameters>
     </asp:SqlDataSource>
     <asp:HiddenField ID="Addresser" runat="server" OnInit="Addresser_Init" />
-    <input name="date1" placeholder="date1" /><input name="date2" placeholder="date2" /><input name="search" placeholder="search" /><input name="node" placeholder="node" /><input name="id" placeholder="id" />
-    <button type="button" onclick="pm('getList','date1,date2,search')">getList</button>
-    <button type="button" onclick="pm('getNodes','node')">getNodes</button>
-    <button type="button" onclick="pm('banData','id')">banData</button>
-    <pre id="out"></pre>
+<script>
+// 流程: the nodes from the affair's node to the end, with their clerks
+function flow(node) {
+    pm('getNodes', { node: node }, function (r) { alert(r.data.map(function (x) { return x.Name + '（' + x.RuleWriteText + '）'; }).join(' → ') || '流程已结束'); });
+    return false;
+}
+</script>
 </form></body></html>

@@ -1,42 +1,88 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Affair.Work" %>
 <!DOCTYPE html>
-<html><head><meta charset="utf-8" /><title>事务办理</title><script src="../pm.js"></script></head>
-<body><form>
-<input name="code" placeholder="code" />
-<input name="node" placeholder="node" />
-<input name="nextNode" placeholder="nextNode" />
-<input name="addresser" placeholder="addresser" />
-<input name="name" placeholder="name" />
-<input name="id" placeholder="id" />
-<input name="index" placeholder="index" />
-<input name="nodeText" placeholder="nodeText" />
-<input name="team" placeholder="team" />
-<input name="title" placeholder="title" />
-<input name="subject" placeholder="subject" />
-<input name="url" placeholder="url" />
-<input name="memo" placeholder="memo" />
-<input name="result" placeholder="result" />
-<input name="opinion" placeholder="opinion" />
-<input name="recipients" placeholder="recipients" />
-<input name="recipientsText" placeholder="recipientsText" />
-<input name="addresserText" placeholder="addresserText" />
-<input name="remind" placeholder="remind" />
-<input name="verify" placeholder="verify" />
-<input name="srcId" placeholder="srcId" />
-<input name="srcFid" placeholder="srcFid" />
-<input name="fid" placeholder="fid" />
-<button onclick="return pm('getFlow','code')">getFlow</button>
-<button onclick="return pm('getNode','node,nextNode')">getNode</button>
-<button onclick="return pm('getBack','node')">getBack</button>
-<button onclick="return pm('getNodes','node')">getNodes</button>
-<button onclick="return pm('getClerk','nextNode,addresser')">getClerk</button>
-<button onclick="return pm('getRemind','nextNode')">getRemind</button>
-<button onclick="return pm('getUser','name')">getUser</button>
-<button onclick="return pm('getData','id')">getData</button>
-<button onclick="return pm('getRecipients','id')">getRecipients</button>
-<button onclick="return pm('setData','id,index,node,nodeText,team,title,subject,url,memo,result,opinion,recipients,recipientsText,addresserText,remind,verify')">setData</button>
-<button onclick="return pm('setAttach','id,srcId,srcFid,node')">setAttach</button>
-<button onclick="return pm('delFile','id,fid')">delFile</button>
-<input type="file" id="up" multiple /><button onclick="return up('Upload.ashx','id,node')">Upload</button>
-<pre id="out"></pre>
-</form></body></html>
+<html><head><meta charset="utf-8" /><title>事务办理</title><script src="../../../JS/jquery-2.2.1/jquery.min.js"></script><script src="../pm.js"></script></head>
+<body><form id="form1" onsubmit="return send()">
+<input type="hidden" name="id" /><input type="hidden" name="node" /><input type="hidden" name="verify" />
+<h3 id="subjectText"></h3>
+<table border="1" cellspacing="0">
+<tr><th>单号</th><td id="idText"></td><th>当前节点</th><td id="title"></td></tr>
+<tr><th>创建人</th><td id="addresserText"></td><th>创建日期</th><td id="sendTime"></td></tr>
+<tr><th>主题</th><td colspan="3"><input name="subject" size="60" required /></td></tr>
+<tr><th>备注</th><td colspan="3"><input name="url" size="60" /></td></tr>
+<tr><th>正文</th><td colspan="3" id="body"></td></tr>
+<tr><th>表单</th><td colspan="3" id="memo"></td></tr>
+<tr><th>流程</th><td colspan="3" id="nodes"></td></tr>
+<tr><th>办理说明</th><td colspan="3" id="comment"></td></tr>
+<tr><th>附件</th><td colspan="3"><span id="Files"></span><br /><input type="file" id="up" multiple /> <button type="button" onclick="return up('Upload.ashx','id,node', load)">上传附件</button></td></tr>
+</table>
+<h4>审批意见</h4><div id="opinions"></div>
+<h4>办理</h4>
+<p>办理结果：<label><input type="radio" name="result" value="同意" checked onchange="loadNodes()" />同意</label> <label><input type="radio" name="result" value="退回" onchange="loadNodes()" />退回</label></p>
+<p>转到节点：<select name="nextNode" onchange="loadClerk()"></select>
+ 办理人员：<select name="clerk"></select><input name="clerkName" placeholder="办理人员姓名" style="display:none" />
+ <label><input type="checkbox" name="remind" />微信提醒</label></p>
+<p>办理意见：<br /><textarea name="opinion" rows="4" cols="70"></textarea></p>
+<p><button type="submit">办理</button> <button type="button" onclick="location.href='Receive.aspx'">返回</button></p>
+</form>
+<script>
+var a = null, f = document.forms[0], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
+function load() {
+    pm('getData', { id: q('id') || q('Id') }, function (r) {
+        if (r.error) { alert(r.error); return; }
+        a = r.data;
+        fill({ id: a.id, node: a.team, verify: r.verify, subject: a.subject, url: a.url, subjectText: a.subject, idText: a.id, title: a.title, addresserText: a.addresserText, sendTime: a.sendTime, body: a.body });
+        var m = '';
+        $.each(a.memo || [], function (k, v) { m += '<label>' + ($.isArray(a.memo) ? '第' + (k + 1) + '项' : esc(k)) + '：<input class="memo" data-key="' + esc(k) + '" value="' + esc(v) + '" /></label> '; });
+        $('#memo').html(m);
+        table('opinions', a.comment, [['节点', 'nodeText'], ['办理人', 'clerkText'], ['日期', 'date'], ['结果', 'result'], ['意见', 'opinion']]);
+        $('#Files').html('');
+        a.file.forEach(function (x) { $('#Files').append('<span><a href="File.ashx?id=' + x.id + '&fid=' + x.fid + '">' + esc(x.fileName) + '</a> ' + x.fileSize + ' <a href="#" onclick="return del(' + x.fid + ')">删除</a><br /></span>'); });
+        if (a.team.length > 4 && a.team != '9999') {
+            pm('getFlow', { code: a.team }, function (g) { $('#comment').text(g.data.comment); });
+            pm('getNodes', { node: a.team }, function (n) { $('#nodes').text(n.data.map(function (x) { return x.Name + '（' + x.RuleWriteText + '）'; }).join(' → ')); });
+        }
+        loadNodes();
+    });
+}
+function del(fid) {
+    if (confirm('您确定要删除该附件吗？')) pm('delFile', { id: a.id, fid: String(fid) }, function (ok) { if (!ok) alert('附件删除失败！'); load(); });
+    return false;
+}
+function loadNodes() {
+    var back = f.result.value == '退回';
+    var put = function (r) {
+        $(f.nextNode).html(r.data.map(function (x) { return '<option value="' + esc(x.Code) + '">' + esc(x.Name) + '</option>'; }).join(''));
+        loadClerk();
+    };
+    if (back) pm('getBack', { node: a.team }, put); else pm('getNode', { node: a.team, nextNode: '' }, put);
+}
+function loadClerk() {
+    var code = f.nextNode.value, s = $(f.clerk), opt = function (v, t) { return '<option value="' + esc(v) + '" data-text="' + esc(t) + '">' + esc(t) + '</option>'; };
+    $(f.clerkName).hide(); s.show();
+    if (code == '9999' || code == a.kind || !code) { s.html(opt(a.addresser, a.addresserText)); return; }
+    pm('getClerk', { nextNode: code, addresser: a.addresser }, function (r) {
+        var u = r.data.clerk.split(','), t = r.data.clerkText.split(','), h = u.length > 1 ? opt(r.data.clerk, '全部：' + r.data.clerkText) : '';
+        u.forEach(function (x, i) { if (x) h += opt(x, t[i] || x); });
+        s.html(h);
+        if (!r.data.clerk) { s.hide(); $(f.clerkName).show(); }
+        f.remind.checked = r.data.remind == 'True' || r.data.remind == '1' || r.data.remind == 'true';
+    });
+}
+function send() {
+    if (!a || !f.nextNode.value) { alert('请选择转到节点！'); return false; }
+    var go = function (user, text) {
+        if (!user) { alert('请选择办理人员！'); return; }
+        var memo = $.isArray(a.memo) ? [] : {};
+        $('.memo').each(function (i) { memo[$.isArray(memo) ? i : $(this).data('key')] = this.value; });
+        var o = { id: a.id, index: String(a.comment.length), node: a.team, nodeText: a.title, team: f.nextNode.value, title: $(f.nextNode).find(':selected').text(),
+            subject: f.subject.value, url: f.url.value, memo: JSON.stringify(memo), result: f.result.value, opinion: f.opinion.value, recipients: user, recipientsText: text,
+            addresserText: a.addresserText, remind: f.remind.checked, verify: f.verify.value };
+        pm('setData', o, function (r) { alert(r.error || r.data); if (!r.error) { if (parent != window && parent.tabpanel) parent.tabpanel.refresh('tab_Main'); location.href = 'Receive.aspx'; } });
+    };
+    if ($(f.clerkName).is(':visible')) pm('getUser', { name: f.clerkName.value }, function (r) { go(r.data, f.clerkName.value); });
+    else go(f.clerk.value, $(f.clerk).find(':selected').data('text'));
+    return false;
+}
+load();
+</script>
+</body></html>

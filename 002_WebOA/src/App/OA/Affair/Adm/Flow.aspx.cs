@@ -150,9 +150,9 @@ namespace WebOA.App.OA.Affair.Adm
             string strCode = Lib.NewCode("WebOA_AffairKind", strKind);
             this.sdsFlow.InsertParameters["Code"].DefaultValue = strCode; // 代码
             // 如果代号未录入，代号与代码相等
-            if (string.IsNullOrEmpty(this.sdsFlow.InsertParameters["OrderNo"].DefaultValue))
+            if (string.IsNullOrEmpty(Convert.ToString(e.Values["OrderNo"])))
             {
-                this.sdsFlow.InsertParameters["OrderNo"].DefaultValue = strCode;
+                e.Values["OrderNo"] = strCode;
             }
             // 获取传阅目标
             ListBox lbx = this.fmvFlow.FindControl("lbxTarget") as ListBox;

@@ -120,9 +120,9 @@ namespace WebOA.App.OA.Affair.Admin
             sdsFlow.InsertParameters["ParentId"].DefaultValue = "0";
             string newCode = Lib.NewCode("WebOA_AffairKind", "");
             sdsFlow.InsertParameters["Code"].DefaultValue = newCode;
-            if (string.IsNullOrEmpty(sdsFlow.InsertParameters["OrderNo"].DefaultValue))
+            if (string.IsNullOrEmpty(Convert.ToString(e.Values["OrderNo"])))
             {
-                sdsFlow.InsertParameters["OrderNo"].DefaultValue = newCode;
+                e.Values["OrderNo"] = newCode;
             }
             //获取传阅对象
             ListBox lbxTarget = fmvFlow.FindControl("lbxTarget") as ListBox;
