@@ -1,8 +1,22 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Report.m_list" %>
 <!DOCTYPE html>
-<html><head><meta charset="utf-8" /><title>我的表单</title><script src="../pm.js"></script></head>
-<body><form>
-<input name="key" placeholder="key" />
-<button onclick="return pm('getList','key')">getList</button>
-<pre id="out"></pre>
+<html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>我的表单</title><script src="../pm.js"></script>
+<script>
+function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
+function list() {
+    pm('getList', 'key', function (d) {
+        table('list', d, [
+            ['表单', function (r) { return '<a href="m_view.aspx?id=' + r.Id + '">' + esc(r.Subject) + '</a>'; }],
+            ['日期', 'SendTime'],
+            ['查看', 'ViewAmount']
+        ]);
+    });
+    return false;
+}
+window.onload = list;
+</script></head>
+<body><form onsubmit="return list()">
+<h3>我的表单</h3>
+<input name="key" type="search" placeholder="标题" /> <button>搜索</button>
+<div id="list"></div>
 </form></body></html>
