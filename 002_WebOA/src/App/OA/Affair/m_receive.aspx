@@ -1,11 +1,34 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Affair.m_receive" %>
 <!DOCTYPE html>
-<html><head><meta charset="utf-8" /><title>待办事务</title><script src="../pm.js"></script></head>
-<body><form>
-<input name="kind" placeholder="kind" />
-<input name="period" placeholder="period" />
-<input name="key" placeholder="key" />
-<button onclick="return pm('getKind')">getKind</button>
-<button onclick="return pm('getList','kind,period,key')">getList</button>
-<pre id="out"></pre>
+<html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>待办事务</title><script src="../pm.js"></script>
+<script>
+// My to-do affairs: a pending one opens in m_work to be worked; a finished one sent round to me (办结) opens in m_view.
+function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
+function list() {
+    var f = document.forms[0];
+    pm('getList', { kind: f.kind.value, period: +f.period.value, key: f.key.value }, function (d) {
+        table('list', d, [
+            ['主题', function (r) { return '<a href="' + (r.Team == '9999' ? 'm_view' : 'm_work') + '.aspx?id=' + r.Id + '">' + esc(r.Subject) + '</a>'; }],
+            ['状态', function (r) { return r.Team == '9999' ? '已办结' : '待办'; }],
+            ['创建人', 'AddresserText'],
+            ['日期', 'SendTime']
+        ]);
+    });
+    return false;
+}
+window.onload = function () {
+    pm('getKind', {}, function (d) {
+        var s = document.forms[0].kind;
+        (d || []).forEach(function (k) { s.add(new Option(k.Name, k.Code)); });
+        list();
+    });
+};
+</script></head>
+<body><form onsubmit="return list()">
+<h3>待办事务</h3>
+<p><a href="m_post.aspx">新建事务</a> <a href="m_worked.aspx">已办事务</a> <a href="m_List.aspx">我的事务</a> <a href="m_find.aspx">事务查询</a></p>
+<p><select name="kind" onchange="list()"><option value="">全部分类</option></select>
+<select name="period" onchange="list()"><option value="0">全部</option><option value="1">一个月内</option><option value="3">三个月内</option><option value="6">半年内</option><option value="12">一年内</option></select></p>
+<p><input name="key" type="search" placeholder="主题" /> <button>搜索</button></p>
+<div id="list"></div>
 </form></body></html>
