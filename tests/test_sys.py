@@ -139,13 +139,17 @@ def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
     r = post(admin, url + 'Kind.aspx', admin.get(url + 'Kind.aspx'), **{'FormView1$NameTextBox': '手册', 'FormView1$OrderNoTextBox': '1',
                                                                        'FormView1$CommentTextBox': '', 'FormView1$cbx_Censor': 'on', 'FormView1$InsertButton': '新增分类'})
     code = sql("SELECT Code FROM system_HelpKind WHERE Name = '手册'")[0][0]
+    node = re.search(r"__doPostBack\(&#39;TreeView1&#39;,&#39;([^&]*)&#39;\)\">手册", r.text).group(1)
+    r = post(admin, url + 'Kind.aspx', r, __EVENTTARGET='TreeView1', __EVENTARGUMENT=node)
+    r = post(admin, url + 'Kind.aspx', r, **{'FormView1$NameTextBox': '手册', 'FormView1$OrderNoTextBox': '1', 'FormView1$cbx_Censor': 'on',
+                                             'FormView1$hdfRuleManage': 'admin', 'FormView1$tbxRuleManageText': '系统管理员', 'FormView1$UpdateButton': '修改'})
     up = admin.post(url + 'Upload.ashx', data={'id': ''}, files={'f': ('说明.txt', b'help text', 'text/plain')}).json()
     r = admin.get(url + 'Post.aspx')
     assert '"fileName":"说明.txt"' in r.text
     r = post(admin, url + 'Post.aspx', r, **{'FormView1$ddl_Kind': code, 'FormView1$tbx_Subject': '怎样登录', 'FormView1$tbxBody': '输入账号',
-                                             'FormView1$InsertButton': '保存'})
+                                             'FormView1$cbx_Censor': 'on', 'FormView1$InsertButton': '保存'})
     assert '成功：当前文档添加成功！' in r.text
-    assert sql("SELECT Id, Kind, AddresserText, File0Name FROM system_Help WHERE Subject = '怎样登录'") == [(int(up['data'][0]['id']), code, '系统管理员', '说明.txt')]
+    assert sql("SELECT Id, Kind, AddresserText, File0Name, Censor FROM system_Help WHERE Subject = '怎样登录'") == [(int(up['data'][0]['id']), code, '系统管理员', '说明.txt', 1)]
     assert '怎样登录' in admin.get(url + 'List.aspx').text
     assert admin.get(url + 'File.ashx', params={'id': up['data'][0]['id'], 'fid': 0, 'down': 1}).content == b'help text'
 

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Web.App.Sys.SmsList" %>
 <!DOCTYPE html>
-<html><head runat="server"><meta charset="utf-8" /><title>消息记录</title><script src="../OA/pm.js"></script></head>
+<html><head runat="server"><meta charset="utf-8" /><title>消息记录</title></head>
 <body><form id="form1" runat="server">
 <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>" OnSelected="SqlDataSource1_Selected"
  SelectCommand="SELECT Id, SendTime, Subject, Body, RecipientsText, Comment, Censor FROM system_SMS WHERE Censor = REPLACE(@Censor, '*', Censor) AND DATEDIFF(day, @Date1, SendTime) >= 0 AND DATEDIFF(day, @Date2, SendTime) <= 0 AND Body LIKE '%' + @Keyword + '%' ORDER BY SendTime DESC">
@@ -18,6 +18,4 @@
 <asp:BoundField DataField="RecipientsText" HeaderText="接收人" /><asp:BoundField DataField="Comment" HeaderText="备注" /><asp:CheckBoxField DataField="Censor" HeaderText="已发送" /></Columns>
 <PagerTemplate><asp:DropDownList ID="ddlPageSize" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPageSize_SelectedIndexChanged"><asp:ListItem>10</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>50</asp:ListItem></asp:DropDownList><asp:DropDownList ID="ddlPageIndex" runat="server" AutoPostBack="true" OnInit="ddlPageIndex_Init" OnSelectedIndexChanged="ddlPageIndex_SelectedIndexChanged" /><asp:LinkButton ID="lbtDeleteAll" runat="server" Text="删除所选" OnClick="lbtDeleteAll_Click" /></PagerTemplate>
 </asp:GridView>
-<input name="censor" value="*" /><button onclick="return pm('getData','date1:Date1,date2:Date2,censor,search:tbxKeyword')">getData</button>
-<pre id="out"></pre>
 </form></body></html>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="Web.App.Sys.Help.List" %>
 <!DOCTYPE html>
-<html><head runat="server"><meta charset="utf-8" /><title>帮助文档</title><script src="../../OA/pm.js"></script></head>
+<html><head runat="server"><meta charset="utf-8" /><title>帮助文档</title></head>
 <body><form id="form1" runat="server">
 <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWeb %>" OnSelected="SqlDataSource1_Selected"
  SelectCommand="SELECT Id, Subject, Kind, AddresserText, SendTime FROM system_Help WHERE Subject IS NOT NULL AND ISNULL(Kind, '') LIKE @Kind + '%' AND DATEDIFF(day, @Date1, SendTime) >= 0 AND DATEDIFF(day, @Date2, SendTime) <= 0 AND Subject LIKE '%' + @Keyword + '%' ORDER BY Lastdate DESC"
@@ -22,7 +22,4 @@
 <asp:BoundField DataField="Kind" HeaderText="分类" /><asp:BoundField DataField="AddresserText" HeaderText="发布人" /><asp:BoundField DataField="SendTime" HeaderText="日期" DataFormatString="{0:d}" /></Columns>
 <PagerTemplate><asp:DropDownList ID="ddlPageSize" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPageSize_SelectedIndexChanged"><asp:ListItem>10</asp:ListItem><asp:ListItem>20</asp:ListItem><asp:ListItem>50</asp:ListItem></asp:DropDownList><asp:DropDownList ID="ddlPageIndex" runat="server" AutoPostBack="true" OnInit="ddlPageIndex_Init" OnSelectedIndexChanged="ddlPageIndex_SelectedIndexChanged" /><asp:DropDownList ID="ddlMove" runat="server" DataSourceID="SqlDataSource2" DataTextField="Name" DataValueField="Code" AppendDataBoundItems="true" AutoPostBack="true" OnSelectedIndexChanged="ddlMove_SelectedIndexChanged"><asp:ListItem Value="">移动到</asp:ListItem></asp:DropDownList><asp:LinkButton ID="lbtDeleteAll" runat="server" Text="删除所选" OnClick="lbtDeleteAll_Click" /></PagerTemplate>
 </asp:GridView>
-<input name="kind" placeholder="kind" /><input name="search" placeholder="search" /><input name="id" placeholder="id" />
-<button onclick="return pm('getKind')">getKind</button><button onclick="return pm('getList','kind,search')">getList</button><button onclick="return pm('delData','id')">delData</button>
-<pre id="out"></pre>
 </form></body></html>

@@ -32,10 +32,6 @@
 <asp:Button ID="UpdateButton" runat="server" CommandName="Update" Text="保存" /><asp:Button ID="UpdateCancelButton" runat="server" CommandName="Cancel" Text="取消" OnClick="UpdateCancelButton_Click" /></EditItemTemplate>
 <ItemTemplate><h3><%# Eval("Subject") %></h3><div><%# Eval("Body") %></div></ItemTemplate>
 </asp:FormView>
-<span id="Files"></span>
+附件：<span id="Files"></span>
 <input type="file" id="up" multiple /><button onclick="return up('Upload.ashx','id:hdfId')">上传附件</button>
-<input name="id" placeholder="id" /><input name="fid" placeholder="fid" /><input name="srcId" placeholder="srcId" /><input name="kind" placeholder="kind" /><input name="subject" placeholder="subject" /><input name="body" placeholder="body" />
-<button onclick="return pm('DelFile','id,fid')">DelFile</button><button onclick="return pm('InRuleManage','kind')">InRuleManage</button><button onclick="return pm('setAttach','id,srcId')">setAttach</button>
-<button onclick="return pm('delFile','id,fid')">delFile</button><button onclick="return pm('getKind')">getKind</button><button onclick="return pm('getData','id')">getData</button><button onclick="return pm('setData','id,kind,subject,body')">setData</button>
-<pre id="out"></pre>
 </form></body></html>

@@ -169,7 +169,8 @@ namespace Web.App.Sys.Help
                 ddlKind = (((FormView)sender).FindControl("ddl_Kind") as DropDownList);
                 cbxCensor = (((FormView)sender).FindControl("cbx_Censor") as CheckBox);
                 cbxCensor.Checked = Lib.InRule(Lib.GetField("system_HelpKind", "RuleManage", "Code = '" + Sql(ddlKind.SelectedValue) + "'"), this.User.Identity.Name, 1);
-                cbxCensor.Enabled = cbxCensor.Checked;
+                // disabled in the browser only: Mono ignores the post of a control disabled on the server, which setCensor enables
+                if (!cbxCensor.Checked) cbxCensor.InputAttributes["disabled"] = "disabled";
             }
             file = "";
             StringBuilder sb = new StringBuilder();
