@@ -4,7 +4,7 @@
 <script>
 function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
 function list() {
-    pm('getList', 'key', function (d) {
+    pm('getList', 'key:keyword', function (d) {
         table('list', d, [
             ['表单', function (r) { return '<a href="m_work.aspx?id=' + r.Id + '">' + esc(r.Subject) + '</a>'; }],
             ['发起人', 'AddresserText'],
@@ -17,6 +17,6 @@ window.onload = list;
 </script></head>
 <body><form onsubmit="return list()">
 <h3>已填表单</h3>
-<input name="key" type="search" placeholder="标题" /> <button>搜索</button>
+<input name="keyword" type="search" placeholder="标题" /> <button>搜索</button>
 <div id="list"></div>
 </form></body></html>
