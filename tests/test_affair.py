@@ -212,3 +212,16 @@ def test_desktop_shows_pending_affairs_and_widgets(admin, base, sql, flow):
     months = int(re.search(r'"DesktopReport" value="(-?\d+)"', open(ENV['OUT'] + '/site/Web.config', encoding='utf-8').read()).group(1))
     got = json.loads(page_method(admin, base + 'App/OA/Report/Report.aspx/getList', timestamp=''))['data']
     assert ('待填一' in [x['subject'] for x in got]) == (months >= 0)
+
+
+def test_desktop_report_part_lists_forms_to_fill(admin, base, sql):
+    """O1.4: the desktop's report part (setting DesktopReport) and the 待填表单 widget list a form sent to me until I fill it."""
+    postback(admin, base + 'App/OA/Report/Adm/Post.aspx', {'FormView1$tbxSubject': '桌面表单', 'FormView1$tbxRecipients': 'admin',
+             'FormView1$tbxRevertTime': '2099-01-01', 'FormView1$cbxCensor': 'on', 'FormView1$InsertButton': '保存'})
+    rid = sql("SELECT Id FROM WebOA_Report WHERE Subject = '桌面表单'")[0][0]
+    view = 'OA/Report/View.aspx?id=%d' % rid
+    widget = lambda: [x['subject'] for x in json.loads(page_method(admin, base + 'App/OA/Report/Report.aspx/getList', timestamp=''))['data']]
+    assert view in admin.get(base + 'App/OA/OA.aspx').text and '桌面表单' in widget()
+    me = page_method(admin, base + 'App/OA/Report/m_work.aspx/identity')
+    assert page_method(admin, base + 'App/OA/Report/m_work.aspx/insert', id=str(rid), data='{%s,"f0":"张三"}' % me) is True
+    assert view not in admin.get(base + 'App/OA/OA.aspx').text and '桌面表单' not in widget()
