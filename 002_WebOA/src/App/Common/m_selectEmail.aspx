@@ -22,7 +22,7 @@ function show() {
     document.getElementById('picked').textContent = order.map(function (k) { return sel[k]; }).join(',');
 }
 function list() {
-    pm('getAddress', 'kind', function (d) {
+    pm('getAddress', 'kind:ddlKind', function (d) {
         document.getElementById('list').innerHTML = (d || []).map(function (u) {
             var n = String((u.TrueName || '') + ' <' + u.PrivateEmail + '>' + (u.CompanyName ? ' ' + u.CompanyName : '')).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;');
             return '<label><input type="checkbox" value="' + u.PrivateEmail.replace(/"/g, '&quot;') + '" title="' + n + '" onchange="toggle(this)"' + (u.PrivateEmail in sel ? ' checked' : '') + ' /> ' + n + '</label><br />';
@@ -30,7 +30,7 @@ function list() {
     });
 }
 function ok() {
-    var more = document.forms[0].more.value.split(/[,;\s]+/).filter(function (m) { return m && !(m in sel); });
+    var more = document.forms[0].tbxMore.value.split(/[,;\s]+/).filter(function (m) { return m && !(m in sel); });
     back(order.concat(more).join(','), order.map(function (k) { return sel[k]; }).concat(more).join(','));
     return false;
 }
@@ -41,7 +41,7 @@ window.onload = function () {
     if (!window.opener) document.getElementById('cancel').style.display = 'none';
     pm('outMail', {}, function (d) { if (d === true) document.getElementById('other').style.display = ''; });
     pm('getAddressKind', {}, function (d) {
-        var s = document.forms[0].kind;
+        var s = document.forms[0].ddlKind;
         (d || []).forEach(function (k) { s.add(new Option(k.Name + ' (' + k.Total + ')', k.Code)); });
         list();
     });
@@ -49,9 +49,9 @@ window.onload = function () {
 </script></head>
 <body><form onsubmit="return ok()">
 <h3>选择邮箱</h3>
-分类 <select name="kind" onchange="list()"><option value="">全部联系人</option></select>
+分类 <select name="ddlKind" onchange="list()"><option value="">全部联系人</option></select>
 <div id="list"></div>
-<p id="other" style="display:none">其他邮箱 <input name="more" placeholder="多个邮箱用逗号分隔" /></p>
+<p id="other" style="display:none">其他邮箱 <input name="tbxMore" placeholder="多个邮箱用逗号分隔" /></p>
 <p>已选：<span id="picked"></span></p>
 <button>确定</button> <button type="button" id="cancel" onclick="window.close()">取消</button>
 </form></body></html>

@@ -22,8 +22,8 @@ function show() {
     document.getElementById('picked').textContent = order.map(function (k) { return sel[k]; }).join(',');
 }
 function list() {
-    if (!document.forms[0].kind.value) return document.getElementById('list').textContent = '无记录';
-    pm('getFile', 'kind', function (d) {
+    if (!document.forms[0].ddlKind.value) return document.getElementById('list').textContent = '无记录';
+    pm('getFile', 'kind:ddlKind', function (d) {
         document.getElementById('list').innerHTML = (d || []).map(function (u) {
             var n = String(u.File0Name || u.Id).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;');
             return '<label><input type="checkbox" value="' + u.Id + '" title="' + n + '" onchange="toggle(this)"' + (u.Id in sel ? ' checked' : '') + ' /> ' + n + '</label><br />';
@@ -36,7 +36,7 @@ window.onload = function () {
     if (w) { v = w.document.getElementById(ids[0]); t = ids[1] && w.document.getElementById(ids[1]); }
     if (!window.opener) document.getElementById('cancel').style.display = 'none';
     pm('getFileKind', {}, function (d) {
-        var s = document.forms[0].kind;
+        var s = document.forms[0].ddlKind;
         (d || []).forEach(function (k) { s.add(new Option(k.Name + ' (' + k.Total + ')', k.Code)); });
         list();
     });
@@ -44,7 +44,7 @@ window.onload = function () {
 </script></head>
 <body><form onsubmit="return ok()">
 <h3>选择文档</h3>
-文件夹 <select name="kind" onchange="list()"></select>
+文件夹 <select name="ddlKind" onchange="list()"></select>
 <div id="list"></div>
 <p>已选：<span id="picked"></span></p>
 <button>确定</button> <button type="button" id="cancel" onclick="window.close()">取消</button>

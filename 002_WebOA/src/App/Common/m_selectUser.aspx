@@ -22,7 +22,7 @@ function show() {
     document.getElementById('picked').textContent = order.map(function (k) { return sel[k]; }).join(',');
 }
 function list() {
-    pm('getUser', 'kind', function (d) {
+    pm('getUser', 'kind:ddlKind', function (d) {
         document.getElementById('list').innerHTML = (d || []).map(function (u) {
             var n = String(u.TrueName || u.UserName).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;');
             return '<label><input type="checkbox" value="' + u.UserName + '" title="' + n + '" onchange="toggle(this)"' + (u.UserName in sel ? ' checked' : '') + ' /> ' + n + '</label><br />';
@@ -36,7 +36,7 @@ window.onload = function () {
     if (v && v.value) { var tv = t ? String(t.value || t.textContent || '').split(',') : []; v.value.split(',').forEach(function (k, i) { order.push(k); sel[k] = tv[i] || k; }); show(); }
     if (!window.opener) document.getElementById('cancel').style.display = 'none';
     pm('getOrg', {}, function (d) {
-        var s = document.forms[0].kind;
+        var s = document.forms[0].ddlKind;
         (d || []).forEach(function (k) { s.add(new Option(k.Name + ' (' + k.Total + ')', k.Code)); });
         list();
     });
@@ -44,7 +44,7 @@ window.onload = function () {
 </script></head>
 <body><form onsubmit="return ok()">
 <h3>选择用户</h3>
-部门 <select name="kind" onchange="list()"><option value="">全部用户</option></select>
+部门 <select name="ddlKind" onchange="list()"><option value="">全部用户</option></select>
 <div id="list"></div>
 <p>已选：<span id="picked"></span></p>
 <button>确定</button> <button type="button" id="cancel" onclick="window.close()">取消</button>

@@ -3,13 +3,13 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>知识库</title><script src="../pm.js"></script>
 <script>
 function load() {
-    pm('GetList', 'kind,key', function (d) {
+    pm('GetList', 'kind:ddlKind,key:tbxKey', function (d) {
         table('list', d, [['主题', function (r) { return '<a href="#" onclick="return view(' + r.Id + ')">' + r.Subject.replace(/</g, '&lt;') + '</a>'; }],
             ['发布人', 'AddresserText'], ['日期', 'SendTime']]);
     });
     return false;
 }
-function pick(k) { document.forms[0].kind.value = k; return load(); }
+function pick(k) { document.forms[0].ddlKind.value = k; return load(); }
 function view(id) {
     pm('GetView', { id: String(id) }, function (d) {
         document.getElementById('title').textContent = d.title;
@@ -29,7 +29,7 @@ window.onload = function () {
         }).join('');
     });
     pm('GetKinds', {}, function (d) {
-        var s = document.forms[0].kind;
+        var s = document.forms[0].ddlKind;
         (d || []).forEach(function (k) { s.add(new Option(k.Name, k.Code)); });
         load();
     });
@@ -39,8 +39,8 @@ window.onload = function () {
 <div id="items">
 <h3>知识库</h3>
 <ul id="kinds"></ul>
-<select name="kind" onchange="load()"><option value="">全部类别</option></select>
-<input name="key" placeholder="主题关键字" /><button>搜索</button>
+<select name="ddlKind" onchange="load()"><option value="">全部类别</option></select>
+<input name="tbxKey" placeholder="主题关键字" /><button>搜索</button>
 <div id="list"></div>
 </div>
 <div id="view" style="display:none">

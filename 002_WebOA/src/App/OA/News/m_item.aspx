@@ -5,12 +5,12 @@
 var kind = '';
 function load() {
     var f = document.forms[0];
-    pm('GetKind', { period: +f.period.value, key: f.key.value }, function (d) {
+    pm('GetKind', { period: +f.ddlPeriod.value, key: f.tbxKey.value }, function (d) {
         document.getElementById('kinds').innerHTML = '<li><a href="#" onclick="return pick(\'\')">全部</a></li>' + (d || []).map(function (k) {
             return '<li><a href="#" onclick="return pick(\'' + k.Code + '\')">' + k.Name.replace(/</g, '&lt;') + '</a> (' + k.Total + ')</li>';
         }).join('');
     });
-    pm('GetList', { period: +f.period.value, kind: kind, key: f.key.value }, function (d) {
+    pm('GetList', { period: +f.ddlPeriod.value, kind: kind, key: f.tbxKey.value }, function (d) {
         table('list', d, [['主题', function (r) { return '<a href="#" onclick="return view(' + r.Id + ')">' + r.Subject.replace(/</g, '&lt;') + '</a>'; }],
             ['发布人', 'AddresserText'], ['日期', 'SendTime']]);
     });
@@ -34,8 +34,8 @@ window.onload = load;
 <body><form onsubmit="return load()">
 <div id="items">
 <h3>信息中心</h3>
-<select name="period" onchange="load()"><option value="0">全部时间</option><option value="1">近一个月</option><option value="3">近三个月</option><option value="12">近一年</option></select>
-<input name="key" placeholder="主题关键字" /><button>搜索</button>
+<select name="ddlPeriod" onchange="load()"><option value="0">全部时间</option><option value="1">近一个月</option><option value="3">近三个月</option><option value="12">近一年</option></select>
+<input name="tbxKey" placeholder="主题关键字" /><button>搜索</button>
 <ul id="kinds"></ul>
 <div id="list"></div>
 </div>

@@ -10,28 +10,28 @@ function files(r) {
 }
 function edit() {
     var f = document.forms[0];
-    pm('getEdit', { id: f.id.value }, function (d) {
+    pm('getEdit', { id: f.hdfId.value }, function (d) {
         var r = d && d[0];
         if (!r) return;
-        f.id.value = r.Id;
-        if (r.Kind) f.kind.value = r.Kind;
-        if (r.Subject != null) f.subject.value = r.Subject;
-        if (r.Body != null) f.body.value = r.Body;
+        f.hdfId.value = r.Id;
+        if (r.Kind) f.ddlKind.value = r.Kind;
+        if (r.Subject != null) f.tbxSubject.value = r.Subject;
+        if (r.Body != null) f.tbxBody.value = r.Body;
         files(r);
     });
 }
 function attach() {
     var f = document.forms[0];
-    pm('setAttach', 'id,srcId', function (d) {
-        if (d && d.length) { f.id.value = d[0].id; edit(); }
-        f.srcId.value = '';
+    pm('setAttach', 'id:hdfId,srcId:hdfSrcId', function (d) {
+        if (d && d.length) { f.hdfId.value = d[0].id; edit(); }
+        f.hdfSrcId.value = '';
     });
 }
 function delFile(fid) {
-    pm('delFile', { id: document.forms[0].id.value, fid: String(fid) }, function (ok) { if (!ok) alert('删除失败！'); edit(); });
+    pm('delFile', { id: document.forms[0].hdfId.value, fid: String(fid) }, function (ok) { if (!ok) alert('删除失败！'); edit(); });
 }
 function save() {
-    pm('save', 'id,kind,subject,body', function (ok) {
+    pm('save', 'id:hdfId,kind:ddlKind,subject:tbxSubject,body:tbxBody', function (ok) {
         alert(ok ? '发布成功！' : '发布失败！');
         if (ok) location.href = 'm_list.aspx';
     });
@@ -39,20 +39,20 @@ function save() {
 }
 window.onload = function () {
     var f = document.forms[0];
-    f.id.value = q('id');
+    f.hdfId.value = q('id');
     pm('getKind', {}, function (d) {
-        (d || []).forEach(function (k) { f.kind.add(new Option(k.Name, k.Code)); });
+        (d || []).forEach(function (k) { f.ddlKind.add(new Option(k.Name, k.Code)); });
         edit();
     });
 };
 </script></head>
 <body><form onsubmit="return save()">
 <p><a href="m_list.aspx">返回</a></p>
-<input type="hidden" name="id" /><input type="hidden" name="srcId" id="srcId" onchange="attach()" />
-<p>类别<br /><select name="kind" required></select></p>
-<p>标题<br /><input name="subject" required /></p>
-<p>内容<br /><textarea name="body" rows="8"></textarea></p>
-<p>附件 <button type="button" onclick="window.open('../../../Common/m_selectFile.aspx?frm=srcId')">添加附件</button></p>
+<input type="hidden" name="hdfId" /><input type="hidden" name="hdfSrcId" id="hdfSrcId" onchange="attach()" />
+<p>类别<br /><select name="ddlKind" required></select></p>
+<p>标题<br /><input name="tbxSubject" required /></p>
+<p>内容<br /><textarea name="tbxBody" rows="8"></textarea></p>
+<p>附件 <button type="button" onclick="window.open('../../../Common/m_selectFile.aspx?frm=hdfSrcId')">添加附件</button></p>
 <ul id="Files"></ul>
 <button>发布</button>
 </form></body></html>

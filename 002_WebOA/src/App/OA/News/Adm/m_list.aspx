@@ -3,7 +3,7 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>信息管理</title><script src="../../pm.js"></script>
 <script>
 function load() {
-    pm('getList', 'kind,period,key', function (d) {
+    pm('getList', 'kind:ddlKind,period:ddlPeriod,key:tbxKey', function (d) {
         table('list', d, [['主题', function (r) { return '<a href="../m_view.aspx?id=' + r.Id + '">' + r.Subject.replace(/</g, '&lt;') + '</a>'; }],
             ['发布人', 'AddresserText'], ['日期', 'SendTime'], ['浏览', 'ViewAmount'],
             ['操作', function (r) { return '<a href="m_post.aspx?id=' + r.Id + '">编辑</a> <a href="#" onclick="return del(' + r.Id + ')">删除</a>'; }]]);
@@ -16,7 +16,7 @@ function del(id) {
 }
 window.onload = function () {
     pm('getKind', {}, function (d) {
-        var s = document.forms[0].kind;
+        var s = document.forms[0].ddlKind;
         (d || []).forEach(function (k) { s.add(new Option(k.Name, k.Code)); });
         load();
     });
@@ -25,8 +25,8 @@ window.onload = function () {
 <body><form onsubmit="return load()">
 <h3>信息管理</h3>
 <p><a href="m_post.aspx">发布信息</a></p>
-<select name="kind" onchange="load()"><option value="">全部类别</option></select>
-<select name="period" onchange="load()"><option value="0">全部时间</option><option value="1">近一个月</option><option value="3">近三个月</option><option value="12">近一年</option></select>
-<input name="key" placeholder="主题关键字" /><button>搜索</button>
+<select name="ddlKind" onchange="load()"><option value="">全部类别</option></select>
+<select name="ddlPeriod" onchange="load()"><option value="0">全部时间</option><option value="1">近一个月</option><option value="3">近三个月</option><option value="12">近一年</option></select>
+<input name="tbxKey" placeholder="主题关键字" /><button>搜索</button>
 <div id="list"></div>
 </form></body></html>

@@ -16,9 +16,9 @@ function pick(title, url, ids, cb) {
     if (parent != window && parent.popup) parent.popup(window, title, url, ids, cb);
     else window.open(url + '?frm=' + ids.join(','));
 }
-// attaches the personal files picked into #srcId (the first makes the draft whose id hdfId keeps)
+// attaches the personal files picked into #hdfSrcId (the first makes the draft whose id hdfId keeps)
 function attach() {
-    var s = document.getElementById('srcId'), h = document.getElementById('hdfId');
+    var s = document.getElementById('hdfSrcId'), h = document.getElementById('hdfId');
     if (!s.value) return;
     pm('setAttach', { id: h.value, srcId: s.value }, function (d) {
         s.value = '';
@@ -82,7 +82,7 @@ $(dels);
         <ItemTemplate><h3><%# Eval("Subject") %></h3><%# Eval("Body") %><br /><%# Eval("AddresserText") %> <%# Eval("SendTime") %></ItemTemplate>
     </asp:FormView>
     附件：<span id="Files"></span>
-    <input type="hidden" id="srcId" onchange="attach()" /><button type="button" onclick="pick('选择文档', '../../../Common/m_selectFile.aspx', ['srcId'], attach)">添加附件</button>
+    <input type="hidden" id="hdfSrcId" onchange="attach()" /><button type="button" onclick="pick('选择文档', '../../../Common/m_selectFile.aspx', ['hdfSrcId'], attach)">添加附件</button>
 </form>
 </body>
 </html>
