@@ -30,7 +30,7 @@ function recall(id) {
     if (!confirm('您确定要撤回该事务吗？')) return;
     work('getEdit', { id: String(id) }, function (a) {
         var c = parse('[' + (a && a.comment || '') + ']'), last = c[c.length - 1];
-        if (!last || last.clerk != me || last.result == '撤回' || last.node == a.team) { alert('该事务已被办理，不能撤回！'); return; }
+        if (!last || last.clerk != me || last.result == '撤回' || last.node == a.team) { alert('该事务不能撤回！'); return; }
         work('save', { id: a.id, team: last.node, title: '【撤回】' + last.nodeText, subject: a.subject, body: a.body, memo: '', recipients: me, recipientsText: last.clerkText,
             index: String(c.length), node: a.team, nodeText: a.title, result: '撤回', opinion: '' }, function (ok) {
             alert(ok ? '当前事务撤回成功！' : '当前事务撤回失败！');
