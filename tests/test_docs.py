@@ -145,6 +145,13 @@ def test_files_my_folders_move_lock_delete(admin, base, sql, kinds):
     assert page_method(admin, base + 'App/OA/Files/List.aspx/delData', id=str(doc)) == '{"data":true,"error":""}'
 
 
+def test_files_top_folder_gets_top_code(admin, base, sql, kinds):
+    r = admin.get(base + 'App/OA/Files/List.aspx')
+    r = post(admin, r, {'__EVENTTARGET': 'FormView1$NewButton'})
+    post(admin, r, {'FormView1$tbxName': '顶级', 'FormView1$tbxOrderNo': '1', 'FormView1$InsertButton': '新建顶级文件夹'})
+    assert [(len(c), p) for c, p in sql("SELECT Code, ParentId FROM WebOA_FileKind WHERE Name = '顶级'")] == [(4, 0)]
+
+
 def test_files_shared_folders_copy(admin, base, sql, kinds):
     put("INSERT INTO WebOA_File (Kind, Subject, Addresser, AddresserText, File0, File0Name, File0Type, File0Size, Censor) VALUES ('0902', '共享.txt', 'boss', '老板', X'41', '共享.txt', 'text/plain', 1, 0)")
     r = admin.get(base + 'App/OA/Files/Item.aspx')

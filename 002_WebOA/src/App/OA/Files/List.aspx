@@ -1,7 +1,29 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="List.aspx.cs" Inherits="WebOA.App.OA.Files.List" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>个人文档</title><script src="../pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>个人文档</title><script src="../pm.js"></script>
+<script>
+    // Users for a folder's readers/authors/modifiers from the user selector (values into hdf, names into tbx).
+    function pick(title, n) { parent.popup(window, '选择' + title, '../../Common/SelectUser.aspx', ['FormView1_hdf' + n, 'FormView1_tbx' + n]); return false; }
+    // Finds files in all my folders (or one) by name; each row reads, downloads or deletes.
+    var kinds = {};
+    function find() {
+        var esc = function (v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); };
+        pm('getList', { kind: document.getElementById('findKind').value, search: document.getElementById('findKey').value }, function (r) {
+            table('found', r.data, [['文件名', function (f) { return '<a href="' + (!f.team ? 'File.ashx?id=' : f.team == 'RTF' ? 'View.aspx?id=' : 'Sheet.aspx?id=') + f.id + '">' + esc(f.fileName) + '</a>'; }],
+                ['文件夹', function (f) { return esc(kinds[f.code]); }], ['大小', 'fileSize'], ['发布人', 'addresserText'], ['日期', 'sendTime'],
+                ['操作', function (f) { return '<a href="#" onclick="return del(' + f.id + ')">删除</a>'; }]]);
+        });
+        return false;
+    }
+    function del(id) { if (confirm('删除选中的文件？')) pm('delData', { id: String(id) }, function (r) { alert(r.data ? '删除成功！' : '删除失败！'); find(); }); return false; }
+    window.addEventListener('load', function () {
+        pm('getKind', {}, function (r) {
+            var s = document.getElementById('findKind');
+            r.data.forEach(function (k) { kinds[k.code] = k.name.trim(); s.add(new Option(k.name + '（' + k.total + '）', k.code)); });
+        });
+    });
+</script></head>
 <body>
 <form id="form1" runat="server">
     <asp:HiddenField ID="hdfUser" runat="server" OnInit="UserName_Init" />
@@ -56,9 +78,9 @@
             名称：<asp:TextBox ID="tbxName" runat="server" Text='<%# Bind("Name") %>' />
             排序：<asp:TextBox ID="tbxOrderNo" runat="server" Text='<%# Bind("OrderNo") %>' OnInit="OrderNoTextBox_Init" />
             说明：<asp:TextBox ID="tbxComment" runat="server" Text='<%# Bind("Comment") %>' /><br />
-            读者：<asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' /><asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' />
-            作者：<asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' /><asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' />
-            修改者：<asp:TextBox ID="tbxModify" runat="server" Text='<%# Bind("RuleModifyText") %>' /><asp:HiddenField ID="hdfModify" runat="server" Value='<%# Bind("RuleModify") %>' /><br />
+            读者：<asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' /><asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><a href="#" onclick="return pick('读者','Read')">选择</a>
+            作者：<asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' /><asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><a href="#" onclick="return pick('作者','Write')">选择</a>
+            修改者：<asp:TextBox ID="tbxModify" runat="server" Text='<%# Bind("RuleModifyText") %>' /><asp:HiddenField ID="hdfModify" runat="server" Value='<%# Bind("RuleModify") %>' /><a href="#" onclick="return pick('修改者','Modify')">选择</a><br />
             <asp:Button ID="InsertButton" runat="server" Text="新建顶级文件夹" OnClick="InsertButton_Click" />
             <asp:Button ID="InsertChildButton" runat="server" CommandName="Insert" Text="新建子文件夹" />
             <asp:Button ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" />
@@ -67,16 +89,16 @@
             名称：<asp:TextBox ID="tbxName" runat="server" Text='<%# Bind("Name") %>' />
             排序：<asp:TextBox ID="tbxOrderNo" runat="server" Text='<%# Bind("OrderNo") %>' />
             说明：<asp:TextBox ID="tbxComment" runat="server" Text='<%# Bind("Comment") %>' /><br />
-            读者：<asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' /><asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' />
-            作者：<asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' /><asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' />
-            修改者：<asp:TextBox ID="tbxModify" runat="server" Text='<%# Bind("RuleModifyText") %>' /><asp:HiddenField ID="hdfModify" runat="server" Value='<%# Bind("RuleModify") %>' /><br />
+            读者：<asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' /><asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><a href="#" onclick="return pick('读者','Read')">选择</a>
+            作者：<asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' /><asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><a href="#" onclick="return pick('作者','Write')">选择</a>
+            修改者：<asp:TextBox ID="tbxModify" runat="server" Text='<%# Bind("RuleModifyText") %>' /><asp:HiddenField ID="hdfModify" runat="server" Value='<%# Bind("RuleModify") %>' /><a href="#" onclick="return pick('修改者','Modify')">选择</a><br />
             <asp:Button ID="UpdateButton" runat="server" CommandName="Update" Text="保存" />
             <asp:Button ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" />
         </EditItemTemplate>
     </asp:FormView>
     <asp:Panel ID="Panel" runat="server" Visible="false">
-        <a href="Post.aspx">新建文档</a> <a href="eSheet.aspx">新建表格</a>
-        <input type="file" id="up" multiple="multiple" /><button onclick="return up('Upfile.ashx','kind:hdfKind')">上传</button>
+        <a href="Post.aspx" onclick="this.search = '?kind=' + encodeURIComponent(document.getElementById('hdfKind').value)">新建文档</a> <a href="eSheet.aspx" onclick="this.search = '?kind=' + encodeURIComponent(document.getElementById('hdfKind').value)">新建表格</a>
+        <input type="file" id="up" multiple="multiple" /><button type="button" onclick="return window.up('Upfile.ashx', 'kind:hdfKind', function (n) { alert('成功上传' + n + '个文件！'); location.replace(location.href); })">上传</button>
     </asp:Panel>
     <asp:TextBox ID="tbx_Keyword" runat="server" /><asp:Button ID="btnSearch" runat="server" Text="查询" /> <asp:Label ID="lbl_Total" runat="server" />
     <asp:GridView ID="GridView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id,FileName" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnDataBound="GridView1_DataBound">
@@ -102,9 +124,8 @@
             <asp:LinkButton ID="lbtDelete" runat="server" Text="删除" OnClick="lbtDelete_Click" OnClientClick="return confirm('删除选中的文件？')" />
         </PagerTemplate>
     </asp:GridView>
-    <input name="kind" placeholder="kind" /><input name="search" placeholder="search" /><input name="id" placeholder="id" />
-    <button onclick="return pm('getKind','')">getKind</button><button onclick="return pm('getList','kind,search')">getList</button><button onclick="return pm('delData','id')">delData</button>
-    <pre id="out"></pre>
+    <div>查找文件：<select id="findKind"><option value="">全部文件夹</option></select> 文件名：<input id="findKey" /><button type="button" onclick="return find()">查找</button></div>
+    <div id="found"></div>
 </form>
 </body>
 </html>

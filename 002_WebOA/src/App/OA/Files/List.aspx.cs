@@ -219,8 +219,7 @@ namespace WebOA.App.OA.Files
             SqlDataSource0.InsertParameters["ParentId"].DefaultValue = "0";
             SqlDataSource0.InsertParameters["Name"].DefaultValue = ((TextBox)FormView1.FindControl("tbxName")).Text;
             //Code相同部份
-            string nodeValue = TreeView1.SelectedValue;
-            string cod = Lib.NewCode("WebOA_FileKind", nodeValue);
+            string cod = Lib.NewCode("WebOA_FileKind", "");
             SqlDataSource0.InsertParameters["Code"].DefaultValue = cod;
             SqlDataSource0.InsertParameters["OrderNo"].DefaultValue = ((TextBox)FormView1.FindControl("tbxOrderNo")).Text;
             SqlDataSource0.InsertParameters["RuleRead"].DefaultValue = ((HiddenField)FormView1.FindControl("hdfRead")).Value;

@@ -5,8 +5,7 @@
 <head runat="server">
     <title></title>
     <link rel="stylesheet" type="text/css" href="../../../content/weboa.min.css" />
-    <script src="../pm.js"></script>
-    <%= "?" + DateTime.Now.ToString("fff") %>
+    <script src="../pm.js<%= "?" + DateTime.Now.ToString("fff") %>"></script>
 </head>
 <body>
     <form id="form1" runat="server" defaultfocus="btnSave" onsubmit="return parent.onForm(window.frameElement.contentWindow, 'form1')">
@@ -103,7 +102,20 @@
             <InsertRowStyle Height="100%" VerticalAlign="Top" />
             <RowStyle VerticalAlign="Top" />
         </asp:FormView>
-        附件：<span id="Files"></span><input type="file" id="up" multiple="multiple" /><button onclick="return up('Upload.ashx','id:hdfId')">上传附件</button><pre id="out"></pre>
+        <div>附件：<span id="Files"></span> <input type="file" id="up" multiple="multiple" /><button type="button" onclick="return window.up('Upload.ashx','id:hdfId')">上传附件</button></div>
+        <script>
+            // Lists attachments [{id,fid,fileName,fileSize}] with a download link and 删除 (delFile) each.
+            function insertFile(id, url, files) {
+                var e = document.getElementById(id);
+                files.forEach(function (f) {
+                    var s = document.createElement('span'), a = document.createElement('a'), d = document.createElement('a');
+                    a.href = 'File.ashx?id=' + f.id + '&fid=' + f.fid; a.textContent = f.fileName;
+                    d.href = '#'; d.textContent = '删除';
+                    d.onclick = function () { if (confirm('删除附件“' + f.fileName + '”？')) pm('delFile', { id: String(f.id), fid: String(f.fid) }, function (ok) { if (ok) s.remove(); else alert('删除失败！'); }); return false; };
+                    s.append(' ', a, ' ' + f.fileSize + ' ', d); e.appendChild(s);
+                });
+            }
+        </script>
     </form>
 </body>
 </html>
