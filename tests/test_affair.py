@@ -1,6 +1,6 @@
 """OA desktop and affair workflow (JOBS O1.4, O2): a flow of two nodes defined on the admin pages,
 affairs posted, worked at each node by their clerk (admin), listed, printed, their attachments served."""
-import json, re
+import html, json, re
 import pytest
 from conftest import ENV, page_data, page_method, postback, form_fields
 
@@ -225,3 +225,51 @@ def test_desktop_report_part_lists_forms_to_fill(admin, base, sql):
     me = page_method(admin, base + 'App/OA/Report/m_work.aspx/identity')
     assert page_method(admin, base + 'App/OA/Report/m_work.aspx/insert', id=str(rid), data='{%s,"f0":"张三"}' % me) is True
     assert view not in admin.get(base + 'App/OA/OA.aspx').text and '桌面表单' not in widget()
+
+
+def browser_fields(text):
+    """What a browser posts with the page's form: each input (but buttons, boxes, files) and each select's chosen value."""
+    out = {}
+    for tag in re.findall(r'<input\b[^>]*>', text):
+        a = dict(re.findall(r'(\w+)="([^"]*)"', tag))
+        if 'name' in a and a.get('type', 'text') not in ('submit', 'button', 'image', 'checkbox', 'radio', 'file'):
+            out[a['name']] = html.unescape(a.get('value', ''))
+    for name, body in re.findall(r'<select name="([^"]+)"[^>]*>(.*?)</select>', text, re.S):
+        chosen = re.search(r'selected="selected" value="([^"]*)"', body) or re.search(r'value="([^"]*)"', body)
+        if chosen:
+            out[name] = html.unescape(chosen.group(1))
+    return out
+
+
+def test_receive_postbacks_search_kind_paging_and_draft(admin, base, sql, flow):
+    id = post(admin, base, flow, '回发一')
+    url = base + A + 'Receive.aspx'
+    r = admin.post(url, data=dict(browser_fields(admin.get(url).text), tbx_Keyword='回发一', btnSearch='搜索'))
+    assert r.status_code == 200 and '回发一' in r.text
+    r = admin.post(url, data=dict(browser_fields(r.text), ddl_Kind=flow, __EVENTTARGET='ddl_Kind'))
+    assert r.status_code == 200 and '回发一' in r.text
+    size = re.search(r'name="([^"]+ddlPageSize)"', r.text).group(1)
+    r = admin.post(url, data=dict(browser_fields(r.text), **{size: '10', '__EVENTTARGET': size}))
+    assert r.status_code == 200 and '回发一' in r.text
+    box = re.search(r'name="([^"]+cbxCheck)"', r.text[r.text.index('回发一'):]).group(1)
+    draft = re.search(r"__doPostBack\(&#39;([^&]*lbtDraft)&#39;", r.text).group(1)
+    assert admin.post(url, data=dict(browser_fields(r.text), **{box: 'on', '__EVENTTARGET': draft})).status_code == 200
+    assert sql("SELECT Censor FROM WebOA_Affair WHERE Id = ?", id) == [(0,)]
+
+
+def test_flow_nodes_made_with_blank_order_get_the_default(admin, base, sql):
+    """Admin/Kind and Adm/Flow forms posted as they open (执行序号 blank): the default order applies and the flow runs through the nodes."""
+    page = admin.get(base + A + 'Admin/Kind.aspx').text
+    form = {'fmvFlow$tbxName': '出差', 'fmvFlow$hdfManage': 'admin', 'fmvFlow$tbxManage': '系统管理员', 'fmvFlow$hdfWrite': 'admin', 'fmvFlow$tbxWrite': '系统管理员'}
+    admin.post(base + A + 'Admin/Kind.aspx', data=dict(browser_fields(page), **form, **{'fmvFlow$cbxCensor': 'on', 'fmvFlow$btnSave': ' 保 存 '}))
+    kind, order = sql("SELECT Code, OrderNo FROM WebOA_AffairKind WHERE Name = '出差' AND ParentId = 0")[0]
+    assert order is not None
+    for name in ('出差审批', '出差复核'):
+        page = postback(admin, base + A + 'Adm/Flow.aspx', {'ddlKind': kind, '__EVENTTARGET': 'ddlKind'}).text
+        data = dict(browser_fields(page), ddlKind=kind, **{'fmvFlow$tbxName': name, 'fmvFlow$hdfWrite': 'admin', 'fmvFlow$tbxWrite': '系统管理员', 'fmvFlow$tbxOrderNo': '',
+                    'fmvFlow$cbxCensor': 'on', 'fmvFlow$btnSave': ' 保 存 '})
+        assert admin.post(base + A + 'Adm/Flow.aspx', data=data).status_code == 200
+    nodes = sql("SELECT Code, OrderNo FROM WebOA_AffairKind WHERE Code LIKE ? || '%' AND Code <> ? ORDER BY Code", kind, kind)
+    assert len(nodes) == 2 and None not in [o for _, o in nodes]
+    node = lambda n: [x['Code'] for x in call(admin, base, 'Work.aspx', 'getNode', node=n, nextNode='')['data']]
+    assert (node(kind), node(nodes[0][0]), node(nodes[1][0])) == ([nodes[0][0]], [nodes[1][0]], ['9999'])

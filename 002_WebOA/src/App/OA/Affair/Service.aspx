@@ -24,7 +24,7 @@ function balance() {
 function pay() {
     var f = document.forms[0];
     if (!f.payout.value) { alert('请输入支出金额！'); return false; }
-    pm('setBalance', 'kind,index,key,value,addresser,payout', function (r) { say(r); balance(); });
+    pm('setBalance', 'kind,index,key,value,addresser,payout', function (r) { alert(r.error || r.data); balance(); });
     return false;
 }
 balance();

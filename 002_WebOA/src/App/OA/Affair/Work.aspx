@@ -13,7 +13,9 @@
 <tr><th>表单</th><td colspan="3" id="memo"></td></tr>
 <tr><th>流程</th><td colspan="3" id="nodes"></td></tr>
 <tr><th>办理说明</th><td colspan="3" id="comment"></td></tr>
-<tr><th>附件</th><td colspan="3"><span id="Files"></span><br /><input type="file" id="up" multiple /> <button type="button" onclick="return up('Upload.ashx','id,node', load)">上传附件</button></td></tr>
+<tr><th>待办人员</th><td colspan="3" id="recipientsText"></td></tr>
+<tr><th>附件</th><td colspan="3"><span id="Files"></span><span id="attachRule"></span><div class="attach"><input type="file" id="up" multiple /> <button type="button" onclick="return upload()">上传附件</button></div></td></tr>
+<tr class="attach"><th>引用附件</th><td colspan="3">事务单号 <input name="srcId" size="6" /> <button type="button" onclick="srcFiles()">列出附件</button> <span id="srcFiles"></span> <button type="button" onclick="attach()">引用</button></td></tr>
 </table>
 <h4>审批意见</h4><div id="opinions"></div>
 <h4>办理</h4>
@@ -25,7 +27,7 @@
 <p><button type="submit">办理</button> <button type="button" onclick="location.href='Receive.aspx'">返回</button></p>
 </form>
 <script>
-var a = null, f = document.forms[0], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
+var a = null, rule = 0, f = document.forms[0], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
 function load() {
     pm('getData', { id: q('id') || q('Id') }, function (r) {
         if (r.error) { alert(r.error); return; }
@@ -38,11 +40,16 @@ function load() {
         $('#Files').html('');
         a.file.forEach(function (x) { $('#Files').append('<span><a href="File.ashx?id=' + x.id + '&fid=' + x.fid + '">' + esc(x.fileName) + '</a> ' + x.fileSize + ' <a href="#" onclick="return del(' + x.fid + ')">删除</a><br /></span>'); });
         if (a.team.length > 4 && a.team != '9999') {
-            pm('getFlow', { code: a.team }, function (g) { $('#comment').text(g.data.comment); });
+            pm('getFlow', { code: a.team }, function (g) {
+                rule = +g.data.ruleModify;
+                $('#comment').text(g.data.comment);
+                $('.attach').toggle(rule >= 0); $('#attachRule').text(rule < 0 ? '本节点不传附件' : rule > 0 ? '（本节点须上传' + rule + '个附件）' : '');
+            });
             pm('getNodes', { node: a.team }, function (n) { $('#nodes').text(n.data.map(function (x) { return x.Name + '（' + x.RuleWriteText + '）'; }).join(' → ')); });
         }
         loadNodes();
     });
+    pm('getRecipients', { id: q('id') || q('Id') }, function (r) { $('#recipientsText').text(r.recipientsText || ''); });
 }
 function del(fid) {
     if (confirm('您确定要删除该附件吗？')) pm('delFile', { id: a.id, fid: String(fid) }, function (ok) { if (!ok) alert('附件删除失败！'); load(); });
@@ -65,11 +72,26 @@ function loadClerk() {
         u.forEach(function (x, i) { if (x) h += opt(x, t[i] || x); });
         s.html(h);
         if (!r.data.clerk) { s.hide(); $(f.clerkName).show(); }
-        f.remind.checked = r.data.remind == 'True' || r.data.remind == '1' || r.data.remind == 'true';
     });
+    pm('getRemind', { nextNode: code }, function (r) { f.remind.checked = /^(true|1)$/i.test(r.data.remind); });
+}
+function upload() { return up('Upload.ashx', 'id,node', load); }
+// 引用附件: the attachments of another affair of mine, to copy into this one
+function srcFiles() {
+    pm('getData', { id: f.srcId.value }, function (r) {
+        f.verify.value = r.verify;
+        if (r.error) { alert(r.error); return; }
+        $('#srcFiles').html(r.data.file.map(function (x) { return '<label><input type="checkbox" class="src" value="' + x.fid + '" />' + esc(x.fileName) + '</label> '; }).join('') || '无附件');
+    });
+}
+function attach() {
+    var fids = $('.src:checked').map(function () { return this.value; }).get().join(',');
+    if (!fids) { alert('请选择要引用的附件！'); return; }
+    pm('setAttach', { id: a.id, srcId: f.srcId.value, srcFid: fids, node: a.team }, function (r) { if (r.error) alert(r.error); $('#srcFiles').html(''); load(); });
 }
 function send() {
     if (!a || !f.nextNode.value) { alert('请选择转到节点！'); return false; }
+    if (f.result.value == '同意' && rule > 0 && a.file.filter(function (x) { return x.fileNode == a.team; }).length < rule) { alert('本节点须上传' + rule + '个附件！'); return false; }
     var go = function (user, text) {
         if (!user) { alert('请选择办理人员！'); return; }
         var memo = $.isArray(a.memo) ? [] : {};
