@@ -1,7 +1,23 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Template.aspx.cs" Inherits="WebOA.App.OA.Archive.Template" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>文档模板</title><script src="../pm.js"></script></head>
+<head runat="server"><meta charset="utf-8" /><title>文档模板</title><script src="../pm.js"></script>
+<script>
+    // Finds templates under a top-level category by name; each row downloads its file.
+    function find() {
+        var esc = function (v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); };
+        pm('getList', { kind: document.getElementById('findKind').value, search: document.getElementById('findKey').value }, function (r) {
+            table('found', r.data, [['名称', 'name'], ['下载', function (t) { return '<a href="down.ashx?code=' + encodeURIComponent(t.code) + '">下载</a>'; }]]);
+        });
+        return false;
+    }
+    window.addEventListener('load', function () {
+        pm('getKind', {}, function (r) {
+            var s = document.getElementById('findKind');
+            r.data.forEach(function (k) { s.add(new Option(k.name + '（' + k.total + '）', k.code)); });
+        });
+    });
+</script></head>
 <body>
 <form id="form1" runat="server">
     <asp:SqlDataSource ID="SqlDataSource1" runat="server" ConnectionString="<%$ ConnectionStrings:ConnWebOA %>" OldValuesParameterFormatString="original_{0}" OnInserting="SqlDataSource1_ImageData" OnUpdating="SqlDataSource1_ImageData"
@@ -41,9 +57,8 @@
             <asp:Button ID="UpdateButton" runat="server" CommandName="Update" Text="保存" /><asp:Button ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" />
         </EditItemTemplate>
     </asp:FormView>
-    <input name="kind" placeholder="kind" /><input name="search" placeholder="search" />
-    <button onclick="return pm('getKind','')">getKind</button><button onclick="return pm('getList','kind,search')">getList</button>
-    <pre id="out"></pre>
+    <div>查找模板：<select id="findKind"><option value="">全部分类</option></select> 名称：<input id="findKey" /><button type="button" onclick="return find()">查找</button></div>
+    <div id="found"></div>
 </form>
 </body>
 </html>
