@@ -18,13 +18,17 @@
 <tr class="attach"><th>引用附件</th><td colspan="3">事务单号 <input name="srcId" size="6" /> <button type="button" onclick="srcFiles()">列出附件</button> <span id="srcFiles"></span> <button type="button" onclick="attach()">引用</button></td></tr>
 </table>
 <h4>审批意见</h4><div id="opinions"></div>
+<p id="ended" style="display:none">流程已结束。</p>
+<div id="work">
 <h4>办理</h4>
 <p>办理结果：<label><input type="radio" name="result" value="同意" checked onchange="loadNodes()" />同意</label> <label><input type="radio" name="result" value="退回" onchange="loadNodes()" />退回</label></p>
 <p>转到节点：<select name="nextNode" onchange="loadClerk()"></select>
  办理人员：<select name="clerk"></select><input name="clerkName" placeholder="办理人员姓名" style="display:none" />
  <label><input type="checkbox" name="remind" />微信提醒</label></p>
 <p>办理意见：<br /><textarea name="opinion" rows="4" cols="70"></textarea></p>
-<p><button type="submit">办理</button> <button type="button" onclick="location.href='Receive.aspx'">返回</button></p>
+<p><button type="submit">办理</button></p>
+</div>
+<p><button type="button" onclick="location.href='Receive.aspx'">返回</button></p>
 </form>
 <script>
 var a = null, rule = 0, f = document.forms[0], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
@@ -38,7 +42,7 @@ function load() {
         $('#memo').html(m);
         table('opinions', a.comment, [['节点', 'nodeText'], ['办理人', 'clerkText'], ['日期', 'date'], ['结果', 'result'], ['意见', 'opinion']]);
         $('#Files').html('');
-        a.file.forEach(function (x) { $('#Files').append('<span><a href="File.ashx?id=' + x.id + '&fid=' + x.fid + '">' + esc(x.fileName) + '</a> ' + x.fileSize + ' <a href="#" onclick="return del(' + x.fid + ')">删除</a><br /></span>'); });
+        a.file.forEach(function (x) { $('#Files').append('<span><a href="File.ashx?id=' + x.id + '&fid=' + x.fid + '">' + esc(x.fileName) + '</a> ' + x.fileSize + ' <a href="#" class="del" onclick="return del(' + x.fid + ')">删除</a><br /></span>'); });
         if (a.team.length > 4 && a.team != '9999') {
             pm('getFlow', { code: a.team }, function (g) {
                 rule = +g.data.ruleModify;
@@ -47,7 +51,8 @@ function load() {
             });
             pm('getNodes', { node: a.team }, function (n) { $('#nodes').text(n.data.map(function (x) { return x.Name + '（' + x.RuleWriteText + '）'; }).join(' → ')); });
         }
-        loadNodes();
+        $('#work, .attach, .del').toggle(a.team != '9999'); $('#ended').toggle(a.team == '9999');
+        if (a.team != '9999') loadNodes();
     });
     pm('getRecipients', { id: q('id') || q('Id') }, function (r) { $('#recipientsText').text(r.recipientsText || ''); });
 }
