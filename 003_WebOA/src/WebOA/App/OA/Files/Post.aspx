@@ -3,6 +3,7 @@
 <!DOCTYPE HTML>
 <html>
 <head runat="server">
+    <meta charset="utf-8" />
     <title></title>
     <link rel="stylesheet" type="text/css" href="../../../content/weboa.min.css" />
     <script src="../pm.js<%= "?" + DateTime.Now.ToString("fff") %>"></script>
