@@ -56,6 +56,7 @@ def site(out, files):
         for cls, path in re.findall(r'class\s+(\w+)\s*:[^{]*\{.*?AppRelativeVirtualPath\s*=\s*"~/([^"]+)"', text, re.S):
             if '.asax' not in path:
                 pages[path] = cls
+    pages = {p: c for p, c in pages.items() if not os.path.exists(os.path.join(out, p))}  # a page's own markup serves: its compiled copy is built, not served
     open(os.path.join(out, 'PrecompiledApp.config'), 'w').write('<precompiledApp version="2" updatable="true"/>')
     for p, c in pages.items():  # compiled pages and controls: BuildManager (LoadControl, page methods) finds them
         open(os.path.join(out, 'bin', p.replace('/', '_') + '.compiled'), 'w').write('<preserve resultType="3" virtualPath="/%s" assembly="Web" type="ASP.%s" />' % (p, c))
