@@ -112,6 +112,9 @@ def test_work_at_each_node_to_the_end(admin, base, sql, flow):
     team, comment = sql("SELECT Team, Comment FROM WebOA_Affair WHERE Id = ?", id)[0]
     assert team == '9999' and [c['result'] for c in json.loads('[' + comment + ']')] == ['提交', '同意', '同意']
     assert sql("SELECT COUNT(*) FROM system_SMS WHERE Body LIKE '办理一%'")[0][0] == 2
+    assert '办理一' in admin.get(base + A + 'Receive.aspx').text  # finished, not yet read
+    call(admin, base, 'Work.aspx', 'getData', id=str(id))
+    assert '办理一' not in admin.get(base + A + 'Receive.aspx').text
     r = call(admin, base, 'Work.aspx', 'setData', id=str(id), index='3', node='9999', nodeText='', team='9999', title='', subject='', url='', memo='',
              result='同意', opinion='', recipients='admin', recipientsText='', addresserText='', remind=False, verify='x')
     assert r['error'] == '请不要重复提交（刷新）！'

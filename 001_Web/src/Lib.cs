@@ -313,7 +313,7 @@ namespace Web
 
         public static void MyView(string table, int id)
         {
-            MyView(table, id, null);
+            MyView(table, id, HttpContext.Current.User.Identity.Name);
         }
 
         /// <summary>Counts a view and, with a user, adds the user to the item's readers.</summary>
