@@ -22,7 +22,7 @@ function chooseKind() {
     var k = kinds[f.ddlKind.value], names = [];
     $('#tip').text(k ? k.Memo : ''); $('#memo').html(''); $(f.ddlTeam).html(''); $(f.ddlClerk).html('');
     if (!k) return;
-    try { names = JSON.parse(k.RuleReadText || '[]'); } catch (e) { }
+    try { names = parse(k.RuleReadText || '[]'); } catch (e) { }
     $('#memo').html(names.map(function (n) { return '<label>' + esc(n) + '：<input class="memo" /></label> '; }).join(''));
     pm('getFlow', { code: k.Code }, function (r) { $('#comment').text(r.data.comment); });
     pm('getNode', { node: k.Code, nextNode: '' }, function (r) {
