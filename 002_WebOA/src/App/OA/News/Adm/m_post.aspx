@@ -15,8 +15,8 @@ function edit() {
         if (!r) return;
         f.hdfId.value = r.Id;
         if (r.Kind) f.ddlKind.value = r.Kind;
-        if (r.Subject != null) f.tbxSubject.value = r.Subject;
-        if (r.Body != null) f.tbxBody.value = r.Body;
+        if (r.Subject) f.tbxSubject.value = r.Subject;
+        if (r.Body) f.tbxBody.value = r.Body;
         files(r);
     });
 }
