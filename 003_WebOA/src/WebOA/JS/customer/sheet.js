@@ -58,7 +58,13 @@ function getData() {
         pm('getData', { id: q('id') }, function (d) {
             if (d.error) return alert(d.error);
             fill({ tbxSubject: d.data.subject, lblSubject: d.data.subject, lblAddresser: d.data.addresserText, lblTime: d.data.sendTime });
-            sheetDraw(d.data.body);
+            // the form's template (a sheet: its cells) gives the first rows, then the filled entries
+            var rows = [];
+            (d.data.body || []).forEach(function (x) {
+                if (x && x.celldata) x.celldata.forEach(function (c) { (rows[c.r] = rows[c.r] || [])[c.c] = c.v && typeof c.v == 'object' ? (c.v.m != null ? c.v.m : c.v.v) : c.v; });
+                else rows.push(x);
+            });
+            sheetDraw(rows);
         });
     } else if (sheetPage == 'files/sheet.aspx') {
         pm('getData', { id: id }, function (d) {
