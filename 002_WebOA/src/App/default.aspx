@@ -22,8 +22,11 @@ var home = "OA/OA.aspx";
 function tabId(url) {
     var path = new URL(url.replace(/^~\//, "/"), location.href).pathname.replace(/^\/App\//i, "").replace(/\.\w+$/, "");
     if (path.toLowerCase() == home.replace(/\.aspx$/, "").toLowerCase()) return "tab_Main";
-    return "tab_" + $.map(path.split("/"), function (s) { return s == "OA" ? "Oa" : s.charAt(0).toUpperCase() + s.slice(1); }).join("");
+    var id = $.map(path.split("/"), function (s) { return s == "OA" ? "Oa" : s.charAt(0).toUpperCase() + s.slice(1); }).join("");
+    return "tab_" + (named[id] || id);
 }
+// menus whose tab the pages refresh by the section's name (parent.tabpanel.refresh("tab_OaFileList") after a save)
+var named = { OaArchiveItem: "OaArchiveList", OaFilesFiles: "OaFileList", OaNewsM_item: "OaNewsList", OaLoreM_item: "OaLoreList", OaAssetAdmList: "OaAssetList", KitTask: "KitRemind", SysHelpList: "SysHelp" };
 // the tabs: addTab(id, title, url) opens url (relative to this shell) in a new tab, or shows the tab of that id if open
 var tabpanel = {
     order: [],
@@ -44,9 +47,9 @@ var tabpanel = {
         $("#tabs > li").css("font-weight", "normal"); this.tab(id).css("font-weight", "bold");
         $("#frames > iframe").hide(); this.frame(id).show();
     },
-    // reloads the page of a tab, as it was last opened (no post again)
+    // reloads the page of a tab, as it was last opened (no post again); the old App pages name a kit menu's tab without "Kit" (tab_Address)
     refresh: function (id) {
-        var f = this.frame(id)[0];
+        var f = this.frame(id)[0] || this.frame(id.replace(/^tab_/, "tab_Kit"))[0];
         if (f && f.contentWindow) f.contentWindow.location.replace(f.contentWindow.location.href);
     },
     // closes a tab and shows the one shown before it
