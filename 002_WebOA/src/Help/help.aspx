@@ -10,7 +10,7 @@
     <asp:FormView ID="FormView1" runat="server" DataSourceID="SqlDataSource1" DataKeyNames="Id" OnPreRender="FormView1_DataBound">
         <ItemTemplate>
             <h3><asp:Label ID="SubjectLabel" runat="server" Text='<%# Eval("Subject") %>' /></h3>
-            <%# Eval("AddresserText") %> <%# Eval("SendTime") %> <%# Eval("ViewAmount") %>
+            发布人：<%# Eval("AddresserText") %> 日期：<%# Eval("SendTime") %> 浏览：<%# Eval("ViewAmount") %>
             <div><%# Eval("Body") %></div>
             <%# string.Concat(Enumerable.Range(0, 10).Where(i => Eval("File" + i + "Name").ToString() != "").Select(i => string.Format(Eval("File" + i + "Type").ToString().StartsWith("image/") ? "<img src=\"img.ashx?id={0}&fid={1}\" alt=\"{2}\" /> " : "<a href=\"file.ashx?id={0}&fid={1}\">{2}</a> ", Eval("Id"), i, HttpUtility.HtmlEncode(Eval("File" + i + "Name"))))) %>
         </ItemTemplate>
