@@ -276,3 +276,10 @@ def test_flow_nodes_made_with_blank_order_get_the_default(admin, base, sql):
     assert len(nodes) == 2 and None not in [o for _, o in nodes]
     node = lambda n: [x['Code'] for x in call(admin, base, 'Work.aspx', 'getNode', node=n, nextNode='')['data']]
     assert (node(kind), node(nodes[0][0]), node(nodes[1][0])) == ([nodes[0][0]], [nodes[1][0]], ['9999'])
+
+
+def test_mobile_view_and_work_show_the_form_fields(admin, base, flow):
+    """m_view and m_work answer the affair's form fields (memo), as Work and Print do."""
+    id = post(admin, base, flow, '表单一', memo='["张三","3"]')
+    assert json.loads(call(admin, base, 'm_view.aspx', 'getView', id=str(id))['memo']) == ['张三', '3']
+    assert json.loads(call(admin, base, 'm_work.aspx', 'getEdit', id=str(id))['memo']) == ['张三', '3']

@@ -18,7 +18,7 @@ namespace WebOA.App.OA.Affair
         public static string getView(string id)
         {
             string data = "";
-            DataRow dr = Lib.GetFields("WebOA_Affair", "Id,Team,Title,Subject,Body,Comment,AddresserText, SendTime,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Id = '" + (id ?? "").Replace("'", "''") + "'");
+            DataRow dr = Lib.GetFields("WebOA_Affair", "Id,Team,Title,Subject,Body,Comment,Memo,AddresserText, SendTime,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Id = '" + (id ?? "").Replace("'", "''") + "'");
             if (dr != null)
             {
                 data = "\"id\":\"" + dr["Id"] + "\"" +
@@ -29,6 +29,7 @@ namespace WebOA.App.OA.Affair
                     ",\"comment\":\"" + dr["Comment"].ToString().Replace("\r\n", "<br>").FmtJson() + "\"" +
                     ",\"addresserText\":\"" + dr["AddresserText"] + "\"" +
                     ",\"sendTime\":\"" + dr["SendTime"] + "\"";
+                data += ",\"memo\":\"" + dr["Memo"].ToString().FmtJson() + "\"";
                 for (int i = 0; i <= 9; i++)
                 {
                     if (!String.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))

@@ -7,6 +7,8 @@
 // rule (getFlow ruleModify: -1 none, N at least N) governs adding my personal files (m_selectFile, setAttach).
 var a = {}, c = [], flow = {}, added = [];
 function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
+// the form fields: the desktop's values in order (["3","x"]) or the phone's named values ({"来源":"手机"},…)
+function memo(m) { var h = ''; try { parse('[' + (m || '') + ']').forEach(function (o) { for (var k in o) h += (Array.isArray(o) ? '第' + (+k + 1) + '项' : esc(k)) + '：' + esc(o[k]) + '<br />'; }); } catch (e) { } return h || '无'; }
 function $(id) { return document.getElementById(id); }
 function load(cb) {
     pm('getEdit', { id: q('id') }, function (d) {
@@ -17,6 +19,7 @@ function load(cb) {
         $('addresser').textContent = a.addresserText;
         $('date').textContent = a.sendTime;
         $('body').innerHTML = esc(a.body).replace(/\n/g, '<br />');
+        $('memo').innerHTML = memo(a.memo);
         table('comment', c, [['节点', 'nodeText'], ['办理人', 'clerkText'], ['结果', 'result'], ['意见', 'opinion'], ['日期', 'date']]);
         var h = '';
         for (var i = 0; i < 10; i++) if (a['file' + i + 'Name']) h += '<li><a href="File.ashx?id=' + a.id + '&fid=' + i + '">' + esc(a['file' + i + 'Name']) + '</a> ' + a['file' + i + 'Size'] + (added.indexOf(i) >= 0 ? ' <button type="button" onclick="delFile(' + i + ')">删除</button>' : '') + '</li>';
@@ -93,6 +96,8 @@ window.onload = function () {
 <p>当前节点：<span id="state"></span><br />创建人：<span id="addresser"></span><br />日期：<span id="date"></span></p>
 <p>正文</p>
 <div id="body"></div>
+<p>表单</p>
+<div id="memo"></div>
 <p>审批意见</p>
 <div id="comment"></div>
 <p>附件</p>

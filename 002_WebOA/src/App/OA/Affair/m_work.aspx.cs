@@ -37,10 +37,11 @@ namespace WebOA.App.OA.Affair
         public static string getEdit(string id)
         {
             string sResult = "";
-            DataRow dr = Lib.GetFields("WebOA_Affair", "Id,Kind,Team,Title,Subject,Body,Comment,AddresserText,SendTime,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Id = '" + Escape(id) + "'");
+            DataRow dr = Lib.GetFields("WebOA_Affair", "Id,Kind,Team,Title,Subject,Body,Comment,Memo,AddresserText,SendTime,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Id = '" + Escape(id) + "'");
             if (dr != null)
             {
                 sResult = "\"id\":\"" + dr["Id"].ToString() + "\",\"kind\":\"" + dr["Kind"].ToString() + "\",\"team\":\"" + dr["Team"].ToString() + "\",\"title\":\"" + Lib.FmtJson(dr["Title"].ToString()) + "\",\"subject\":\"" + Lib.FmtJson(dr["Subject"].ToString()) + "\",\"body\":\"" + Lib.FmtJson(dr["Body"].ToString()) + "\",\"comment\":\"" + Lib.FmtJson(dr["Comment"].ToString().Replace("\r\n", "<br>")) + "\",\"addresserText\":\"" + dr["AddresserText"].ToString() + "\",\"sendTime\":\"" + dr["SendTime"].ToString() + "\"";
+                sResult += ",\"memo\":\"" + Lib.FmtJson(dr["Memo"].ToString()) + "\"";
                 for (int i = 0; i <= 9; i++)
                 {
                     if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
