@@ -53,6 +53,17 @@ def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, 
     assert '用户“乙二”删除成功！' in r.text and not sql("SELECT 1 FROM system_UserDetail WHERE UserName = 'yi'") and 'yi' not in wx()['users']
 
 
+def test_w5_1_role_ticked_for_a_user_without_mobile_phone(admin, base, sql):
+    url, bar = base + SYS + 'User.aspx', {'cbl_Limit$0': '%', 'ddl_Kind': '', 'ddl_OrderBy': ' Order By Kind,UserNo'}
+    r = admin.get(url)
+    f = 'GridView1$%s$' % re.search(r'GridView1_(ctl\d+)_Label14_\d+">admin<', r.text).group(1)
+    r = post(admin, url, r, **dict(bar, __EVENTTARGET=f + 'LinkButton3'))
+    row = {n: v for v, n in re.findall(r'<input type="text" (?:value="([^"]*)" )?name="(%s[^"]+)"' % re.escape(f), r.text)}
+    row.update({n: v or 'on' for n, v in re.findall(r'name="(%s(?:cbl_Role\$\d+|cbx_\w+))" checked="checked"(?: value="(\w+)")?' % re.escape(f), r.text)})
+    row[re.search(r'name="(%scbl_Role\$\d+)" value="OaMail"' % re.escape(f), r.text).group(1)] = 'OaMail'
+    r = post(admin, url, r, **dict(bar, __EVENTTARGET=f + 'LinkButton1', **row))
+    assert r.status_code == 200 and 'OaMail' in [n for n, in sql("SELECT RoleName FROM aspnet_Roles JOIN aspnet_UsersInRoles USING (RoleId) JOIN aspnet_Users USING (UserId) WHERE UserName = 'admin'")]
+
 def test_w5_2_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
     url = base + SYS + 'Organization.aspx'
     tops = [c for (c,) in sql("SELECT Code FROM system_UserKind WHERE length(Code) = 4 ORDER BY OrderNo DESC, Code")]

@@ -409,7 +409,7 @@ namespace WebOA.App.Sys
 
         protected void SqlDataSource1_Updated(object sender, SqlDataSourceStatusEventArgs e)
         {
-            if (!string.IsNullOrEmpty(e.Command.Parameters["@MobilePhone"].Value.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(e.Command.Parameters["@MobilePhone"].Value)))
             {
                 string kind = "[" + Web.Lib.GetField("system_UserKind", "Id", "Code = '" + e.Command.Parameters["@Kind"].Value + "'") + "]";
                 string department = "[" + (e.Command.Parameters["@Director"].Value.ToString() == "True" ? "1" : "0") + "]";
