@@ -103,6 +103,7 @@ function sheetDelFile(fid) {
 function save() {
     var id = sheetField('hdfId'), subject = sheetField('tbxSubject'), kind = sheetField('ddlKind');
     if (!subject.value) { alert('请输入文件名！'); subject.focus(); return false; }
+    if (kind && !kind.value && !id.value) { alert('请选择文件夹！'); return false; }  // a new sheet without a folder is listed nowhere
     var a = { id: id.value, subject: subject.value, kind: kind ? kind.value : '', body: JSON.stringify(sheetRows()) };
     if (sheetPage == 'files/sheet.aspx') pm('setData', a, function (d) { alert(d.error || d.data); });
     else pm('save', a, function (d) {
