@@ -30,7 +30,11 @@ function pickKind() {
     f.team.length = 0; f.recipients.value = ''; f.recipientsText.value = ''; flow = {};
     document.getElementById('tip').innerHTML = '';
     if (!f.kind.value) return;
-    pm('getFlow', { code: f.kind.value }, function (d) { flow = d || {}; document.getElementById('tip').innerHTML = flow.tip || ''; });
+    pm('getFlow', { code: f.kind.value }, function (d) {
+        flow = d || {}; document.getElementById('tip').innerHTML = flow.tip || '';
+        // the kind's form (设置表单): an empty cell, or one holding {…}, is a field named by the cell before it
+        [].forEach.call(document.querySelectorAll('#tip td'), function (td) { var k = td.previousElementSibling; if (k && /^(\{[^}]*\})?$/.test(td.textContent.trim())) td.innerHTML = '<input class="memo" data-key="' + esc(k.textContent.trim()) + '" />'; });
+    });
     pm('getNodes', { code: f.kind.value, nextNode: '' }, function (d) {
         (d || []).forEach(function (n) { if (n.Code != '9999') f.team.add(new Option(n.Name, n.Code)); });
         if (!f.team.length) alert('该分类还没有流程节点！');
@@ -46,7 +50,7 @@ function save() {
     var f = document.forms[0];
     if (!f.recipients.value) { alert('请选择办理人员！'); return false; }
     pm('save', { id: f.id.value, kind: f.kind.value, nodeText: f.kind.options[f.kind.selectedIndex].text, team: f.team.value, title: f.team.options[f.team.selectedIndex].text,
-        subject: f.subject.value, body: f.body.value, memo: '"来源":"手机"', recipients: f.recipients.value, recipientsText: f.recipientsText.value, orderNo: flow.ruleList || '' }, function (ok) {
+        subject: f.subject.value, body: f.body.value, memo: [].map.call(document.querySelectorAll('.memo'), function (e) { return JSON.stringify(e.getAttribute('data-key')) + ':' + JSON.stringify(e.value); }).concat(['"来源":"手机"']).join(','), recipients: f.recipients.value, recipientsText: f.recipientsText.value, orderNo: flow.ruleList || '' }, function (ok) {
         alert(ok ? '当前事务提交成功！' : '当前事务提交失败！');
         if (ok) location.href = 'm_List.aspx';
     });
