@@ -54,13 +54,15 @@ var tabpanel = {
     },
     // closes a tab and shows the one shown before it
     kill: function (id) {
+        if (id == "dlg") { pending = null; $("#dlg").hide(); return; }
         if (id == "tab_Main" || !this.tab(id).length) return;
         this.tab(id).remove(); this.frame(id).remove();
         this.order = $.grep(this.order, function (x) { return x != id; });
         if (this.order.length) this.show(this.order[this.order.length - 1]);
     },
-    getActiveTab: function () { var id = this.order[this.order.length - 1]; return { id: id, title: this.tab(id).children("a:first").text() }; },
-    window: function () { var f = this.frame(this.getActiveTab().id)[0]; return f && f.contentWindow; }
+    // a page shown in the dialog (popup) is the active one: its kill closes the dialog
+    getActiveTab: function () { if ($("#dlg").is(":visible")) return { id: "dlg", title: $("#dlgTitle").text() }; var id = this.order[this.order.length - 1]; return { id: id, title: this.tab(id).children("a:first").text() }; },
+    window: function () { var f = this.frame(this.order[this.order.length - 1])[0]; return f && f.contentWindow; }
 };
 function addTab(id, title, url) { tabpanel.add(id, title, url); return false; }
 // a page's form may be sent when its required fields are filled (markup attribute required or class required)
