@@ -24,8 +24,9 @@ function show() {
 function list() {
     if (!document.forms[0].ddlKind.value) return document.getElementById('list').textContent = '无记录';
     pm('getFile', 'kind:ddlKind', function (d) {
-        document.getElementById('list').innerHTML = (d || []).map(function (u) {
-            var n = String(u.File0Name || u.Id).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;');
+        // only documents that carry a file can be picked (a sheet or text document has none to hand over)
+        document.getElementById('list').innerHTML = (d || []).filter(function (u) { return u.File0Name; }).map(function (u) {
+            var n = String(u.File0Name).replace(/&/g, '&amp;').replace(/"/g, '&quot;').replace(/</g, '&lt;');
             return '<label><input type="checkbox" value="' + u.Id + '" title="' + n + '" onchange="toggle(this)"' + (u.Id in sel ? ' checked' : '') + ' /> ' + n + '</label><br />';
         }).join('') || '无记录';
     });
