@@ -314,7 +314,7 @@ GO
 CREATE TABLE WebOA_File (
   Id int IDENTITY(1,1) PRIMARY KEY, Kind varchar(50), Team varchar(50), Subject nvarchar(255), Body nvarchar(max), BodySize int DEFAULT ((0)),
   Memo nvarchar(max), Comment nvarchar(max), Addresser nvarchar(256), AddresserText nvarchar(50), SendTime datetime DEFAULT (getdate()),
-  Censor bit DEFAULT ((1)), ViewAmount int DEFAULT ((0)), RevertAmount int DEFAULT ((0)), RuleRead nvarchar(max), RuleReadText nvarchar(max),
+  Censor bit DEFAULT ((0)), ViewAmount int DEFAULT ((0)), RevertAmount int DEFAULT ((0)), RuleRead nvarchar(max), RuleReadText nvarchar(max),
   RuleWrite nvarchar(max), RuleWriteText nvarchar(max), RuleManage nvarchar(max), RuleManageText nvarchar(max), File0 image, File0Name nvarchar(255),
   File0Type varchar(100), File0Size int DEFAULT ((0)), File1 image, File1Name nvarchar(255), File1Type varchar(100), File1Size int DEFAULT ((0)),
   File2 image, File2Name nvarchar(255), File2Type varchar(100), File2Size int DEFAULT ((0)), File3 image, File3Name nvarchar(255), File3Type varchar(100),

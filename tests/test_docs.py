@@ -263,7 +263,7 @@ def test_report_view_and_save_copy_to_files(admin, base, sql, kinds):
     assert '"body":[["姓名","工作"],{"date":' in data and '"f0":"李四"' in data
     body = page_method(admin, base + 'App/OA/Report/View.aspx/load', id=str(rid))
     copy = page_method(admin, base + 'App/OA/Report/View.aspx/save', id='', subject='周报副本', kind='0901', body=json.loads(body)['body'])
-    assert sql('SELECT Kind, Team, Subject, Addresser FROM WebOA_File WHERE Id = ?', copy) == [('0901', 'CSV', '周报副本', 'admin')]
+    assert sql('SELECT Kind, Team, Subject, Addresser, Censor FROM WebOA_File WHERE Id = ?', copy) == [('0901', 'CSV', '周报副本', 'admin', 0)]  # not locked
     assert sql('SELECT ViewAmount FROM WebOA_Report WHERE Id = ?', rid) == [(1,)]
 
 
