@@ -19,10 +19,10 @@ def change_password(s, base, page, old, new):
 
 def test_w3_1_change_password_old_and_new_page(base, sql):
     s, _ = login(base, 'admin', 'Admin@123')
-    assert 'Your password has been changed' in change_password(s, base, 'App/Account.aspx', 'Admin@123', 'Temp@1234')
+    assert '您的密码已修改' in change_password(s, base, 'App/Account.aspx', 'Admin@123', 'Temp@1234')
     s2, _ = login(base, 'admin', 'Temp@1234')
     assert '.WEBOA' in s2.cookies
-    assert 'Your password has been changed' in change_password(s2, base, K + 'Account.aspx', 'Temp@1234', 'Admin@123')
+    assert '您的密码已修改' in change_password(s2, base, K + 'Account.aspx', 'Temp@1234', 'Admin@123')
     assert sql("SELECT AllowMAC FROM system_UserDetail WHERE UserName = 'admin'")[0][0].startswith(',')
     assert '.WEBOA' in login(base, 'admin', 'Admin@123')[0].cookies
 
@@ -242,3 +242,8 @@ def test_w3_10_partner_member_buttons_wait_for_a_group(admin, base):
     for page in ('App/Partner.aspx', K + 'Partner.aspx'):  # clicked with no group chosen they answered HTTP 500
         r = admin.get(base + page)
         assert all(re.search(r'<input [^>]*name="%s"[^>]*disabled="disabled"' % b, r.text) for b in ('btnAdd', 'btnDel'))
+
+
+def test_w3_8_mobile_ledger_of_an_empty_period(admin, base):
+    got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='1990-01-01', date2='1990-12-31', key=''))
+    assert [(m['Date'], m['Name']) for m in got] == [('合计：', '0(余额)')]
