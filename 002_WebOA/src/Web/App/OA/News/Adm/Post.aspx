@@ -22,7 +22,7 @@ function attach() {
     if (!s.value) return;
     pm('setAttach', { id: h.value, srcId: s.value }, function (d) {
         s.value = '';
-        if (d && d.length) { h.value = d[0].id; insertFile('Files', '/App/OA/News/File.ashx', d); dels(); }
+        if (d && d.length) { h.value = d[0].id; $('#Files button').remove(); insertFile('Files', '/App/OA/News/File.ashx', d); dels(); }
     });
 }
 // a 删除 button after each attachment listed in #Files
