@@ -33,5 +33,5 @@
 <ItemTemplate><h3><%# Eval("Subject") %></h3><div><%# Eval("Body") %></div></ItemTemplate>
 </asp:FormView>
 附件：<span id="Files"></span>
-<input type="file" id="up" multiple /><button onclick="return up('Upload.ashx','id:hdfId')">上传附件</button>
+<input type="file" id="up" multiple /><button type="button" onclick="return window.up('Upload.ashx','id:hdfId')">上传附件</button>
 </form></body></html>
