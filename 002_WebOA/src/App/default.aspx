@@ -14,7 +14,7 @@ function links(list, into) {
         var li = $("<li>").appendTo(ul);
         $("<img>").attr("src", "Icon.ashx?code=" + encodeURIComponent(a.Code) + "&size=16").appendTo(li);
         var link = $("<a href='#'>").text(a.Name).appendTo(li);
-        link.click(function () { if (a.Url) addTab(tabId(a.Url), a.Name, a.Url.replace("~/", "../")); call("getMenu", { code: a.Code, pwa: false }, function (r) { links(r.data, "#sub"); }); return false; });
+        link.click(function () { if (a.Url) addTab(tabId(a.Url), a.Name, a.Url.replace("~/", "../")); call("getMenu", { code: a.Code, pwa: false }, function (r) { if (r.data.length) links(r.data, "#sub"); }); return false; });
     });
 }
 // the tab of a menu's url: "/App/OA/Affair/Receive.aspx" is tab_OaAffairReceive (the id the pages refresh); the desktop is tab_Main
