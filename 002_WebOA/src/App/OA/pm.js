@@ -50,9 +50,10 @@ function insertFile(id, url, files) {
     var e = document.getElementById(id);
     files.forEach(function (f) { e.innerHTML += ' <a href="' + url + '?id=' + f.id + '&fid=' + f.fid + '">' + f.fileName + '</a> ' + f.fileSize; });
 }
+// A value as html text, also fit for a quoted attribute.
+function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
 // Fills element #id with a table of rows: cols = [[header, field name or function (row) giving html], ...].
 function table(id, rows, cols) {
-    var esc = function (v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); };
     var h = '<table border="1" cellspacing="0"><tr>' + cols.map(function (c) { return '<th>' + c[0] + '</th>'; }).join('') + '</tr>';
     (rows || []).forEach(function (r) { h += '<tr>' + cols.map(function (c) { return '<td>' + (typeof c[1] == 'function' ? c[1](r) : esc(r[c[1]])) + '</td>'; }).join('') + '</tr>'; });
     document.getElementById(id).innerHTML = h + (rows && rows.length ? '' : '<tr><td colspan="' + cols.length + '">无记录</td></tr>') + '</table>';

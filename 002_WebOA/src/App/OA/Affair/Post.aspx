@@ -15,7 +15,7 @@
 <p><button type="submit">提交</button></p>
 </form>
 <script>
-var f = document.forms[0], kinds = {}, files = [], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
+var f = document.forms[0], kinds = {}, files = [];
 pm('getKind', {}, function (r) { r.data.forEach(function (k) { kinds[k.Code] = k; $(f.ddlKind).append('<option value="' + esc(k.Code) + '">' + esc(k.Name) + '</option>'); }); });
 // a kind chosen: its fill-in tip and form fields, its first node and that node's clerk
 function chooseKind() {

@@ -31,7 +31,7 @@
 <p><button type="button" onclick="location.href='Receive.aspx'">返回</button></p>
 </form>
 <script>
-var a = null, rule = 0, f = document.forms[0], esc = function (v) { return $('<i>').text(v == null ? '' : v).html(); };
+var a = null, rule = 0, f = document.forms[0];
 function load() {
     pm('getData', { id: q('id') || q('Id') }, function (r) {
         if (r.error) { alert(r.error); return; }

@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>我的事务</title><script src="../pm.js"></script>
 <script>
 // Affairs I posted that are not finished; one returned to me (its node is its kind again) can be deleted, as on the desktop List.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('getList', { kind: f.kind.value, period: +f.period.value, key: f.key.value }, function (d) {

@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>事务查询</title><script src="../pm.js"></script>
 <script>
 // Finished affairs sent round to me.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('getList', { kind: f.kind.value, period: +f.period.value, key: f.key.value }, function (d) {

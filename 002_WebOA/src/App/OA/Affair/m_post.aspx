@@ -5,7 +5,6 @@
 // Posts a new affair: the flow kind (getFlows), its first node (getNodes) and that node's clerk (getClerk, or m_selectUser),
 // attachments from my personal files (m_selectFile, setAttach; a draft left with attachments is taken up again by getAttach).
 var flow = {};
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
 function files(d) {
     var h = '';
     for (var i = 0; i < 10; i++) if (d && d['file' + i + 'Name']) h += '<li><a href="File.ashx?id=' + d.id + '&fid=' + i + '">' + esc(d['file' + i + 'Name']) + '</a> ' + d['file' + i + 'Size'] + ' <button type="button" onclick="delFile(' + i + ')">删除</button></li>';

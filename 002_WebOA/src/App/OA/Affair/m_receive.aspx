@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>待办事务</title><script src="../pm.js"></script>
 <script>
 // My to-do affairs: a pending one opens in m_work to be worked; a finished one sent round to me (办结) opens in m_view.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('getList', { kind: f.kind.value, period: +f.period.value, key: f.key.value }, function (d) {

@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>查看事务</title><script src="../pm.js"></script>
 <script>
 // One affair: subject, body, the opinions of each node, attachments. A finished one (sent round to me) is marked read (setView).
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 // the form fields: the desktop's values in order (["3","x"]) or the phone's named values ({"来源":"手机"},…)
 function memo(m) { var h = ''; try { parse('[' + (m || '') + ']').forEach(function (o) { for (var k in o) h += (Array.isArray(o) ? '第' + (+k + 1) + '项' : esc(k)) + '：' + esc(o[k]) + '<br />'; }); } catch (e) { } return h || '无'; }
 window.onload = function () {

@@ -6,7 +6,6 @@
 // back to the node and clerk it came from (read from its opinions); both append my opinion (save). The node's attachment
 // rule (getFlow ruleModify: -1 none, N at least N) governs adding my personal files (m_selectFile, setAttach).
 var a = {}, c = [], flow = {}, added = [];
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 // the form fields: the desktop's values in order (["3","x"]) or the phone's named values ({"来源":"手机"},…)
 function memo(m) { var h = ''; try { parse('[' + (m || '') + ']').forEach(function (o) { for (var k in o) h += (Array.isArray(o) ? '第' + (+k + 1) + '项' : esc(k)) + '：' + esc(o[k]) + '<br />'; }); } catch (e) { } return h || '无'; }
 function $(id) { return document.getElementById(id); }

@@ -5,7 +5,6 @@
 // Affairs of others that I handled; one I handled last and that is not finished can be recalled (撤回) to my node, as the
 // desktop Worked does: through m_work's getEdit and save (the mobile method that moves an affair), with result 撤回.
 var me = '<%= HttpUtility.JavaScriptStringEncode(User.Identity.Name) %>';
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function work(m, a, cb) {
     var x = new XMLHttpRequest();
     x.open('POST', 'm_work.aspx/' + m);

@@ -5,7 +5,6 @@
 <script>
     // Finds templates under a top-level category by name; each row downloads its file.
     function find() {
-        var esc = function (v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); };
         pm('getList', { kind: document.getElementById('findKind').value, search: document.getElementById('findKey').value }, function (r) {
             table('found', r.data, [['名称', 'name'], ['下载', function (t) { return '<a href="down.ashx?code=' + encodeURIComponent(t.code) + '">下载</a>'; }]]);
         });

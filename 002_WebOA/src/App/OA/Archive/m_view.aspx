@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>文档中心</title><script src="../pm.js"></script>
 <script>
 // Lists the documents of the chosen folder (or, with a keyword, of all folders); folders I may write to take my personal files (m_selectFile, setAttach); my own documents can be deleted.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('write', { kind: f.kind.value }, function (w) { document.getElementById('add').style.display = w ? '' : 'none'; });

@@ -8,7 +8,6 @@
     // Finds files in all my folders (or one) by name; each row reads, downloads or deletes.
     var kinds = {};
     function find() {
-        var esc = function (v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); };
         pm('getList', { kind: document.getElementById('findKind').value, search: document.getElementById('findKey').value }, function (r) {
             table('found', r.data, [['文件名', function (f) { return '<a href="' + (!f.team ? 'File.ashx?id=' : f.team == 'RTF' ? 'View.aspx?id=' : 'Sheet.aspx?id=') + f.id + '">' + esc(f.fileName) + '</a>'; }],
                 ['文件夹', function (f) { return esc(kinds[f.code]); }], ['大小', 'fileSize'], ['发布人', 'addresserText'], ['日期', 'sendTime'],

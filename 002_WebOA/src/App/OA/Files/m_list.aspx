@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>我的文档</title><script src="../pm.js"></script>
 <script>
 // Lists the files of one of my folders (or, with a keyword, of all folders); each can be opened or deleted.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('GetList', { kind: f.kind.value, key: f.key.value }, function (d) {

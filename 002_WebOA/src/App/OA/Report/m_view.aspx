@@ -2,7 +2,7 @@
 <!DOCTYPE html>
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>查看表单</title><script src="../pm.js"></script>
 <script>
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;').replace(/&lt;br>/g, '<br>'); }
+function escBr(v) { return esc(v).replace(/&lt;br>/g, '<br>'); }
 // Column names of a template: a list of names, or a sheet (its first row).
 function cols(t) {
     t = parse(t);
@@ -19,7 +19,7 @@ window.onload = function () {
         fill({ subject: d.subject, addresserText: d.addresserText, sendTime: d.sendTime });
         var rows = d.memo ? parse('[' + d.memo + ']') : [], heads = cols(d.comment), c = [['填写人', 'name'], ['时间', 'date']];
         if (!heads.length) rows.forEach(function (r) { for (var k in r) if (/^f\d+$/.test(k)) heads[+k.substring(1)] = heads[+k.substring(1)] || k; });
-        heads.forEach(function (h, i) { if (h) c.push([esc(h), function (r) { return esc(r['f' + i]); }]); });
+        heads.forEach(function (h, i) { if (h) c.push([escBr(h), function (r) { return escBr(r['f' + i]); }]); });
         table('list', rows, c);
         pm('setView', { id: q('id') }, function () { });
     });

@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>填写表单</title><script src="../pm.js"></script>
 <script>
 var form = null, old = [];
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
 // The form's fill items: the template's names (Body), else the items already filled, else one item.
 function heads(tmpl, rows) {
     var t = parse(tmpl), h = [];

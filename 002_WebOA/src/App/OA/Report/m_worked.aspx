@@ -2,7 +2,6 @@
 <!DOCTYPE html>
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>已填表单</title><script src="../pm.js"></script>
 <script>
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
 function list() {
     pm('getList', 'key:keyword', function (d) {
         table('list', d, [

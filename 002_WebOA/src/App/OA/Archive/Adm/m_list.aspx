@@ -3,7 +3,6 @@
 <html><head><meta charset="utf-8" /><meta name="viewport" content="width=device-width, initial-scale=1" /><title>文档管理</title><script src="../../pm.js"></script>
 <script>
 // Lists the documents of a folder I manage (or, with a keyword, of all folders); adds my personal files to it (m_selectFile, setAttach) and deletes documents.
-function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;'); }
 function list() {
     var f = document.forms[0];
     pm('getList', { kind: f.kind.value, key: f.key.value }, function (d) {
