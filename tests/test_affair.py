@@ -222,7 +222,7 @@ def test_desktop_report_part_lists_forms_to_fill(admin, base, sql):
     postback(admin, base + 'App/OA/Report/Adm/Post.aspx', {'FormView1$tbxSubject': '桌面表单', 'FormView1$tbxRecipients': 'admin',
              'FormView1$tbxRevertTime': '2099-01-01', 'FormView1$cbxCensor': 'on', 'FormView1$InsertButton': '保存'})
     rid = sql("SELECT Id FROM WebOA_Report WHERE Subject = '桌面表单'")[0][0]
-    view = 'OA/Report/View.aspx?id=%d' % rid
+    view = 'OA/Report/m_work.aspx?id=%d' % rid
     widget = lambda: [x['subject'] for x in json.loads(page_method(admin, base + 'App/OA/Report/Report.aspx/getList', timestamp=''))['data']]
     assert view in admin.get(base + 'App/OA/OA.aspx').text and '桌面表单' in widget()
     me = page_method(admin, base + 'App/OA/Report/m_work.aspx/identity')

@@ -19,6 +19,8 @@ function links(list, into) {
 }
 // the tab of a menu's url: "/App/OA/Affair/Receive.aspx" is tab_OaAffairReceive (the id the pages refresh); the desktop is tab_Main
 var home = "OA/OA.aspx";
+// the site's root URL, from which the pages build their links (parent.window.path + "/App/...")
+var path = location.origin + location.pathname.replace(/\/App\/[^\/]*$/i, "");
 function tabId(url) {
     var path = new URL(url.replace(/^~\//, "/"), location.href).pathname.replace(/^\/App\//i, "").replace(/\.\w+$/, "");
     if (path.toLowerCase() == home.replace(/\.aspx$/, "").toLowerCase()) return "tab_Main";
@@ -54,14 +56,14 @@ var tabpanel = {
     },
     // closes a tab and shows the one shown before it
     kill: function (id) {
-        if (id == "dlg") { pending = null; $("#dlg").hide(); return; }
+        if (id == "dlg") { var l = layers.pop(); if (l) l.dlg.remove(); return; }
         if (id == "tab_Main" || !this.tab(id).length) return;
         this.tab(id).remove(); this.frame(id).remove();
         this.order = $.grep(this.order, function (x) { return x != id; });
         if (this.order.length) this.show(this.order[this.order.length - 1]);
     },
     // a page shown in the dialog (popup) is the active one: its kill closes the dialog
-    getActiveTab: function () { if ($("#dlg").is(":visible")) return { id: "dlg", title: $("#dlgTitle").text() }; var id = this.order[this.order.length - 1]; return { id: id, title: this.tab(id).children("a:first").text() }; },
+    getActiveTab: function () { if (layers.length) return { id: "dlg", title: layers[layers.length - 1].dlg.find(".dlgTitle").text() }; var id = this.order[this.order.length - 1]; return { id: id, title: this.tab(id).children("a:first").text() }; },
     window: function () { var f = this.frame(this.order[this.order.length - 1])[0]; return f && f.contentWindow; }
 };
 function addTab(id, title, url) { tabpanel.add(id, title, url); return false; }
@@ -87,39 +89,41 @@ function printf(win, url) {
     $("<iframe id='printFrame' style='position:absolute;left:-10000px;top:0;width:800px;height:600px;border:0'>").attr("src", new URL(url, (win || tabpanel.window() || window).location.href).href).appendTo("body");
     return false;
 }
-// the dialog the pages open: popup(opener, title, url or html, [value id, text id], callback); a selector answers popup([frm, values, texts])
-var pending = null;
+// the dialogs the pages open, each above the one before: popup(opener, title, url or html, [value id, text id, callback], callback);
+// a selector answers popup([frm, values, texts]): the dialog on top closes and its opener gets the values
+var layers = [];
 function popup(win, title, url, ids, cb) {
     if (Array.isArray(win)) {
-        var p = pending; pending = null; $("#dlg").hide(); $("#dlgFrame").attr("src", "about:blank");
+        var p = layers[layers.length - 1]; tabpanel.kill("dlg");
         if (p && p.ids) {
             $.each([1, 2], function (i, k) {
                 var el = p.ids[i] && p.win.document.getElementById(p.ids[i]);
                 if (el) { if ("value" in el) el.value = win[k]; else el.textContent = win[k]; }
             });
-            if (typeof p.cb === "function") p.cb();
+            $.each([p.cb, p.ids[2]], function (i, f) { if (typeof f === "function") f(); });
         }
         return;
     }
     if (!title) return;
-    win = win || tabpanel.window() || window;  // no opener given: the page of the tab shown
-    pending = { win: win, ids: ids, cb: cb };
-    $("#dlgTitle").text(title);
-    if (/^\s*</.test(url)) { $("#dlgFrame").hide(); $("#dlgBody").html(url).show(); }
+    var top = layers.length && layers[layers.length - 1].dlg.find("iframe:visible")[0];
+    win = win || (top && top.contentWindow) || tabpanel.window() || window;  // no opener given: the page of the dialog shown, else of the tab shown
+    var dlg = $("#dlg").clone().removeAttr("id").appendTo("#form1").show();
+    layers.push({ dlg: dlg, win: win, ids: ids, cb: cb });
+    dlg.find(".dlgTitle").text(title);
+    dlg.find(".dlgClose").click(function () { tabpanel.kill("dlg"); return false; });
+    if (/^\s*</.test(url)) { dlg.find("iframe").remove(); dlg.find(".dlgBody").html(url); }
     else {
         var href = new URL(url, /^\.\.\//.test(url) ? win.location.href : location.href).href;
-        $("#dlgBody").hide(); $("#dlgFrame").show().attr("src", href + (href.indexOf("?") < 0 ? "?" : "&") + "frm=" + encodeURIComponent(ids && ids[0] || ""));
+        dlg.find("iframe").attr("src", href + (href.indexOf("?") < 0 ? "?" : "&") + "frm=" + encodeURIComponent(ids && ids[0] || ""));
     }
-    $("#dlg").show();
 }
 $(function () {
-    $("#dlgClose").click(function () { pending = null; $("#dlg").hide(); return false; });
     call("appData", {}, function (r) { $("#user").text(r.data ? r.data.name : ""); });
     call("getNotify", {}, function (r) { $("#messenger").text(r.messenger); $("#remind").text(r.remind); });
     addTab("tab_Main", "办公桌面", home);
     call("getMenu", { code: "", pwa: false }, function (r) { links(r.data, "#menu"); });
     call("getMenus", { code: "", pwa: false }, function (r) { links(r.data, "#favourites"); });
-    call("getIndex", {}, function (r) { $.each(r.data, function (i, a) { $("<li>").text(a.Name).appendTo("#index"); }); });
+    call("getIndex", {}, function (r) { $.each(r.data, function (i, a) { $("<li>").append($("<a href='#'>").text(a.Name).click(function () { return addTab(tabId(a.Args), a.Name, a.Args.replace("~/", "../")); })).appendTo("#index"); }); });
     $("#exit").click(function () { call("Exit", {}, function (url) { location.href = url; }); return false; });
 });
 </script>
@@ -131,8 +135,8 @@ $(function () {
         <ul id="tabs"></ul>
         <div id="frames"><iframe id="main" name="main" style="width:100%;height:600px;border:0"></iframe></div>
         <div id="dlg" style="display:none;position:fixed;left:10%;top:10%;width:80%;height:75%;background:#fff;border:1px solid #888">
-            <div><b id="dlgTitle"></b> <a id="dlgClose" href="#">关闭</a></div>
-            <iframe id="dlgFrame" style="width:100%;height:90%;border:0"></iframe><div id="dlgBody"></div>
+            <div><b class="dlgTitle"></b> <a class="dlgClose" href="#">关闭</a></div>
+            <iframe style="width:100%;height:90%;border:0"></iframe><div class="dlgBody"></div>
         </div>
     </form>
 </body>

@@ -20,7 +20,7 @@
         </asp:TemplateField>
         <asp:TemplateField HeaderText="操作" ItemStyle-Width="35px" ItemStyle-HorizontalAlign="Center">
             <ItemTemplate><asp:LinkButton ID="lbt_Operation" runat="server" ForeColor="Blue" Text="填写"
-                OnClientClick='<%# "parent.addTab(\"ReportView" + Eval("Id") + "\",\"填写：" + HttpUtility.JavaScriptStringEncode(Eval("Subject").ToString()) + "\",\"OA/Report/View.aspx?id=" + Eval("Id") + "\",\"\");return false;" %>' /></ItemTemplate>
+                OnClientClick='<%# "parent.addTab(\"ReportView" + Eval("Id") + "\",\"填写：" + HttpUtility.JavaScriptStringEncode(Eval("Subject").ToString()) + "\",\"OA/Report/m_work.aspx?id=" + Eval("Id") + "\",\"\");return false;" %>' /></ItemTemplate>
         </asp:TemplateField>
     </Columns>
 </asp:GridView>
