@@ -44,6 +44,8 @@ http {
     root $OUT/site;
     index Default.aspx;
     charset utf-8;
+    # module scripts (the PDF.js viewer) from nginx with a JavaScript type: Mono's static files know no .mjs
+    location ~* \\.mjs\$ { types { application/javascript mjs; } }
     location / {
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;
