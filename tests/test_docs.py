@@ -112,6 +112,17 @@ def test_archive_file_img_and_preview_handlers(admin, base, kinds):
     assert img.headers['content-type'] == 'image/jpeg' and img.content[:2] == b'\xff\xd8' and img.content != JPG
 
 
+def test_preview_viewer_and_list_script(admin, base, kinds):
+    """预览 opens the PDF.js viewer (its module scripts served as JavaScript); the compiled lists bring CheckAll/getOpinion."""
+    assert admin.get(base + 'plugins/pdf.js/web/viewer.html').status_code == 200
+    for f in ('web/viewer.mjs', 'build/pdf.mjs', 'build/pdf.worker.mjs'):
+        assert admin.get(base + 'plugins/pdf.js/' + f).headers['Content-Type'].startswith('application/javascript')
+    users = admin.get(base + 'App/Sys/User.aspx').text
+    assert 'onclick="CheckAll(this)"' in users and '<script src="/Scripts/common.min.js"' in users
+    script = admin.get(base + 'Scripts/common.min.js').text
+    assert 'function CheckAll(' in script and 'function getOpinion(' in script
+
+
 def test_archive_mobile_pages(admin, base, sql, kinds):
     upfile(admin, base, 'Files', '0901', '手机.txt', b'm')
     mine = sql("SELECT MAX(Id) FROM WebOA_File WHERE File0Name = '手机.txt'")[0][0]

@@ -8,6 +8,7 @@ namespace Web.App
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll of the grid (the compiled page's head is blank)
             tbx_Keyword.Focus();
             if (!IsPostBack)
             {

@@ -248,7 +248,6 @@ namespace ASP {
             __ctrl.HeaderTemplate = new global::System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control254));
             __ctrl.ItemTemplate = new global::System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control256), null);
             __ctrl.HeaderText = "管 理";
-            __ctrl.ShowHeader = false;
             this.__BuildControl__control259(__ctrl.FooterStyle);
             this.__BuildControl__control260(__ctrl.HeaderStyle);
             this.__BuildControl__control261(__ctrl.ItemStyle);

@@ -1800,8 +1800,8 @@ namespace ASP
         }
 
         /// <summary>
-        /// Selection column. ShowHeader is false, but the header template still supplies the
-        /// select-all box. There is no edit template, so the column adds no values on update.
+        /// Selection column. Its header template supplies the select-all box. There is no edit
+        /// template, so the column adds no values on update.
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCode()]
         private System.Web.UI.WebControls.TemplateField __BuildControl__control73()
@@ -1811,7 +1811,6 @@ namespace ASP
             __ctrl.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control74));
             __ctrl.ItemTemplate = new System.Web.UI.CompiledBindableTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control76), null);
             __ctrl.HeaderText = "选择";
-            __ctrl.ShowHeader = false;
             this.__BuildControl__control78(__ctrl.HeaderStyle);
             this.__BuildControl__control79(__ctrl.ItemStyle);
             return __ctrl;

@@ -19,6 +19,7 @@ namespace WebOA.App.Sys
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll of the grid (the compiled page's head is blank)
             if (!IsPostBack) {
                 ddl_Kind.DataBind();
             }

@@ -18,6 +18,7 @@ namespace WebOA.App.OA.Affair
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll, getOpinion of the grid (the compiled page's head is blank)
             tbx_Keyword.Focus();
             if (!IsPostBack)
             {

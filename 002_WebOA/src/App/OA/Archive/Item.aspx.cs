@@ -20,6 +20,7 @@ namespace WebOA.App.OA.Archive
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll of the grid (the compiled page's head is blank)
             if (!IsPostBack)
             {
                 PopulateTreeView(TreeView1.Nodes[0], "WebOA_ArchiveKind", "", "0"); //分类权限树

@@ -25,6 +25,7 @@ namespace WebOA.App.OA.Files
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll of the grid (the compiled page's head is blank)
             tbx_Keyword.Focus();
             if (IsPostBack) return;
             PopulateTreeView(TreeView1.Nodes[0], "WebOA_FileKind");

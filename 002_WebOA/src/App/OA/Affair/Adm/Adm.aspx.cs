@@ -34,6 +34,7 @@ namespace WebOA.App.OA.Affair.Adm
         // 页面加载
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll, getOpinion of the grid (the compiled page's head is blank)
             this.tbx_Keyword.Focus();
             if (!this.IsPostBack)
             {

@@ -23,6 +23,7 @@ namespace WebOA.App.OA.Asset.Adm
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            ClientScript.RegisterClientScriptInclude("common", ResolveUrl("~/Scripts/common.min.js")); // CheckAll of the grid (the compiled page's head is blank)
             tbx_Keyword.Focus();
             if (IsPostBack) return;
             ddlDept.DataBind();

@@ -7,6 +7,7 @@
     <title></title>
     <link href="../../../content/weboa.min.css" rel="stylesheet" type="text/css" />    
     <link href="../../../content/jquery.datetimepicker.css" rel="stylesheet" type="text/css" /> 
+    <script type="text/javascript" src="../../../Scripts/common.min.js"></script>
     <style>
         body{margin-left: 5px;margin-top: 5px;}
     </style>

@@ -7,6 +7,7 @@
     <title></title>
     <link rel="stylesheet" type="text/css" href="../../../content/weboa.min.css" />
     <link rel="stylesheet" type="text/css" href="../../../content/jquery.datetimepicker.css" />
+    <script type="text/javascript" src="../../../Scripts/common.min.js"></script>
 </head>
 <body>
     <form id="form1" runat="server" defaultbutton="btnSearch" onsubmit="parent.popup(window.frameElement.contentWindow);return true;">
