@@ -174,7 +174,7 @@ namespace Web.App.Sys.Help
             }
             file = "";
             StringBuilder sb = new StringBuilder();
-            if (FormView1.DataKey.Value == null)
+            if (FormView1.DataItem == null)
             {
                 DataRow dr = Lib.GetFields("system_Help", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + this.User.Identity.Name + "' ORDER BY Id");
                 if (dr != null)
@@ -192,8 +192,8 @@ namespace Web.App.Sys.Help
             }
             else
             {
-                hdfId.Value = FormView1.DataKey.Value.ToString();
                 DataRowView drv = (DataRowView)FormView1.DataItem;
+                hdfId.Value = drv["Id"].ToString();
                 for (int i = 0; i <= 9; i++)
                 {
                     if (!string.IsNullOrEmpty(drv["File" + i + "Name"].ToString()))
