@@ -53,6 +53,8 @@ namespace WebOA
 
         protected void Application_BeginRequest(object sender, EventArgs e)
         {
+            // every TextBox renders through TextBoxAdapter (Mono keys a browser's control adapters by control type)
+            Request.Browser.Adapters[typeof(System.Web.UI.WebControls.TextBox)] = typeof(TextBoxAdapter);
             foreach (string key in Request.QueryString)
             {
                 SqlFilter(Request.QueryString[key]);
@@ -112,6 +114,20 @@ namespace WebOA
         protected void Application_End(object sender, EventArgs e)
         {
 
+        }
+    }
+    /// <summary>
+    /// Renders a TextBox with the writer's indent at 0: Mono writes a multi-line box's text after a new line and the
+    /// writer's indent tabs, and the browser drops only the new line, so each save stored the tabs once more.
+    /// </summary>
+    public class TextBoxAdapter : System.Web.UI.Adapters.ControlAdapter
+    {
+        protected override void Render(System.Web.UI.HtmlTextWriter writer)
+        {
+            int indent = writer.Indent;
+            writer.Indent = 0;
+            base.Render(writer);
+            writer.Indent = indent;
         }
     }
 }
