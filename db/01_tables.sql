@@ -59,8 +59,8 @@ CREATE TABLE system_Address (
   UserId int IDENTITY(1,1) PRIMARY KEY, Kind varchar(50), Team varchar(50), TrueName nvarchar(50), NickName nvarchar(50), CompanyName nvarchar(255),
   Station nvarchar(100), StationText nvarchar(100), IdCard nvarchar(50), UserNo nvarchar(50), Sex nvarchar(10), MobilePhone nvarchar(50),
   TelePhone nvarchar(50), Fax nvarchar(50), IM nvarchar(100), PrivateEmail nvarchar(256), Address nvarchar(255), Postcode nvarchar(20),
-  Website nvarchar(255), BirthDay datetime, ContactDate datetime, CreateDate datetime DEFAULT (getdate()), Region varchar(50), RegionText nvarchar(100),
-  Industry varchar(50), IndustryText nvarchar(100), Interest nvarchar(max), Memo nvarchar(max), Introduction nvarchar(max), RuleRead nvarchar(max),
+  Website nvarchar(255), BirthDay datetime, ContactDate datetime, CreateDate datetime DEFAULT (getdate()), Region varchar(50) DEFAULT (''), RegionText nvarchar(100),
+  Industry varchar(50) DEFAULT (''), IndustryText nvarchar(100), Interest nvarchar(max), Memo nvarchar(max), Introduction nvarchar(max), RuleRead nvarchar(max),
   RuleReadText nvarchar(max), RuleWrite nvarchar(max), RuleWriteText nvarchar(max), Censor bit DEFAULT ((1))
 );
 GO

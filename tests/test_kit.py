@@ -68,7 +68,7 @@ def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
     r = postback(admin, base + K + 'AddressPost.aspx?id=%d' % uid, {'FormView1$tbxTrueName': '孙七', 'FormView1$tbxMobilePhone': '138',
                                                                      'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料修改成功' in text(r)
-    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', None), (None, 'admin', '420300')]
+    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', ''), (None, 'admin', '420300')]
     assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='孙七') == '孙七'
     assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='无此人') == ''
     assert page_method(admin, base + 'App/AddressPost.aspx/getItem', prefixText='ls', count=5) == ['李四']
@@ -82,7 +82,7 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     r = postback(admin, base + 'App/Address.aspx', {'tbx_Keyword': 'ls', 'btnSearch': '搜索'})
     assert '当前有1个联系人' in text(r) and '李四' in r.text
     target = re.findall(r"__doPostBack\(&#39;([^&]*lbtDeleteAll)", r.text)[0]
-    r = postback(admin, base + 'App/Address.aspx', {'GridView1$ctl02$cbxCheck': 'on', '__EVENTTARGET': target})
+    r = again(admin, r, tbx_Keyword='ls', __EVENTTARGET=target, **{'GridView1$ctl02$cbxCheck': 'on'})
     assert '当前有0个联系人' in text(r) and not sql("SELECT 1 FROM system_Address WHERE TrueName = '李四'")
     assert {'name': '客户', 'code': '0001', 'total': 2} in page_data(admin, base + K + 'Address.aspx/getKinds')['data']
     assert [a['trueName'] for a in page_data(admin, base + K + 'Address.aspx/search', search='sq')['data']] == ['孙七']
