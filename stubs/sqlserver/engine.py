@@ -94,7 +94,8 @@ class Session:
         c.create_function('scope_identity', 0, lambda: self.identity)
         c.create_function('object_id', -1, self.object_id)
         c.create_function('tsql_norm_bit', 1, lambda v: funcs.to_bit(v) if isinstance(v, str) and v.strip().lower() in ('true', 'false', '1', '0', '') else v)
-        c.create_function('tsql_norm_dt', 1, lambda v: funcs.norm_dt_text(v) or v)
+        # text into a datetime column: a date is kept in canonical form, text that is no date is refused (error 241, as SQL Server)
+        c.create_function('tsql_norm_dt', 1, funcs._wrap(lambda v: funcs.norm_dt_text(v) or (funcs.dt_arg(v) and v if isinstance(v, str) and v.strip() else v)))
         c.create_function('tsql_norm_int', 1, lambda v: (0 if v.strip() == '' else int(v.strip()) if re.match(r'^\s*-?\d+\s*$', v) else v) if isinstance(v, str) else v)
         self.identity, self.rowcount, self.trancount, self.nocount = None, 0, 0, False
         self.events, self.quiet, self.fver, self.text = [], 0, -1, ''
