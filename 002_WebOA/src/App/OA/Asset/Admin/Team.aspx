@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebOA.App.OA.Asset.Admin.Team" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><meta charset="utf-8" /><title>资产状态设置</title></head>
+<head runat="server"><meta charset="utf-8" /><title>资产状态设置</title><script>function pick(v, t) { parent.popup(window, '选择用户', '../../../Common/SelectUser.aspx', ['FormView1_' + v, 'FormView1_' + t]); return false; }</script></head>
 <body>
 <form id="form1" runat="server">
     <asp:TreeView ID="TreeView1" runat="server" />
@@ -16,9 +16,9 @@
         <EditItemTemplate>
             <asp:TextBox ID="NameTextBox" runat="server" Text='<%# Bind("Name") %>' OnInit="NameTextBox_Init" />
             <asp:TextBox ID="OrderNoTextBox" runat="server" Text='<%# Bind("OrderNo") %>' />
-            <asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="Readonly_Init" />
-            <asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="Readonly_Init" />
-            <asp:HiddenField ID="hdfManage" runat="server" Value='<%# Bind("RuleManage") %>' /><asp:TextBox ID="tbxManage" runat="server" Text='<%# Bind("RuleManageText") %>' OnInit="Readonly_Init" />
+            读者<asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfRead', 'tbxRead')">选择…</a>
+            作者<asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfWrite', 'tbxWrite')">选择…</a>
+            管理者<asp:HiddenField ID="hdfManage" runat="server" Value='<%# Bind("RuleManage") %>' /><asp:TextBox ID="tbxManage" runat="server" Text='<%# Bind("RuleManageText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfManage', 'tbxManage')">选择…</a>
             <asp:CheckBox ID="cbx_Censor" runat="server" Checked='<%# Bind("Censor") %>' Text="启用" />
             <asp:LinkButton ID="UpdateButton" runat="server" CommandName="Update" Text="保存" />
             <asp:LinkButton ID="CancelButton" runat="server" CommandName="Cancel" Text="取消" CausesValidation="false" />
@@ -26,9 +26,9 @@
         <InsertItemTemplate>
             <asp:TextBox ID="NameTextBox" runat="server" Text='<%# Bind("Name") %>' OnInit="NameTextBox_Init" />
             <asp:TextBox ID="OrderNoTextBox" runat="server" Text='<%# Bind("OrderNo") %>' OnInit="OrderNoTextBox_Init" />
-            <asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="Readonly_Init" />
-            <asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="Readonly_Init" />
-            <asp:HiddenField ID="hdfManage" runat="server" Value='<%# Bind("RuleManage") %>' /><asp:TextBox ID="tbxManage" runat="server" Text='<%# Bind("RuleManageText") %>' OnInit="Readonly_Init" />
+            读者<asp:HiddenField ID="hdfRead" runat="server" Value='<%# Bind("RuleRead") %>' /><asp:TextBox ID="tbxRead" runat="server" Text='<%# Bind("RuleReadText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfRead', 'tbxRead')">选择…</a>
+            作者<asp:HiddenField ID="hdfWrite" runat="server" Value='<%# Bind("RuleWrite") %>' /><asp:TextBox ID="tbxWrite" runat="server" Text='<%# Bind("RuleWriteText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfWrite', 'tbxWrite')">选择…</a>
+            管理者<asp:HiddenField ID="hdfManage" runat="server" Value='<%# Bind("RuleManage") %>' /><asp:TextBox ID="tbxManage" runat="server" Text='<%# Bind("RuleManageText") %>' OnInit="Readonly_Init" /><a href="#" onclick="return pick('hdfManage', 'tbxManage')">选择…</a>
             <asp:CheckBox ID="cbx_Censor" runat="server" Checked='<%# Bind("Censor") %>' OnInit="cbx_Censor_Init" Text="启用" />
             <asp:LinkButton ID="InsertChild" runat="server" CommandName="Insert" Text="增加下级" />
             <asp:LinkButton ID="InsertButton" runat="server" OnClick="InsertButton_Click" Text="增加一级" />
