@@ -247,3 +247,13 @@ def test_w3_10_partner_member_buttons_wait_for_a_group(admin, base):
 def test_w3_8_mobile_ledger_of_an_empty_period(admin, base):
     got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='1990-01-01', date2='1990-12-31', key=''))
     assert [(m['Date'], m['Name']) for m in got] == [('合计：', '0(余额)')]
+
+
+def test_w3_4_contact_of_the_new_form_on_the_old_list_and_w3_8_mistyped_date_refused(admin, base, sql):
+    r = postback(admin, base + K + 'AddressPost.aspx', {'FormView1$tbxTrueName': '钱九', 'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
+    assert '当前联系人资料添加成功' in text(r)
+    for key in ('钱九', 'qj'):
+        assert '钱九' in postback(admin, base + 'App/Address.aspx', {'tbx_Keyword': key, 'btnSearch': '搜索'}).text
+    r = admin.post(base + 'App/m_Money.aspx/setMoney', json=dict(Id='', Date='2026-12-0x', Name='错日', Income='1', Payout='0', Description=''))
+    assert 'Conversion failed' in r.json()['Message'] and not sql("SELECT 1 FROM system_Money WHERE Name = '错日'")
+    assert admin.get(base + K + 'money.aspx').status_code == 200

@@ -161,6 +161,13 @@ def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
                                              'FormView1$cbx_Censor': 'on', 'FormView1$InsertButton': '保存'})
     assert '成功：当前文档添加成功！' in r.text
     assert sql("SELECT Id, Kind, AddresserText, File0Name, Censor FROM system_Help WHERE Subject = '怎样登录'") == [(int(up['data'][0]['id']), code, '系统管理员', '说明.txt', 1)]
+    doc = up['data'][0]['id']
+    r = admin.get(url + 'Post.aspx?mode=edit&id=' + doc)  # lists the attachments, and uploads go to this document
+    assert '"fileName":"说明.txt"' in r.text and 'name="hdfId" value="%s"' % doc in r.text
+    body = re.search(r'name="FormView1\$tbxBody"[^>]*>\r?\n?([^<]*)</textarea>', r.text).group(1)  # as a browser reads it
+    post(admin, url + 'Post.aspx?mode=edit&id=' + doc, r, **{'FormView1$ddl_Kind': code, 'FormView1$tbx_Subject': '怎样登录', 'FormView1$tbxBody': body,
+                                                            'FormView1$UpdateButton': '保存'})
+    assert sql("SELECT Body FROM system_Help WHERE Id = ?", int(doc)) == [('输入账号',)]
     assert '怎样登录' in admin.get(url + 'List.aspx').text
     assert admin.get(url + 'File.ashx', params={'id': up['data'][0]['id'], 'fid': 0, 'down': 1}).content == b'help text'
 
