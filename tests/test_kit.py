@@ -68,7 +68,7 @@ def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
     r = postback(admin, base + K + 'AddressPost.aspx?id=%d' % uid, {'FormView1$tbxTrueName': '孙七', 'FormView1$tbxMobilePhone': '138',
                                                                      'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料修改成功' in text(r)
-    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', None), (None, 'admin', '420300')]
+    assert sql("SELECT MobilePhone, RuleWrite, Region FROM system_Address WHERE TrueName IN ('孙七', '李四') ORDER BY TrueName") == [('138', 'admin', ''), (None, 'admin', '420300')]
     assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='孙七') == '孙七'
     assert page_data(admin, base + K + 'AddressPost.aspx/Check', field='TrueName', value='无此人') == ''
     assert page_method(admin, base + 'App/AddressPost.aspx/getItem', prefixText='ls', count=5) == ['李四']
@@ -82,7 +82,7 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     r = postback(admin, base + 'App/Address.aspx', {'tbx_Keyword': 'ls', 'btnSearch': '搜索'})
     assert '当前有1个联系人' in text(r) and '李四' in r.text
     target = re.findall(r"__doPostBack\(&#39;([^&]*lbtDeleteAll)", r.text)[0]
-    r = postback(admin, base + 'App/Address.aspx', {'GridView1$ctl02$cbxCheck': 'on', '__EVENTTARGET': target})
+    r = again(admin, r, tbx_Keyword='ls', __EVENTTARGET=target, **{'GridView1$ctl02$cbxCheck': 'on'})
     assert '当前有0个联系人' in text(r) and not sql("SELECT 1 FROM system_Address WHERE TrueName = '李四'")
     assert {'name': '客户', 'code': '0001', 'total': 2} in page_data(admin, base + K + 'Address.aspx/getKinds')['data']
     assert [a['trueName'] for a in page_data(admin, base + K + 'Address.aspx/search', search='sq')['data']] == ['孙七']
@@ -247,3 +247,13 @@ def test_w3_10_partner_member_buttons_wait_for_a_group(admin, base):
 def test_w3_8_mobile_ledger_of_an_empty_period(admin, base):
     got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='1990-01-01', date2='1990-12-31', key=''))
     assert [(m['Date'], m['Name']) for m in got] == [('合计：', '0(余额)')]
+
+
+def test_w3_4_contact_of_the_new_form_on_the_old_list_and_w3_8_mistyped_date_refused(admin, base, sql):
+    r = postback(admin, base + K + 'AddressPost.aspx', {'FormView1$tbxTrueName': '钱九', 'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
+    assert '当前联系人资料添加成功' in text(r)
+    for key in ('钱九', 'qj'):
+        assert '钱九' in postback(admin, base + 'App/Address.aspx', {'tbx_Keyword': key, 'btnSearch': '搜索'}).text
+    r = admin.post(base + 'App/m_Money.aspx/setMoney', json=dict(Id='', Date='2026-12-0x', Name='错日', Income='1', Payout='0', Description=''))
+    assert 'Conversion failed' in r.json()['Message'] and not sql("SELECT 1 FROM system_Money WHERE Name = '错日'")
+    assert admin.get(base + K + 'money.aspx').status_code == 200
