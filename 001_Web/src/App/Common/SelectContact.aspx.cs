@@ -64,8 +64,9 @@ namespace Web.App.Common
             {
                 str = "Select UserId,TrueName,CompanyName From system_Address Where (TrueName LIKE '%' + @Keyword + '%' OR dbo.GetSpell(TrueName) LIKE '%' + @Keyword + '%')";
             }
-            str = str+" AND ("+Lib.MyRule("RuleRead",User.Identity.Name,2)+" OR (RuleWrite = '"+User.Identity.Name+"')) Order By TrueName";
+            str = str+" AND ("+Lib.MyRule("RuleRead",User.Identity.Name,2)+" OR (RuleWrite = @RuleWriteUser)) Order By TrueName";
             SqlCommand cmd = new SqlCommand(str, conn);
+            cmd.Parameters.AddWithValue("@RuleWriteUser", User.Identity.Name);
             cmd.Parameters.AddWithValue("@Kind", parentNode.Value);
             cmd.Parameters.AddWithValue("@Keyword", tbx_Keyword.Text.Trim());
             try
@@ -145,7 +146,7 @@ namespace Web.App.Common
         //获取联系人分类
         public static string getKind()
         {
-            string data = Lib.ToJson(Lib.GetTable("system_AddressKind", "Replicate('　',Len([Code])/4-1)+[Name] as name,code,(SELECT COUNT(*) FROM system_Address WHERE Kind = system_AddressKind.Code AND ("+Lib.MyRule("RuleRead",HttpContext.Current.User.Identity.Name,2)+" OR RuleWrite = '"+HttpContext.Current.User.Identity.Name+"')) AS total"," Censor = 1 ORDER BY Code"));
+            string data = Lib.ToJson(Lib.GetTable("system_AddressKind", "Replicate('　',Len([Code])/4-1)+[Name] as name,code,(SELECT COUNT(*) FROM system_Address WHERE Kind = system_AddressKind.Code AND ("+Lib.MyRule("RuleRead",HttpContext.Current.User.Identity.Name,2)+" OR RuleWrite = '"+HttpContext.Current.User.Identity.Name.Replace("'", "''")+"')) AS total"," Censor = 1 ORDER BY Code"));
             return "{\"data\":" + data + ",\"error\":\"\"}";
         }
         [WebMethod]
