@@ -63,10 +63,11 @@ namespace Web.App.Common
             {
                 str = "Select PrivateEmail,TrueName From system_Address Where LEN(PrivateEmail) > 0 AND  (TrueName LIKE '%' + @Keyword + '%' OR PrivateEmail LIKE '%' + @Keyword + '%')";
             }
-            str = str + " AND (" + Lib.MyRule("RuleRead", User.Identity.Name, 2) + " OR (RuleWrite = '" + User.Identity.Name + "')) Order By TrueName";
+            str = str + " AND (" + Lib.MyRule("RuleRead", User.Identity.Name, 2) + " OR (RuleWrite = @RuleWrite)) Order By TrueName";
             SqlCommand cmd = new SqlCommand(str, conn);
             cmd.Parameters.AddWithValue("@Kind", parentNode.Value);
             cmd.Parameters.AddWithValue("@Keyword", tbx_Keyword.Text.Trim());
+            cmd.Parameters.AddWithValue("@RuleWrite", User.Identity.Name);
             try
             {
                 if (conn.State != ConnectionState.Open) conn.Open();
