@@ -33,7 +33,6 @@ namespace Web.App.Common
             Response.Cache.SetNoStore();
 
             tbx_Keyword.Focus();
-            if (!IsPostBack)
             {
                 FormsIdentity id = HttpContext.Current.User.Identity as FormsIdentity;
                 FormsAuthenticationTicket ticket = id.Ticket;
@@ -44,6 +43,9 @@ namespace Web.App.Common
                     this.Mass = true;
                 }
             
+            }
+            if (!IsPostBack)
+            {
                 PopulateUserTeam(TreeView1.Nodes[0]);
                 PopulateUserKind(TreeView2.Nodes[0]);
             }
