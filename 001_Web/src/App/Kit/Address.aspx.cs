@@ -66,7 +66,7 @@ namespace Web.App.Kit
 
         protected void SqlDataSource1_Init(object sender, EventArgs e)
         {
-            SqlDataSource1.SelectCommand += " AND (" + Lib.MyRule("system_Address.RuleRead", User.Identity.Name, 0) + " OR (system_Address.RuleWrite = '" + User.Identity.Name + "')) ORDER BY system_Address.TrueName";
+            SqlDataSource1.SelectCommand += " AND (" + Lib.MyRule("system_Address.RuleRead", User.Identity.Name, 0) + " OR (system_Address.RuleWrite = '" + User.Identity.Name.Replace("'", "''") + "')) ORDER BY system_Address.TrueName";
         }
 
         //{*每页显示数*}
@@ -118,7 +118,7 @@ namespace Web.App.Kit
         public static string getKinds()
         {
             //读取分类信息
-            string json = Lib.ToJson(Lib.GetTable("system_AddressKind", "Replicate('　',Len([Code])/4-1)+[Name] as name,code,(SELECT COUNT(*) FROM system_Address WHERE Kind = system_AddressKind.Code AND (" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name + "')) AS total", " Censor = 1 ORDER BY Code"));
+            string json = Lib.ToJson(Lib.GetTable("system_AddressKind", "Replicate('　',Len([Code])/4-1)+[Name] as name,code,(SELECT COUNT(*) FROM system_Address WHERE Kind = system_AddressKind.Code AND (" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "')) AS total", " Censor = 1 ORDER BY Code"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
 
@@ -126,7 +126,7 @@ namespace Web.App.Kit
         [System.Web.Services.WebMethod]
         public static string getList(string kind)
         {
-            string json = Lib.ToJson(Lib.GetTable("system_Address", "userId AS id,trueName,mobilePhone,telephone,stationText,companyName,DATEDIFF(day,ContactDate,getdate()) AS days,kind", "(" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name + "') AND Kind = '" + Convert.ToString(kind).Replace("'", "''") + "' ORDER BY TrueName"));
+            string json = Lib.ToJson(Lib.GetTable("system_Address", "userId AS id,trueName,mobilePhone,telephone,stationText,companyName,DATEDIFF(day,ContactDate,getdate()) AS days,kind", "(" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "') AND Kind = '" + Convert.ToString(kind).Replace("'", "''") + "' ORDER BY TrueName"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
 
@@ -137,7 +137,7 @@ namespace Web.App.Kit
             search = Convert.ToString(search).Replace("'", "''");
             string from = "system_Address";
             string column = "userId AS id,trueName,mobilePhone,telephone,stationText,companyName,DATEDIFF(day,ContactDate,getdate()) AS days,kind";
-            string where = "(" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name + "') AND (trueName LIKE '%" + search + "%' OR dbo.GetSpell(trueName) LIKE '%" + search + "%' OR companyName LIKE '%" + search + "%' OR dbo.GetSpell(companyName) LIKE '%" + search + "%') ORDER BY TrueName";
+            string where = "(" + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR RuleWrite = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "') AND (trueName LIKE '%" + search + "%' OR dbo.GetSpell(trueName) LIKE '%" + search + "%' OR companyName LIKE '%" + search + "%' OR dbo.GetSpell(companyName) LIKE '%" + search + "%') ORDER BY TrueName";
             string json = Lib.ToJson(Lib.GetTable(from, column, where));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
