@@ -27,6 +27,10 @@ namespace Web.App.Kit
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (IsPostBack && Calendar1.VisibleDate != DateTime.MinValue)
+            {
+                dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + Calendar1.VisibleDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            }
         }
 
         protected void Menu1_MenuItemClick(object sender, MenuEventArgs e)
@@ -117,7 +121,7 @@ namespace Web.App.Kit
             SqlDataSource2.SelectParameters.UpdateValues(Context, SqlDataSource2);
             SqlDataSource2.FilterParameters.UpdateValues(Context, SqlDataSource2);
             GridView2.DataBind();
-            ltlTip.Text = "·任务“" + e.Keys["Name"].ToString() + "”删除成功！";
+            ltlTip.Text = "·任务“" + HttpUtility.HtmlEncode(e.Keys["Name"].ToString()) + "”删除成功！";
         }
         protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
         {
@@ -234,7 +238,7 @@ namespace Web.App.Kit
         }
         protected void Calendar1_VisibleMonthChanged(object sender, MonthChangedEventArgs e)
         {
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND Station = '" + SqlText(User.Identity.Name) + "' AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
             Calendar1.VisibleDate = e.NewDate;
         }
         protected void SqlDataSource2_Init(object sender, EventArgs e)
