@@ -191,7 +191,7 @@ namespace Web.App.Kit
                     {
                         if (item.Key == "id")
                         {
-                            whereSql = "Id = '" + Convert.ToString(item.Value).Replace("'", "''") + "'";
+                            whereSql = "Id = '" + Convert.ToString(item.Value).Replace("'", "''") + "' AND (station = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' OR " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + ")";
                         }
                         else
                         {
@@ -223,7 +223,7 @@ namespace Web.App.Kit
             try
             {
                 Dictionary<string, object> dic = jsSerializer.Deserialize<Dictionary<string, object>>(json);
-                string whereSql = "Id = '" + dic["id"].ToString().Replace("'", "''") + "'";
+                string whereSql = "Id = '" + dic["id"].ToString().Replace("'", "''") + "' AND (station = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' OR " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + ")";
                 string orderId = dic["orderId"].ToString();
                 string comment = dic["comment"].ToString();
                 string setSql = "OrderId = '" + orderId.Replace("'", "''") + "',Comment = '" + comment.Replace("'", "''") + "'";
