@@ -55,7 +55,7 @@ namespace Web.App.Kit
                 }
                 #endregion
             }
-            else if (context.Session["system_UserDetail_ImageType"] != null)
+            else if (context.Session["system_UserDetail_ImageType"] != null && !Convert.IsDBNull(context.Session["system_UserDetail_ImageType"]))
             {
                 context.Response.ContentType = (string)context.Session["system_UserDetail_ImageType"];
                 context.Response.BinaryWrite((byte[])context.Session["system_UserDetail_Image"]);
