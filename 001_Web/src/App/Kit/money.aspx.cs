@@ -190,7 +190,7 @@ namespace Web.App.Kit
                 var dic = jsSerializer.Deserialize<Dictionary<string, object>>(json);
                 foreach (KeyValuePair<string, object> kvp in dic)
                 {
-                    if (!Regex.IsMatch(kvp.Key, "^[A-Za-z0-9_]+$"))
+                    if (!Regex.IsMatch(kvp.Key, "^(id|date|name|description|income|payout)$", RegexOptions.IgnoreCase))
                     {
                         return "{\"data\":\"\",\"error\":\"数据保存失败！\"}";
                     }
