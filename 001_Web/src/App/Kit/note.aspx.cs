@@ -61,7 +61,7 @@ namespace Web.App.Kit
                 var setField = "";
                 foreach (KeyValuePair<string, object> kvp in dic)
                 {
-                    if (!Regex.IsMatch(kvp.Key, "^[A-Za-z0-9_]+$"))
+                    if (!Regex.IsMatch(kvp.Key, "^note[0-9]$", RegexOptions.IgnoreCase))
                     {
                         return "{\"data\":\"\",\"error\":\"数据保存失败！\"}";
                     }
