@@ -102,7 +102,7 @@ namespace Web.App.Sys.Help
         {
             //获取父节点的Id，从树状表选择的节点中获取
             string strCodeUpLevel = "0";
-            strCodeUpLevel = TreeView1.SelectedNode.Target;
+            if (TreeView1.SelectedNode != null) strCodeUpLevel = TreeView1.SelectedNode.Target;
             SqlDataSource1.InsertParameters["ParentId"].DefaultValue = strCodeUpLevel;
 
             //获取生成从节点值算法参数：父节点code值strCodeUpLevel
