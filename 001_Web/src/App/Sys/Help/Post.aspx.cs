@@ -40,12 +40,20 @@ namespace Web.App.Sys.Help
         {
             return value == null ? "" : value.Replace("'", "''");
         }
+        // 当前用户是否为文档发布人或种类管理者
+        private static bool CanModify(string id)
+        {
+            DataRow dr = Lib.GetFields("system_Help", "Addresser,Kind", "Id = '" + Sql(id) + "'");
+            if (dr == null) return false;
+            return string.Equals(dr["Addresser"].ToString(), HttpContext.Current.User.Identity.Name, StringComparison.OrdinalIgnoreCase) || InRuleManage(dr["Kind"].ToString());
+        }
         // 删除附件
         [WebMethod]
         public static bool DelFile(string id, string fid)
         {
             int f;
             if (!int.TryParse(fid, out f) || f < 0 || f > 9) return false;
+            if (!CanModify(id)) return false;
             return Lib.SetField("system_Help", "File" + f + " = NULL, File" + f + "Name = NULL, File" + f + "Type = NULL, File" + f + "Size = 0", "Id = '" + Sql(id) + "'");
         }
         [WebMethod]
@@ -185,7 +193,7 @@ namespace Web.App.Sys.Help
                     {
                         if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                         {
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + dr["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dr["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -204,11 +212,11 @@ namespace Web.App.Sys.Help
                             {
                                 file = "document.getElementById('Files').innerHTML =  ' 附件：';";
                             }
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                         else
                         {
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -318,6 +326,7 @@ namespace Web.App.Sys.Help
         {
             int f;
             if (!int.TryParse(fid, out f) || f < 0 || f > 9) return false;
+            if (!CanModify(id)) return false;
             return Lib.SetField("system_Help", "File" + f + " = NULL, File" + f + "Name = NULL, File" + f + "Type = NULL, File" + f + "Size = 0", "Id = '" + Sql(id) + "'");
         }
         [WebMethod]
@@ -352,7 +361,7 @@ namespace Web.App.Sys.Help
             }
             else
             {
-                if (Lib.SetField("system_Help", "kind = '" + Sql(kind) + "', subject = '" + Sql(subject) + "', body = '" + Sql(body) + "', censor = 1", "id = '" + Sql(id) + "'"))
+                if (CanModify(id) && Lib.SetField("system_Help", "kind = '" + Sql(kind) + "', subject = '" + Sql(subject) + "', body = '" + Sql(body) + "', censor = 1", "id = '" + Sql(id) + "'"))
                     res = "数据保存成功！";
                 else
                     err = "数据保存失败！";
