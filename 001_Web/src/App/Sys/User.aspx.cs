@@ -230,6 +230,7 @@ namespace Web.App.Sys
                         }
                         catch (Exception)
                         {
+                            Membership.DeleteUser(userName);
                             throw;
                         }
                     }
