@@ -17,6 +17,10 @@ namespace Web.App
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (Calendar1.VisibleDate != DateTime.MinValue)
+            {
+                dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + Calendar1.VisibleDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            }
         }
         protected void Menu1_MenuItemClick(object sender, MenuEventArgs e)
         {
@@ -254,10 +258,9 @@ namespace Web.App
         }
         protected void Calendar1_VisibleMonthChanged(object sender, MonthChangedEventArgs e)
         {
-            // Unlike the Init query, this filters on Station only, so after the month changes,
-            // tasks visible through RuleWrite alone are not marked. Setting VisibleDate is what
+            // This uses the same visibility filter as the Init query. Setting VisibleDate is what
             // actually moves the calendar to the chosen month.
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND Station = '" + User.Identity.Name.Replace("'", "''") + "' AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
             Calendar1.VisibleDate = e.NewDate;
         }
         protected void SqlDataSource2_Init(object sender, EventArgs e)
