@@ -25,6 +25,10 @@ namespace Web.App
 
         protected void FormView1_DataBound(object sender, System.EventArgs e)
         {
+            if (FormView1.DataItem == null)
+            {
+                return;
+            }
             Session["system_UserDetail_ImageType"] = ((System.Data.DataRowView)FormView1.DataItem)["ImageType"];
             Session["system_UserDetail_Image"] = ((System.Data.DataRowView)FormView1.DataItem)["Image"];
         }
