@@ -33,6 +33,8 @@ namespace Web.App
             dr[0] = "合计：";
             dr[2] = dt.Compute("SUM(Income)", "");
             dr[3] = dt.Compute("SUM(Payout)", "");
+            if (dr[2] == DBNull.Value) dr[2] = 0;
+            if (dr[3] == DBNull.Value) dr[3] = 0;
             dr[1] = (dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dr[2]) - Convert.ToInt32(dr[3])) + "(余额)";
             dt.Rows.Add(dr);
             return Lib.ToJson(dt);
