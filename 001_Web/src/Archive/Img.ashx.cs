@@ -103,7 +103,7 @@ namespace Web.Archive
                             //输出更新的通用图片
                             context.Response.ClearContent();
                             context.Response.ContentType = dr[1].ToString();
-                            context.Response.BinaryWrite(hiddenstr.GetBuffer());
+                            context.Response.BinaryWrite(hiddenstr.ToArray());
                         }
                     }
                 }
