@@ -80,7 +80,7 @@ namespace Web.Archive
                         {
                             iFiles++;
                             strBuffer += "<li>" + iFiles.ToString() + "</li>";
-                            strImgBuffer += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/img.ashx?id=" + HttpUtility.UrlEncode(archiveID) + "&fid=" + i + "&width=" + width + "\" title=\"" + dataRow["Subject"].ToString() + "\" alt=\"" + dataRow["File" + i + "Name"].ToString() + "\"/>";
+                            strImgBuffer += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/img.ashx?id=" + HttpUtility.UrlEncode(archiveID) + "&fid=" + i + "&width=" + width + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dataRow["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dataRow["File" + i + "Name"].ToString())) + "\"/>";
                         }
                     }
                     strBuffer += "</ul>";
@@ -100,11 +100,11 @@ namespace Web.Archive
                     strBuffer += "if (document.readyState == \"complete\") {";
                     strBuffer += "count=$(\"#banner_list img\").length;";
                     strBuffer += "$(\"#banner_list img:not(:first-child)\").hide();";
-                    strBuffer += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                    strBuffer += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                     strBuffer += "$(\"#banner li\").click(function() {";
                     strBuffer += "var i = $(this).text() - 1;";//获取Li元素内的值，即1，2，3，4
                     strBuffer += "n = i;if (i >= count) return;";
-                    strBuffer += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                    strBuffer += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                     strBuffer += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                     strBuffer += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                     strBuffer += "t = setInterval(\"showAuto()\", 4000);";
