@@ -110,7 +110,7 @@ namespace Web.Archive
                     }
                     string strImgUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/img.ashx?id=" + sqlDr["Id"].ToString() + "&fid=0&width=" + width + "&height=" + height;
 
-                    strEcho += "<a href=\"" + ToScriptHtml(strUrl) + "\" target=\"" + ToScriptHtml(target) + "\" title = \"" + sqlDr["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + strImgUrl + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                    strEcho += "<a href=\"" + ToScriptHtml(strUrl) + "\" target=\"" + ToScriptHtml(target) + "\" title = \"" + ToScriptHtml(sqlDr["Subject"].ToString()) + "\"><img src=\"" + strImgUrl + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                 }
                 strEcho += "</nobr></td><td id=Roll2></td></tr></table></div>";
                 context.Response.Write("document.write('" + strEcho + "');");
