@@ -95,7 +95,7 @@ namespace Web.Archive
                     {
                         urlBuffer.Append(((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/" + (string.IsNullOrEmpty(dt.Rows[i]["Team"].ToString()) ? url : dt.Rows[i]["Team"].ToString()) + "?kind=" + dt.Rows[i]["kind"].ToString() + "&id=" + dt.Rows[i]["Id"].ToString()));
                     }
-                    strBuffer.Append("<li><a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=" + dt.Rows[i]["Subject"].ToString() + " target=\"" + ToScriptHtml(target) + "\">" + dt.Rows[i]["Title"].ToString() + "</a></li>");
+                    strBuffer.Append("<li><a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=\"" + ToScriptHtml(dt.Rows[i]["Subject"].ToString()) + "\" target=\"" + ToScriptHtml(target) + "\">" + ToScriptHtml(dt.Rows[i]["Title"].ToString()) + "</a></li>");
                 }
                 strBuffer.Append("</ul>");
                 context.Response.Write("document.write('" + strBuffer + "');");
@@ -125,13 +125,17 @@ namespace Web.Archive
                         if (context.Request.UrlReferrer != null)
                         {
                             strPage = Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value;
+                            if (strPage.StartsWith("?"))
+                            {
+                                strPage = "&" + strPage.Substring(1);
+                            }
                         }
                         string strUrl = sqlDr["Url"].ToString();
                         if (string.IsNullOrEmpty(strUrl))
                         {
                             strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/" + (string.IsNullOrEmpty(sqlDr["Team"].ToString()) ? url : sqlDr["Team"].ToString()) + "?kind=" + sqlDr["kind"].ToString() + "&id=" + sqlDr["Id"].ToString() + strPage;
                         }
-                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + ToScriptHtml(strUrl) + "\" title=" + sqlDr["Subject"].ToString() + " target=\"" + ToScriptHtml(target) + "\">" + sqlDr["Title"].ToString() + "</a><br>');");
+                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + ToScriptHtml(strUrl) + "\" title=\"" + ToScriptHtml(sqlDr["Subject"].ToString()) + "\" target=\"" + ToScriptHtml(target) + "\">" + ToScriptHtml(sqlDr["Title"].ToString()) + "</a><br>');");
                     }
                     string strable = context.Request.UrlReferrer.ToString();
                     if (nvcQuery != null)
