@@ -92,11 +92,11 @@ namespace Web.Archive
                 }
                 if (width == 0)
                 {
-                    strBuffer.Append("<li>" + (Convert.ToInt32(dt.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=" + dt.Rows[i]["Subject"].ToString() + " target=\"" + ToScriptHtml(target) + "\">" + dt.Rows[i]["Title"].ToString() + "</a></li>");
+                    strBuffer.Append("<li>" + (Convert.ToInt32(dt.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=\"" + ToScriptHtml(dt.Rows[i]["Subject"].ToString()) + "\" target=\"" + ToScriptHtml(target) + "\">" + ToScriptHtml(dt.Rows[i]["Title"].ToString()) + "</a></li>");
                 }
                 else
                 {
-                    strBuffer.Append("<li>" + (Convert.ToInt32(dt.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + dt.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=" + dt.Rows[i]["Subject"].ToString() + " target=\"" + ToScriptHtml(target) + "\">" + dt.Rows[i]["Title"].ToString() + "</a></li>");
+                    strBuffer.Append("<li>" + (Convert.ToInt32(dt.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + dt.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + ToScriptHtml(urlBuffer.ToString()) + "\" title=\"" + ToScriptHtml(dt.Rows[i]["Subject"].ToString()) + "\" target=\"" + ToScriptHtml(target) + "\">" + ToScriptHtml(dt.Rows[i]["Title"].ToString()) + "</a></li>");
                 }
             }
             strBuffer.Append("</ul></div>");
