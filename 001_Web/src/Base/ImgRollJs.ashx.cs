@@ -106,7 +106,7 @@ namespace Web.Base
                             strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/" + (string.IsNullOrEmpty(dr["Team"].ToString()) ? url : dr["Team"].ToString()) + "?kind=" + dr["kind"].ToString() + "&id=" + dr["Id"].ToString();
                         }
                         string strImage = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + dr["Id"].ToString() + "&fid=0&width=" + width + "&height=" + height;
-                        str = str + "<a href=\"" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(target) + "\" title = \"" + dr["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + strImage + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                        str = str + "<a href=\"" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(target) + "\" title = \"" + AttributeValue(dr["Subject"].ToString()) + "\"><img src=\"" + strImage + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                     }
                     str += "</td><td id=Roll2></td></tr></table></div>";
                     context.Response.Write("document.write('" + str + "');");
