@@ -68,11 +68,11 @@ namespace Web.Base
                     int n = 0;
                     while (dr.Read())
                     {
-                        string strTitle = "<span style=color:orange;font-family:webdings>4</span>" + dr["Subject"].ToString();
+                        string strTitle = "<span style=color:orange;font-family:webdings>4</span>" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Subject"].ToString()));
                         string strUrl = dr["Url"].ToString();
                         if (!string.IsNullOrEmpty(dr["File0Name"].ToString()))
                         {
-                            strTitle = "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + dr["id"].ToString() + "&fid=0&width=" + width + "&height=" + height + "\" title=\"" + dr["Subject"].ToString() + "\">";
+                            strTitle = "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + dr["id"].ToString() + "&fid=0&width=" + width + "&height=" + height + "\" title=\"" + AttributeValue(dr["Subject"].ToString()) + "\">";
                         }
                         if (string.IsNullOrEmpty(strUrl))
                         {
@@ -80,7 +80,7 @@ namespace Web.Base
                         }
                         else
                         {
-                            context.Response.Write("document.write('<a href=" + strUrl + " title=" + dr["Subject"].ToString() + " target=\"" + AttributeValue(target) + "\">" + strTitle + "</a>');");
+                            context.Response.Write("document.write('<a href=\"" + AttributeValue(strUrl) + "\" title=\"" + AttributeValue(dr["Subject"].ToString()) + "\" target=\"" + AttributeValue(target) + "\">" + strTitle + "</a>');");
                         }
                         n++;
                         if (n % length == 0)
