@@ -77,7 +77,7 @@ namespace Web.Base
                         {
                             url.Append((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/" + (string.IsNullOrEmpty(list.Rows[i]["Team"].ToString()) ? this.url : list.Rows[i]["Team"].ToString()) + "?kind=" + list.Rows[i]["kind"].ToString() + "&id=" + list.Rows[i]["Id"].ToString());
                         }
-                        res.Append("<li><a href=\"" + Attr(url.ToString()) + "\" title=" + list.Rows[i]["Subject"].ToString() + " target=\"" + Attr(this.target) + "\">" + list.Rows[i]["Title"].ToString() + "</a></li>");
+                        res.Append("<li><a href=\"" + Attr(url.ToString()) + "\" title=\"" + Attr(list.Rows[i]["Subject"].ToString()) + "\" target=\"" + Attr(this.target) + "\">" + Attr(list.Rows[i]["Title"].ToString()) + "</a></li>");
                     }
                     res.Append("</ul>");
                     context.Response.Write("document.write('" + res + "');");
@@ -110,14 +110,14 @@ namespace Web.Base
                         if (context.Request.UrlReferrer != null)
                         {
                             //从列表页的URL提取现有分页信息，有则原样用在生成的列表标题的URL上，否则不加分页参数
-                            view = Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value;
+                            view = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value, @"^\?", "&");
                         }
                         string url = rd["Url"].ToString();
                         if (string.IsNullOrEmpty(url))
                         {
                             url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/" + (string.IsNullOrEmpty(rd["Team"].ToString()) ? this.url : rd["Team"].ToString()) + "?kind=" + rd["kind"].ToString() + "&id=" + rd["Id"].ToString() + view;
                         }
-                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + Attr(url) + "\" title=" + rd["Subject"].ToString() + " target=\"" + Attr(this.target) + "\">" + rd["Title"].ToString() + "</a><br>');");
+                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + Attr(url) + "\" title=\"" + Attr(rd["Subject"].ToString()) + "\" target=\"" + Attr(this.target) + "\">" + Attr(rd["Title"].ToString()) + "</a><br>');");
                     }
 
                     string formaction = context.Request.UrlReferrer.ToString();
@@ -141,8 +141,8 @@ namespace Web.Base
                     }
                     else
                     {
-                        context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(formaction, "page=([^&]*)", "page=1") + "\"><span style=font-family:webdings;font-size:larger>9</span></A>');");
-                        context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(formaction, "page=([^&]*)", "page=" + (this.page - 1)) + "\"><span style=font-family:webdings;font-size:larger>7</span></A>');");
+                        context.Response.Write("document.write('<A HREF=\"" + Attr(Regex.Replace(formaction, "page=([^&]*)", "page=1")) + "\"><span style=font-family:webdings;font-size:larger>9</span></A>');");
+                        context.Response.Write("document.write('<A HREF=\"" + Attr(Regex.Replace(formaction, "page=([^&]*)", "page=" + (this.page - 1))) + "\"><span style=font-family:webdings;font-size:larger>7</span></A>');");
                     }
                     context.Response.Write("document.write('" + count + "条 第" + this.page + "页/共" + pagecount + "页');");
                     context.Response.Write("document.write(' ');");
@@ -153,8 +153,8 @@ namespace Web.Base
                     }
                     else
                     {
-                        context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(formaction, "page=([^&]*)", "page=" + (this.page + 1)) + "\"><span style=font-family:webdings;font-size:larger>8</span></A>');");
-                        context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(formaction, "page=([^&]*)", "page=" + pagecount) + "\"><span style=font-family:webdings;font-size:larger>:</span></A>');");
+                        context.Response.Write("document.write('<A HREF=\"" + Attr(Regex.Replace(formaction, "page=([^&]*)", "page=" + (this.page + 1))) + "\"><span style=font-family:webdings;font-size:larger>8</span></A>');");
+                        context.Response.Write("document.write('<A HREF=\"" + Attr(Regex.Replace(formaction, "page=([^&]*)", "page=" + pagecount)) + "\"><span style=font-family:webdings;font-size:larger>:</span></A>');");
                     }
                     context.Response.Write("document.write('</div>');");
                 }
