@@ -51,7 +51,7 @@ namespace Web.Base
                         {
                             url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Base/View.aspx?kind=" + rd["kind"].ToString() + "&id=" + rd["Id"].ToString();
                         }
-                        res += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + Attr(url) + "\" target=\"" + Attr(this.target) + "\">" + rd["Subject"].ToString().Replace("'", "\"") + "</a>&nbsp;');";
+                        res += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + Attr(url) + "\" target=\"" + Attr(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(rd["Subject"].ToString())) + "</a>&nbsp;');";
                     }
                     context.Response.Write(res + "document.write('</marquee>');");
                 }
