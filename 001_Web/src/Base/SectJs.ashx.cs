@@ -79,11 +79,11 @@ namespace Web.Base
                     string mark = Convert.ToInt32(list.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>";
                     if (this.width == 0)
                     {
-                        builder.Append("<li>" + mark + "<a href=\"" + Attr(url.ToString()) + "\" title=" + list.Rows[i]["Subject"].ToString() + " target=\"" + Attr(this.target) + "\">" + list.Rows[i]["Title"].ToString() + "</a></li>");
+                        builder.Append("<li>" + mark + "<a href=\"" + Attr(url.ToString()) + "\" title=\"" + Attr(list.Rows[i]["Subject"].ToString()) + "\" target=\"" + Attr(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(list.Rows[i]["Title"].ToString())) + "</a></li>");
                     }
                     else
                     {
-                        builder.Append("<li>" + mark + "<span class=\"box-date\">" + list.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + Attr(url.ToString()) + "\" title=" + list.Rows[i]["Subject"].ToString() + " target=\"" + Attr(this.target) + "\">" + list.Rows[i]["Title"].ToString() + "</a></li>");
+                        builder.Append("<li>" + mark + "<span class=\"box-date\">" + list.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + Attr(url.ToString()) + "\" title=\"" + Attr(list.Rows[i]["Subject"].ToString()) + "\" target=\"" + Attr(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(list.Rows[i]["Title"].ToString())) + "</a></li>");
                     }
                 }
                 builder.Append("</ul></div>");
