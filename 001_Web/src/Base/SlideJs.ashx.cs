@@ -94,7 +94,7 @@ namespace Web.Base
                             {
                                 afl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/" + this.url + "?kind=" + rd["kind"].ToString() + "&id=" + rd["Id"].ToString();
                             }
-                            tempav += "<a href=\"" + Attr(afl) + "\" target=\"" + Attr(this.target) + "\"><img src=\"" + af + "\" title=\"" + rd["Subject"].ToString() + "\" alt=\"" + rd["Title"].ToString() + "\"/></a>";
+                            tempav += "<a href=\"" + Attr(afl) + "\" target=\"" + Attr(this.target) + "\"><img src=\"" + af + "\" title=\"" + Attr(rd["Subject"].ToString()) + "\" alt=\"" + Attr(rd["Title"].ToString()) + "\"/></a>";
                         }
                         css += "</ul>";
                         css += "<div id=\"banner_list\">";
@@ -113,12 +113,12 @@ namespace Web.Base
                         css += "if (document.readyState == \"complete\") {";
                         css += "count=$(\"#banner_list a\").length;";
                         css += "$(\"#banner_list a:not(:first-child)\").hide();";
-                        css += "$(\"#banner_info\").html($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
+                        css += "$(\"#banner_info\").text($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
                         css += "$(\"#banner_info\").click(function(){window.open($(\"#banner_list a:first-child\").attr(\"href\"), \"_blank\");});";
                         css += "$(\"#banner li\").click(function() {";
                         css += "var i = $(this).text() - 1;";//获取Li元素内的值，即1，2，3，4
                         css += "n = i;if (i >= count) return;";
-                        css += "$(\"#banner_info\").html($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
+                        css += "$(\"#banner_info\").text($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
                         css += "$(\"#banner_info\").unbind().click(function(){window.open($(\"#banner_list a\").eq(i).attr(\"href\"), \"_blank\");});";
                         css += "$(\"#banner_list a\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         css += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
