@@ -23,7 +23,7 @@ namespace Web.Base
                         System.Data.DataRow dr = Lib.GetFields("Web_Base", "Subject,Body", "Id = '" + id + "' AND Censor = 1");
                         if (dr != null)
                         {
-                            StringBuilder qaxm = new StringBuilder("<div class=\"box-head\"><div class=\"box-icon\">&nbsp;</div>" + dr["Subject"] + "</div>");
+                            StringBuilder qaxm = new StringBuilder("<div class=\"box-head\"><div class=\"box-icon\">&nbsp;</div>" + dr["Subject"].ToString().Replace("\\", "\\\\").Replace("'", "\\'") + "</div>");
                             qaxm.Append("<div class=\"box-body\">" + dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "</div>");
                             context.Response.Write("document.write('<div class=\"box\">" + qaxm + "</div>');");
                         }
