@@ -39,7 +39,7 @@ namespace Web.Info
                     if (MyRow != null && MyRow[1].ToString().StartsWith("image/"))
                     {
                         Input = new Bitmap(new MemoryStream((byte[])MyRow[0]));
-                        if ((width == 0 && height == 0) || (width >= Input.Width && height >= Input.Height))
+                        if ((width == 0 && height == 0) || ((width == 0 || width >= Input.Width) && (height == 0 || height >= Input.Height)))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = MyRow[1].ToString();
