@@ -58,7 +58,7 @@ namespace Web.Info
                             {
                                 n++;
                                 MyText += "<li>" + n.ToString() + "</li>";
-                                MyInfo += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/img.ashx?id=" + ID + "&fid=" + i + "&width=" + width + "\" title=\"" + MyRow["Subject"].ToString() + "\" alt=\"" + MyRow["File" + i + "Name"].ToString() + "\"/>";
+                                MyInfo += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/img.ashx?id=" + ID + "&fid=" + i + "&width=" + width + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(MyRow["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(MyRow["File" + i + "Name"].ToString())) + "\"/>";
                             }
                         }
                         MyText += "</ul>";
@@ -76,11 +76,11 @@ namespace Web.Info
                         MyText += "if (document.readyState == \"complete\") {";//防止加载延迟造成数据没有读取完成
                         MyText += "count=$(\"#banner_list img\").length;";
                         MyText += "$(\"#banner_list img:not(:first-child)\").hide();";
-                        MyText += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                        MyText += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                         MyText += "$(\"#banner li\").click(function() {";
                         MyText += "var i = $(this).text() - 1;";
                         MyText += "n = i;if (i >= count) return;";
-                        MyText += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                        MyText += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                         MyText += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         MyText += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                         MyText += "t = setInterval(\"showAuto()\", 4000);";
