@@ -36,7 +36,7 @@ namespace Web.Info
                     {
                         string MyURL = MyData["Url"].ToString();
                         if (string.IsNullOrEmpty(MyURL)) { MyURL = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/view.aspx?kind=" + MyData["kind"].ToString() + "&id=" + MyData["Id"].ToString(); }
-                        MyText += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=" + MyURL + " target=\"" + EncodeAttribute(target) + "\">" + MyData["Subject"].ToString().Replace("'", "\"") + "</a>&nbsp;');";
+                        MyText += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + EncodeAttribute(MyURL) + "\" target=\"" + EncodeAttribute(target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(MyData["Subject"].ToString())) + "</a>&nbsp;');";
                     }
                     context.Response.Write(MyText + "document.write('</marquee>');");//滚动客户区
                 }
