@@ -62,7 +62,7 @@ namespace Web.Info
                         {
                             MyURL.Append((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/info/" + (string.IsNullOrEmpty(MyRows.Rows[i]["Team"].ToString()) ? EncodeAttribute(url) : MyRows.Rows[i]["Team"].ToString()) + "?kind=" + MyRows.Rows[i]["kind"].ToString() + "&id=" + MyRows.Rows[i]["Id"].ToString());
                         }
-                        MyBuilder.Append("<li><a href=\"" + MyURL + "\" title=" + MyRows.Rows[i]["Subject"].ToString() + " target=\"" + EncodeAttribute(target) + "\">" + MyRows.Rows[i]["Title"].ToString() + "</a></li>");
+                        MyBuilder.Append("<li><a href=\"" + MyURL + "\" title=\"" + EncodeAttribute(MyRows.Rows[i]["Subject"].ToString()) + "\" target=\"" + EncodeAttribute(target) + "\">" + EncodeAttribute(MyRows.Rows[i]["Title"].ToString()) + "</a></li>");
                     }
                     MyBuilder.Append("</ul>");
                     context.Response.Write("document.write('" + MyBuilder + "');");
@@ -88,8 +88,8 @@ namespace Web.Info
                                 ms = Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value;
                             }
                             string MyURL = MyData["Url"].ToString();
-                            if (string.IsNullOrEmpty(MyURL)) { MyURL = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/" + (string.IsNullOrEmpty(MyData["Team"].ToString()) ? EncodeAttribute(url) : MyData["Team"].ToString()) + "?kind=" + MyData["kind"].ToString() + "&id=" + MyData["Id"].ToString() + ms; }
-                            context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + MyURL + "\" title=" + MyData["Subject"].ToString() + " target=\"" + EncodeAttribute(target) + "\">" + MyData["Title"].ToString() + "</a><br>');");
+                            if (string.IsNullOrEmpty(MyURL)) { MyURL = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/" + (string.IsNullOrEmpty(MyData["Team"].ToString()) ? url : MyData["Team"].ToString()) + "?kind=" + MyData["kind"].ToString() + "&id=" + MyData["Id"].ToString() + ms; }
+                            context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + EncodeAttribute(MyURL) + "\" title=\"" + EncodeAttribute(MyData["Subject"].ToString()) + "\" target=\"" + EncodeAttribute(target) + "\">" + EncodeAttribute(MyData["Title"].ToString()) + "</a><br>');");
                         }
                         string root = context.Request.UrlReferrer.ToString();
                         if (qs != null)
@@ -111,8 +111,8 @@ namespace Web.Info
                         }
                         else
                         {
-                            context.Response.Write("document.write('<A HREF=\"" + System.Text.RegularExpressions.Regex.Replace(root, "page=([^&]*)", "page=1") + "\"><span style=font-family:webdings;font-size:larger>9</span></A>');");
-                            context.Response.Write("document.write('<A HREF=\"" + System.Text.RegularExpressions.Regex.Replace(root, "page=([^&]*)", "page=" + (page - 1)) + "\"><span style=font-family:webdings;font-size:larger>7</span></A>');");
+                            context.Response.Write("document.write('<A HREF=\"" + EncodeAttribute(System.Text.RegularExpressions.Regex.Replace(root, "page=([^&]*)", "page=1")) + "\"><span style=font-family:webdings;font-size:larger>9</span></A>');");
+                            context.Response.Write("document.write('<A HREF=\"" + EncodeAttribute(System.Text.RegularExpressions.Regex.Replace(root, "page=([^&]*)", "page=" + (page - 1))) + "\"><span style=font-family:webdings;font-size:larger>7</span></A>');");
                         }
                         context.Response.Write("document.write('" + Total + "条 第" + page + "页/共" + Pages + "页');");
                         context.Response.Write("document.write(' ');");
@@ -123,8 +123,8 @@ namespace Web.Info
                         }
                         else
                         {
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(root, "page=([^&]*)", "page=" + (page + 1)) + "\"><span style=font-family:webdings;font-size:larger>8</span></A>');");
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(root, "page=([^&]*)", "page=" + Pages) + "\"><span style=font-family:webdings;font-size:larger>:</span></A>');");
+                            context.Response.Write("document.write('<A HREF=\"" + EncodeAttribute(Regex.Replace(root, "page=([^&]*)", "page=" + (page + 1))) + "\"><span style=font-family:webdings;font-size:larger>8</span></A>');");
+                            context.Response.Write("document.write('<A HREF=\"" + EncodeAttribute(Regex.Replace(root, "page=([^&]*)", "page=" + Pages)) + "\"><span style=font-family:webdings;font-size:larger>:</span></A>');");
                         }
                         context.Response.Write("document.write('</div>');");
                     }
