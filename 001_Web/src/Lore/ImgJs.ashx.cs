@@ -67,7 +67,7 @@ namespace Web.Lore
                             {
                                 j = j + 1;
                                 js = js + "<li>" + j.ToString() + "</li>";
-                                strI = strI + "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/img.ashx?id=" + Id + "&fid=" + i + "&width=" + width + "\" title=\"" + dr["Subject"].ToString() + "\" alt=\"" + dr["File" + i + "Name"].ToString() + "\"/>";
+                                strI = strI + "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/img.ashx?id=" + Id + "&fid=" + i + "&width=" + width + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["File" + i + "Name"].ToString())) + "\"/>";
                             }
                         }
                         js += "</ul>";
@@ -85,11 +85,11 @@ namespace Web.Lore
                         js += "if (document.readyState == \"complete\") {";
                         js += "count=$(\"#banner_list img\").length;";
                         js += "$(\"#banner_list img:not(:first-child)\").hide();";
-                        js += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                        js += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                         js += "$(\"#banner li\").click(function() {";
                         js += "var i = $(this).text() - 1;";//获取Li元素内的值，即1，2，3，4
                         js += "n = i;if (i >= count) return;";
-                        js += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                        js += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                         js += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         js += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                         js += "t = setInterval(\"showAuto()\", 4000);";
