@@ -76,7 +76,7 @@ namespace Web.Lore
                         {
                             href.Append((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/lore/" + (string.IsNullOrEmpty(tableList.Rows[intCount]["Team"].ToString()) ? this.url : tableList.Rows[intCount]["Team"].ToString()) + "?kind=" + tableList.Rows[intCount]["kind"].ToString() + "&id=" + tableList.Rows[intCount]["Id"].ToString());
                         }
-                        sb.Append("<li><a href=\"" + AttributeValue(href.ToString()) + "\" title=" + tableList.Rows[intCount]["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + tableList.Rows[intCount]["Title"].ToString() + "</a></li>");
+                        sb.Append("<li><a href=\"" + AttributeValue(href.ToString()) + "\" title=\"" + AttributeValue(tableList.Rows[intCount]["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(tableList.Rows[intCount]["Title"].ToString())) + "</a></li>");
                     }
                     sb.Append("</ul>");
                     context.Response.Write("document.write('" + sb + "');");
@@ -104,7 +104,7 @@ namespace Web.Lore
                         string param = "";
                         if (context.Request.UrlReferrer != null)
                         {
-                            param = Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value;
+                            param = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value, "^\\?", "&");
                         }
                         string strUrl;
                         strUrl = dr["Url"].ToString();
