@@ -53,7 +53,7 @@ namespace Web.Lore
                         {
                             strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/view.aspx?kind=" + dr["kind"].ToString() + "&id=" + dr["Id"].ToString();
                         }
-                        strRoll = strRoll + @"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(this.target) + "\">" + dr["Subject"].ToString().Replace("'", "\"") + @"</a>&nbsp;');";
+                        strRoll = strRoll + @"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Subject"].ToString())) + @"</a>&nbsp;');";
                     }
                     context.Response.Write(strRoll + "document.write('</marquee>');");
                 }
