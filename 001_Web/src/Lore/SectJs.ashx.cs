@@ -69,11 +69,11 @@ namespace Web.Lore
                     }
                     if (this.width == 0)
                     {
-                        sb.Append("<li>" + (Convert.ToInt32(tableList.Rows[intCount]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + AttributeValue(href.ToString()) + "\" title=" + tableList.Rows[intCount]["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + tableList.Rows[intCount]["Title"].ToString() + "</a></li>");
+                        sb.Append("<li>" + (Convert.ToInt32(tableList.Rows[intCount]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + AttributeValue(href.ToString()) + "\" title=\"" + AttributeValue(tableList.Rows[intCount]["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(tableList.Rows[intCount]["Title"].ToString())) + "</a></li>");
                     }
                     else
                     {
-                        sb.Append("<li>" + (Convert.ToInt32(tableList.Rows[intCount]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + tableList.Rows[intCount]["SendTime"].ToString() + "</span><a href=\"" + AttributeValue(href.ToString()) + "\" title=" + tableList.Rows[intCount]["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + tableList.Rows[intCount]["Title"].ToString() + "</a></li>");
+                        sb.Append("<li>" + (Convert.ToInt32(tableList.Rows[intCount]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + tableList.Rows[intCount]["SendTime"].ToString() + "</span><a href=\"" + AttributeValue(href.ToString()) + "\" title=\"" + AttributeValue(tableList.Rows[intCount]["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(tableList.Rows[intCount]["Title"].ToString())) + "</a></li>");
                     }
                 }
                 sb.Append("</ul></div>");
