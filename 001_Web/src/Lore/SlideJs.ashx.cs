@@ -96,7 +96,7 @@ namespace Web.Lore
                             {
                                 strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/" + this.url + "?kind=" + dr["kind"].ToString() + "&id=" + dr["Id"].ToString();
                             }
-                            strContent = strContent + "<a href=\"" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(this.target) + "\"><img src=\"" + strImage + "\" title=\"" + dr["Subject"].ToString() + "\" alt=\"" + dr["Title"].ToString() + "\"/></a>";
+                            strContent = strContent + "<a href=\"" + AttributeValue(strUrl) + "\" target=\"" + AttributeValue(this.target) + "\"><img src=\"" + strImage + "\" title=\"" + AttributeValue(dr["Subject"].ToString()) + "\" alt=\"" + AttributeValue(dr["Title"].ToString()) + "\"/></a>";
                         }
                         strJs.Append("</ul>");
                         strJs.Append("<div id=\"banner_list\">");
@@ -113,12 +113,12 @@ namespace Web.Lore
                         strJs.Append("if (document.readyState == \"complete\") {");
                         strJs.Append("count=$(\"#banner_list a\").length;");
                         strJs.Append("$(\"#banner_list a:not(:first-child)\").hide();");
-                        strJs.Append("$(\"#banner_info\").html($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));");
+                        strJs.Append("$(\"#banner_info\").text($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));");
                         strJs.Append("$(\"#banner_info\").click(function(){window.open($(\"#banner_list a:first-child\").attr(\"href\"), \"_blank\");});");
                         strJs.Append("$(\"#banner li\").click(function() {");
                         strJs.Append("var i = $(this).text() - 1;");
                         strJs.Append("n = i;if (i >= count) return;");
-                        strJs.Append("$(\"#banner_info\").html($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));");
+                        strJs.Append("$(\"#banner_info\").text($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));");
                         strJs.Append("$(\"#banner_info\").unbind().click(function(){window.open($(\"#banner_list a\").eq(i).attr(\"href\"), \"_blank\");});");
                         strJs.Append("$(\"#banner_list a\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);");
                         strJs.Append("$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});");
