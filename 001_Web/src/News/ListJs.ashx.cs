@@ -70,8 +70,8 @@ namespace Web.News
                             targetMy.Append((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/" + (string.IsNullOrEmpty(dt.Rows[i]["Team"].ToString()) ? url : dt.Rows[i]["Team"].ToString()) +
                                 "?kind=" + dt.Rows[i]["kind"].ToString() + "&id=" + dt.Rows[i]["Id"].ToString());
                         }
-                        content.Append("<li><a href=\"" + JsAttribute(targetMy.ToString()) + "\" title=" + dt.Rows[i]["Subject"].ToString() +
-                            " target=\"" + JsAttribute(target) + "\">" + dt.Rows[i]["Title"].ToString() + "</a></li>");
+                        content.Append("<li><a href=\"" + JsAttribute(targetMy.ToString()) + "\" title=\"" + JsAttribute(dt.Rows[i]["Subject"].ToString()) +
+                            "\" target=\"" + JsAttribute(target) + "\">" + JsAttribute(dt.Rows[i]["Title"].ToString()) + "</a></li>");
                     }
                     content.Append("</ul>");
                     context.Response.Write("document.write('" + content + "');");
@@ -108,8 +108,8 @@ namespace Web.News
                             targetMy = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/" + (string.IsNullOrEmpty(sqlReader["Team"].ToString()) ? url : sqlReader["Team"].ToString()) +
                                 "?kind=" + sqlReader["kind"].ToString() + "&id=" + sqlReader["Id"].ToString() + pars;
                         }
-                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + JsAttribute(targetMy) + "\" title=" + sqlReader["Subject"].ToString() +
-                            " target=\"" + JsAttribute(target) + "\">" + sqlReader["Title"].ToString() + "</a><br>');");
+                        context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + JsAttribute(targetMy) + "\" title=\"" + JsAttribute(sqlReader["Subject"].ToString()) +
+                            "\" target=\"" + JsAttribute(target) + "\">" + JsAttribute(sqlReader["Title"].ToString()) + "</a><br>');");
                     }
                     //摘除旧页面，同时未出现新页面
                     string listUrl = context.Request.UrlReferrer.ToString();
