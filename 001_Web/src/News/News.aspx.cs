@@ -271,7 +271,7 @@ namespace Web.News
                         {
                             itemIndex++;
                             html += "<li>" + itemIndex.ToString() + "</li>";
-                            html_img += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/img.ashx?id=" + id + "&fid=" + i + "&width=" + width + "\" title=\"" + Dr["Subject"].ToString() + "\" alt=\"" + Dr["File" + i + "Name"].ToString() + "\"/>";
+                            html_img += "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/img.ashx?id=" + id + "&fid=" + i + "&width=" + width + "\" title=\"" + HttpUtility.HtmlEncode(Dr["Subject"].ToString()) + "\" alt=\"" + HttpUtility.HtmlEncode(Dr["File" + i + "Name"].ToString()) + "\"/>";
                         }
                     }
                     html += "</ul>";
@@ -279,7 +279,7 @@ namespace Web.News
                     html += html_img;
                     html += "</div>";
                     html += "</div>";
-                    context.Response.Write("document.write('" + html + "');");
+                    context.Response.Write("document.write('" + HttpUtility.JavaScriptStringEncode(html) + "');");
                     html = "<script type=\"text/javascript\">";
                     html += "var t = n = 0, count;";
                     html += "function showAuto(){";
@@ -289,11 +289,11 @@ namespace Web.News
                     html += "if (document.readyState == \"complete\") {";
                     html += "count=$(\"#banner_list img\").length;";
                     html += "$(\"#banner_list img:not(:first-child)\").hide();";
-                    html += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                    html += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                     html += "$(\"#banner li\").click(function() {";
                     html += "var i = $(this).text() - 1;";//获取Li元素内的值,获取到的li值从0开始；
                     html += "n = i;if (i >= count) return;";
-                    html += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                    html += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                     html += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                     html += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                     html += "t = setInterval(\"showAuto()\", 4000);";
