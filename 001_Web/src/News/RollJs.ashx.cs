@@ -53,7 +53,7 @@ namespace Web.News
                         if (string.IsNullOrEmpty(url))
                         { url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/view.aspx?kind=" + sqlReader["kind"].ToString() + "&id=" + sqlReader["Id"].ToString(); }
                         //内容
-                        content += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + JsAttribute(url) + "\" target=\"" + JsAttribute(target) + "\">" + sqlReader["Subject"].ToString().Replace("'", "\"") + "</a>&nbsp;');";
+                        content += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + JsAttribute(url) + "\" target=\"" + JsAttribute(target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(sqlReader["Subject"].ToString())) + "</a>&nbsp;');";
                     }
                     //文本
                     context.Response.Write(content + "document.write('</marquee>');");
