@@ -90,7 +90,7 @@ namespace Web.News
                             if (string.IsNullOrEmpty(urlMy))
                             { urlMy = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/" + url + "?kind=" + sqlReader["kind"].ToString() + "&id=" + sqlReader["Id"].ToString(); }
                             imgUrl += "<a href=\"" + JsAttribute(urlMy) + "\" target=\"" + JsAttribute(target) + "\"><img src=\"" + imgPath + "\" title=\"" +
-                                sqlReader["Subject"].ToString() + "\" alt=\"" + sqlReader["Title"].ToString() + "\"/></a>";
+                                JsAttribute(sqlReader["Subject"].ToString()) + "\" alt=\"" + JsAttribute(sqlReader["Title"].ToString()) + "\"/></a>";
                         }
                         content += "</ul>";
                         content += "<div id=\"banner_list\">";
