@@ -30,12 +30,12 @@ namespace Web.News
                     System.Data.DataRow dr = Lib.GetFields("Web_News", "Subject,Body,Source,Author,CONVERT (nvarchar(10), SendTime, 120) AS SendTime,ViewAmount", "Id = '" + id.Replace("'", "''") + "' AND Censor = 1");
                     if (dr != null)
                     {
-                        context.Response.Write("document.title = '" + dr["Subject"] + "';" +
-                            "document.write('<p><div class=subject>" + dr["Subject"] + "</div><hr/><div align=center>" +
+                        context.Response.Write("document.title = '" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "';" +
+                            "document.write('<p><div class=subject>" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "</div><hr/><div align=center>" +
                             (string.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + dr["Source"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                             (string.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + dr["Author"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                             "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" +
-                            dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "');");
+                            dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_News", int.Parse(id), context.User.Identity.Name);
                     }
                 }
