@@ -68,7 +68,7 @@ namespace Web.Serve
                             {
                                 amount++;
                                 strHtml = strHtml + "<li>" + amount.ToString() + "</li>";
-                                strImg = strImg + "<img src=\"" + (System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/Serve/img.ashx?id=" + strId + "&fid=" + i + "&width=" + this.width + "\" title=\"" + dataRow["Subject"].ToString() + "\" alt=\"" + dataRow["File" + i + "Name"].ToString() + "\"/>";
+                                strImg = strImg + "<img src=\"" + (System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/Serve/img.ashx?id=" + strId + "&fid=" + i + "&width=" + this.width + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dataRow["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dataRow["File" + i + "Name"].ToString())) + "\"/>";
                             }
                         }
                         strHtml = strHtml + "</ul>";
@@ -89,10 +89,10 @@ namespace Web.Serve
                         strHtml = strHtml + "if (document.readyState == \"complete\") {";
                         strHtml = strHtml + "count=$(\"#banner_list img\").length;"; //图片总数
                         strHtml = strHtml + "$(\"#banner_list img:not(:first-child)\").hide();";
-                        strHtml = strHtml + "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                        strHtml = strHtml + "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                         strHtml = strHtml + "$(\"#banner li\").click(function() {";
                         strHtml = strHtml + "var i = $(this).text() - 1;n = i;if (i >= count) return;";
-                        strHtml = strHtml + "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                        strHtml = strHtml + "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                         strHtml = strHtml + "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         strHtml = strHtml + "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                         strHtml = strHtml + "t = setInterval(\"showAuto()\", 4000);";
