@@ -73,7 +73,7 @@ namespace Web.Serve
                             strUrl = (System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/Serve/" + (string.IsNullOrEmpty(sdrRes["Team"].ToString()) ? url : sdrRes["Team"].ToString()) + "?kind=" + sdrRes["kind"].ToString() + "&id=" + sdrRes["Id"].ToString();
                         }
                         string imageURL = (System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/Serve/img.ashx?id=" + sdrRes["Id"].ToString() + "&fid=0&width=" + this.width.ToString() + "&height=" + this.height.ToString();
-                        html = html + "<a href=\"" + JsAttr(strUrl) + "\" target=\"" + JsAttr(this.target) + "\" title = \"" + sdrRes["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + imageURL + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                        html = html + "<a href=\"" + JsAttr(strUrl) + "\" target=\"" + JsAttr(this.target) + "\" title = \"" + JsAttr(sdrRes["Subject"].ToString()) + "\"><img src=\"" + imageURL + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                     }
                     html = html + "</nobr></td><td id=Roll2></td></tr></table></div>";
                     context.Response.Write("document.write('" + html + "');");
