@@ -73,7 +73,7 @@ namespace Web.Serve
                         {
                             sbUrl.Append((System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/serve/" + (string.IsNullOrEmpty(dtRes.Rows[i]["Team"].ToString()) ? url : dtRes.Rows[i]["Team"].ToString()) + "?kind=" + dtRes.Rows[i]["kind"].ToString() + "&id=" + dtRes.Rows[i]["Id"].ToString());
                         }
-                        sbHtml.Append("<li><a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=" + dtRes.Rows[i]["Subject"].ToString() + " target=\"" + JsAttr(target) + "\">" + dtRes.Rows[i]["Title"].ToString() + "</a></li>");
+                        sbHtml.Append("<li><a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=\"" + JsAttr(dtRes.Rows[i]["Subject"].ToString()) + "\" target=\"" + JsAttr(target) + "\">" + JsAttr(dtRes.Rows[i]["Title"].ToString()) + "</a></li>");
                     }
 
                     sbHtml.Append("</ul>");
@@ -111,14 +111,14 @@ namespace Web.Serve
                             string strQuery = "";
                             if (context.Request.UrlReferrer != null)
                             {
-                                strQuery = Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value;
+                                strQuery = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value, @"^\?", "&");
                             }
                             string strUrl = sdrRes["Url"].ToString();
                             if (string.IsNullOrEmpty(strUrl))
                             {
                                 strUrl = (System.Web.HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : System.Web.HttpRuntime.AppDomainAppVirtualPath) + "/Serve/" + (string.IsNullOrEmpty(sdrRes["Team"].ToString()) ? url : sdrRes["Team"].ToString()) + "?kind=" + sdrRes["kind"].ToString() + "&id=" + sdrRes["Id"].ToString() + strQuery;
                             }
-                            context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span>" + "<a href=\"" + JsAttr(strUrl) + "\" title=" + sdrRes["Subject"].ToString() + " target=\"" + JsAttr(target) + "\">" + sdrRes["Title"].ToString() + "</a><br>');");
+                            context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span>" + "<a href=\"" + JsAttr(strUrl) + "\" title=\"" + JsAttr(sdrRes["Subject"].ToString()) + "\" target=\"" + JsAttr(target) + "\">" + JsAttr(sdrRes["Title"].ToString()) + "</a><br>');");
                         }
                         //大于1页
                         string strHref = context.Request.UrlReferrer.ToString();
