@@ -72,11 +72,11 @@ namespace Web.Serve
                     }
                     if (width == 0)
                     {
-                        sbHtml.Append("<li>" + (Convert.ToInt32(dtRes.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=" + dtRes.Rows[i]["Subject"].ToString() + " target=\"" + JsAttr(target) + "\">" + dtRes.Rows[i]["Title"].ToString() + "</a></li>");
+                        sbHtml.Append("<li>" + (Convert.ToInt32(dtRes.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=\"" + JsAttr(dtRes.Rows[i]["Subject"].ToString()) + "\" target=\"" + JsAttr(target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dtRes.Rows[i]["Title"].ToString())) + "</a></li>");
                     }
                     else
                     {
-                        sbHtml.Append("<li>" + (Convert.ToInt32(dtRes.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + dtRes.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=" + dtRes.Rows[i]["Subject"].ToString() + " target=\"" + JsAttr(target) + "\">" + dtRes.Rows[i]["Title"].ToString() + "</a></li>");
+                        sbHtml.Append("<li>" + (Convert.ToInt32(dtRes.Rows[i]["FileSize"]) == 0 ? "" : "<span style=\"color:red\">[图]</span>") + "<span class=\"box-date\">" + dtRes.Rows[i]["SendTime"].ToString() + "</span><a href=\"" + JsAttr(sbUrl.ToString()) + "\" title=\"" + JsAttr(dtRes.Rows[i]["Subject"].ToString()) + "\" target=\"" + JsAttr(target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dtRes.Rows[i]["Title"].ToString())) + "</a></li>");
                     }
                 }
 
