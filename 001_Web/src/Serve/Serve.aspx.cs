@@ -73,7 +73,7 @@ namespace Web.Serve
                     string url = Dr["Url"].ToString();
                     if (string.IsNullOrEmpty(url))
                         url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Serve/view.aspx?kind=" + Dr["kind"].ToString() + "&id=" + Dr["Id"].ToString();
-                    sbnr += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=" + url + " target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\">" + Dr["Subject"].ToString().Replace("'", "\"") + "</a>&nbsp;');";
+                    sbnr += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(url)) + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Subject"].ToString())) + "</a>&nbsp;');";
                 }
                 context.Response.Write(sbnr + "document.write('</marquee>');");
             }
@@ -183,7 +183,7 @@ namespace Web.Serve
                         string href = Dr["Url"].ToString();
                         if (string.IsNullOrEmpty(href))
                             href = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Serve/" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(url)) + "?kind=" + Dr["kind"].ToString() + "&id=" + Dr["Id"].ToString();
-                        html_a += "<a href=\"" + href + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + imgSrc + "\" title=\"" + Dr["Subject"].ToString() + "\" alt=\"" + Dr["Title"].ToString() + "\"/></a>";
+                        html_a += "<a href=\"" + href + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + imgSrc + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Dr["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Dr["Title"].ToString())) + "\"/></a>";
                     }
                     html += "</ul>";
                     html += "<div id=\"banner_list\">";
@@ -200,12 +200,12 @@ namespace Web.Serve
                     html += "if (document.readyState == \"complete\") {";
                     html += "count=$(\"#banner_list a\").length;";
                     html += "$(\"#banner_list a:not(:first-child)\").hide();";
-                    html += "$(\"#banner_info\").html($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
+                    html += "$(\"#banner_info\").text($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
                     html += "$(\"#banner_info\").click(function(){window.open($(\"#banner_list a:first-child\").attr(\"href\"), \"_blank\");});";
                     html += "$(\"#banner li\").click(function() {";
                     html += "var i = $(this).text() - 1;";//获取Li元素内的值,获取到的li值从0开始；
                     html += "n = i;if (i >= count) return;";
-                    html += "$(\"#banner_info\").html($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
+                    html += "$(\"#banner_info\").text($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
                     html += "$(\"#banner_info\").unbind().click(function(){window.open($(\"#banner_list a\").eq(i).attr(\"href\"), \"_blank\");});";
                     html += "$(\"#banner_list a\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                     html += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
