@@ -65,11 +65,11 @@ namespace Web.Serve
                 DataRow Dr = Lib.GetFields("Web_Serve", "Subject,Body,Source,Author,CONVERT (nvarchar(10), SendTime, 120) AS SendTime,ViewAmount", "Id = '" + id + "' AND Censor = 1");
                 if (Dr != null)
                 {
-                    string html = "document.title = '" + Dr["Subject"] +
+                    string html = "document.title = '" + HttpUtility.JavaScriptStringEncode(Dr["Subject"].ToString()) +
                         "';document.write('" +
-                        "<p><div class=subject>" + Dr["Subject"] + "</div><hr/><div align=center>" +
-                        (string.IsNullOrEmpty(Dr["Source"].ToString()) ? "" : "来源：" + Dr["Source"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
-                        (string.IsNullOrEmpty(Dr["Author"].ToString()) ? "" : "作者：" + Dr["Author"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
+                        "<p><div class=subject>" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Subject"].ToString())) + "</div><hr/><div align=center>" +
+                        (string.IsNullOrEmpty(Dr["Source"].ToString()) ? "" : "来源：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Source"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
+                        (string.IsNullOrEmpty(Dr["Author"].ToString()) ? "" : "作者：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Author"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                         "日期：" + Dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + Dr["ViewAmount"] + "</div></p>" +
                         Dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") +
                         "');";
