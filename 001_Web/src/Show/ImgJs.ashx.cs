@@ -71,7 +71,7 @@ namespace Web.Show
                             {
                                 iCount++;
                                 strHTML = strHTML + "<li>" + iCount.ToString() + "</li>";
-                                strImg = strImg + "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Show/img.ashx?id=" + id + "&fid=" + i + "&width=" + width + "\" title=\"" + dr["Subject"].ToString() + "\" alt=\"" + dr["File" + i + "Name"].ToString() + "\"/>";
+                                strImg = strImg + "<img src=\"" + (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Show/img.ashx?id=" + id + "&fid=" + i + "&width=" + width + "\" title=\"" + HttpUtility.HtmlAttributeEncode(dr["Subject"].ToString()) + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(dr["File" + i + "Name"].ToString()) + "\"/>";
                             }
                         }
                         strHTML += "</ul>";
@@ -80,7 +80,7 @@ namespace Web.Show
                         strHTML += strImg;
                         strHTML += "</div>";
                         strHTML += "</div>";
-                        context.Response.Write("document.write('" + strHTML + "');");
+                        context.Response.Write("document.write('" + HttpUtility.JavaScriptStringEncode(strHTML) + "');");
 
                         strHTML = "<script type=\"text/javascript\">";
                         strHTML += "var t = n = 0, count;";
@@ -91,11 +91,11 @@ namespace Web.Show
                         strHTML += "if (document.readyState == \"complete\") {";
                         strHTML += "count=$(\"#banner_list img\").length;";
                         strHTML += "$(\"#banner_list img:not(:first-child)\").hide();";
-                        strHTML += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";
+                        strHTML += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";
                         strHTML += "$(\"#banner li\").click(function() {";
                         strHTML += "var i = $(this).text() - 1;";
                         strHTML += "n = i;if (i >= count) return;";
-                        strHTML += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                        strHTML += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                         strHTML += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         strHTML += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                         strHTML += "t = setInterval(\"showAuto()\", 4000);";
