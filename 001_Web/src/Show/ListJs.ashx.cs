@@ -85,8 +85,8 @@ namespace Web.Show
                                 + "/show/" + (string.IsNullOrEmpty(dt.Rows[x]["Team"].ToString()) ? urlPath : dt.Rows[x]["Team"].ToString())
                                 + "?kind=" + dt.Rows[x]["kind"].ToString() + "&id=" + dt.Rows[x]["Id"].ToString());
                         }
-                        s.Append("<li><a href=" + k + " title=" + dt.Rows[x]["Subject"].ToString()
-                            + " target=\"" + targetAttr + "\">" + dt.Rows[x]["Title"].ToString() + "</a></li>");
+                        s.Append("<li><a href=" + k + " title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dt.Rows[x]["Subject"].ToString()))
+                            + "\" target=\"" + targetAttr + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dt.Rows[x]["Title"].ToString())) + "</a></li>");
                     }
                     s.Append("</ul>");
                     context.Response.Write("document.write('" + s + "');");
@@ -113,7 +113,9 @@ namespace Web.Show
                             string nstr="";
                             if(context.Request.UrlReferrer!=null)
                             {
-                                nstr=Regex.Match(context.Request.UrlReferrer.ToString(),@"(\?|&)page=([^&]*)").Value;
+                                Match pm=Regex.Match(context.Request.UrlReferrer.ToString(),@"(\?|&)page=([^&]*)");
+                                if(pm.Success)
+                                    nstr=HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode("&page=" + HttpUtility.UrlEncode(HttpUtility.UrlDecode(pm.Groups[2].Value))));
                             }
                             string Url = sdr["Url"].ToString();
                             if (string.IsNullOrEmpty(Url))
@@ -123,7 +125,7 @@ namespace Web.Show
                                     + "?kind=" + sdr["kind"].ToString() + "&id=" + sdr["Id"].ToString()+nstr;
                             }
                             context.Response.Write("document.write('<span style=color:orange;font-family:webdings>4</span><a href=" + Url
-                                + " title=" + sdr["Subject"].ToString() + " target=\"" + targetAttr + "\">" + sdr["Title"].ToString() + "</a><br>');");
+                                + " title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(sdr["Subject"].ToString())) + "\" target=\"" + targetAttr + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(sdr["Title"].ToString())) + "</a><br>');");
                         }
                         string v = context.Request.UrlReferrer.ToString();
                         if (qs != null)
@@ -144,9 +146,9 @@ namespace Web.Show
                         }
                         else
                         {
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(v, "page=([^&]*)", "page=1")
+                            context.Response.Write("document.write('<A HREF=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Regex.Replace(v, "page=([^&]*)", "page=1")))
                                 + "\"><span style=font-family:webdings;font-size:larger>9</span></A>');");
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(v, "page=([^&]*)", "page=" + (page - 1))
+                            context.Response.Write("document.write('<A HREF=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Regex.Replace(v, "page=([^&]*)", "page=" + (page - 1))))
                                 + "\"><span style=font-family:webdings;font-size:larger>7</span></A>');");
                         }
                         context.Response.Write("document.write('" + recordCount + "条 第" + page + "页/共" + pageCount + "页');");
@@ -160,9 +162,9 @@ namespace Web.Show
                         else
                         {
 
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(v, "page=([^&]*)", "page=" + (page + 1))
+                            context.Response.Write("document.write('<A HREF=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Regex.Replace(v, "page=([^&]*)", "page=" + (page + 1))))
                                 + "\"><span style=font-family:webdings;font-size:larger>8</span></A>');");
-                            context.Response.Write("document.write('<A HREF=\"" + Regex.Replace(v, "page=([^&]*)", "page=" + pageCount)
+                            context.Response.Write("document.write('<A HREF=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Regex.Replace(v, "page=([^&]*)", "page=" + pageCount)))
                                 + "\"><span style=font-family:webdings;font-size:larger>:</span></A>');");
                         }
                         context.Response.Write("document.write('</div>');");
