@@ -48,7 +48,7 @@ namespace Web.Show
                         {
                             Url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Show/view.aspx?kind=" + sdr["kind"].ToString() + "&id=" + sdr["Id"].ToString();
                         }
-                        s = s + "document.write('<span style=color:orange;font-family:webdings>4</span><a href=" + Url + " target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\">" + sdr["Subject"].ToString().Replace("'","\"") + "</a>&nbsp;');";
+                        s = s + "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(Url)) + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(sdr["Subject"].ToString())) + "</a>&nbsp;');";
                     }
                     context.Response.Write(s + "document.write('</marquee>');");
                 }
