@@ -90,7 +90,7 @@ namespace Web.Show
                                 Url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) 
                                     + "/Show/" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(HttpUtility.UrlPathEncode(url))) + "?kind=" + sdr["kind"].ToString() + "&id=" + sdr["Id"].ToString();
                             }
-                            s1 += "<a href=\"" + Url + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + ImgUrl + "\" title=\"" + sdr["Subject"].ToString() + "\" alt=\"" + sdr["Title"].ToString() + "\"/></a>";
+                            s1 += "<a href=\"" + Url + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + ImgUrl + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(sdr["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(sdr["Title"].ToString())) + "\"/></a>";
                         }
                         s = s + "</ul>";
                         s = s + "<div id=\"banner_list\">";
