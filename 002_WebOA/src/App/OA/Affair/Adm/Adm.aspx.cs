@@ -214,6 +214,10 @@ namespace WebOA.App.OA.Affair.Adm
         [WebMethod]
         public static string getList(string date1, string date2, string kind, string search)
         {
+            if (!CanManageKind(kind))
+            {
+                return "{\"data\":[],\"error\":\"\"}";
+            }
             string data = Web.Lib.ToJson(Lib.GetTable("SELECT id, orderNo, kind, team, subject, addresserText, title, recipientsText, viewAmount, '[' + REPLACE(REPLACE(comment, '\n', '\\n'), '\r', '\\r') + ']' AS comment, CONVERT(VARCHAR(10),SendTime,120) AS sendTime, censor FROM WebOA_Affair WHERE DATEDIFF(day, '" + SqlText(date1) + "', SendTime) >= 0 AND DATEDIFF(day, '" + SqlText(date2) + "', SendTime) <= 0 AND Kind = REPLACE('" + SqlText(kind) + "', '*', Kind) AND ISNULL(OrderNo,'') + Subject + AddresserText + ISNULL(Url,'') LIKE '%" + SqlText(search) + "%' ORDER BY SendTime Desc, Id Desc"));
             return "{\"data\":" + data + ",\"error\":\"\"}";
         }
@@ -250,6 +254,24 @@ namespace WebOA.App.OA.Affair.Adm
         private static string SqlText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
+        }
+
+        // 当前用户是否可管理该流程类别
+        private static bool CanManageKind(string kind)
+        {
+            if (Roles.IsUserInRole("OaAffairAdmin") || Roles.IsUserInRole("OaAdmin"))
+            {
+                return true;
+            }
+            DataTable dt = Lib.MyCode("WebOA_AffairKind", "RuleManage", HttpContext.Current.User.Identity.Name, 1);
+            foreach (DataRow drw in dt.Rows)
+            {
+                if (drw["code"].ToString() == kind)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }
