@@ -218,6 +218,7 @@ namespace WebOA.App.OA.Affair.Adm
         protected void sdsFlow_ImageData(object sender, SqlDataSourceCommandEventArgs e)
         {
             System.Data.SqlClient.SqlParameter mParameter = new System.Data.SqlClient.SqlParameter("@Image", System.Data.SqlDbType.Image);
+            mParameter.Value = DBNull.Value;
 
 
             // 清空数据
@@ -335,7 +336,7 @@ namespace WebOA.App.OA.Affair.Adm
                     strVal += "," + (priority == null ? "NULL" : "'" + priority.Replace("'", "''") + "'");
                     strVal += "," + (target == null ? "NULL" : "'" + target.Replace("'", "''") + "'");
                     strVal += "," + (url == null ? "NULL" : "'" + url.Replace("'", "''") + "'");
-                    strVal += ",'" + tmpCode + "'";
+                    strVal += ",'" + (string.IsNullOrEmpty(orderNo) ? tmpCode : orderNo.Replace("'", "''")) + "'";
                     strVal += "," + (ruleModify == null ? "NULL" : "'" + ruleModify.Replace("'", "''") + "'");
                     strVal += "," + (ruleModifyText == true ? "1" : "0");
                     strVal += "," + (total == true ? "1" : "0");
