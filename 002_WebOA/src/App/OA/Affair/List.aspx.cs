@@ -111,7 +111,7 @@ namespace WebOA.App.OA.Affair
         [WebMethod]
         public static string getList(string date1, string date2, string search)
         {
-            string sql = "SELECT id, orderNo, kind, team, subject, addresserText, viewAmount, title, recipientsText, CONVERT(VARCHAR(10),SendTime,120) AS sendTime, censor FROM WebOA_Affair WHERE Addresser = '" + HttpContext.Current.User.Identity.Name + "' AND DATEDIFF(day, '" + (date1 ?? "").Replace("'", "''") + "', SendTime) >= 0 AND DATEDIFF(day, '" + (date2 ?? "").Replace("'", "''") + "', SendTime) <= 0 AND Subject LIKE '%" + (search ?? "").Replace("'", "''") + "%' ORDER BY SendTime Desc, Id Desc";
+            string sql = "SELECT id, orderNo, kind, team, subject, addresserText, viewAmount, title, recipientsText, CONVERT(VARCHAR(10),SendTime,120) AS sendTime, censor FROM WebOA_Affair WHERE Addresser = '" + (HttpContext.Current.User.Identity.Name ?? "").Replace("'", "''") + "' AND DATEDIFF(day, '" + (date1 ?? "").Replace("'", "''") + "', SendTime) >= 0 AND DATEDIFF(day, '" + (date2 ?? "").Replace("'", "''") + "', SendTime) <= 0 AND Subject LIKE '%" + (search ?? "").Replace("'", "''") + "%' ORDER BY SendTime Desc, Id Desc";
             string aData = Web.Lib.ToJson(Lib.GetTable(sql));
             return "{\"data\":" + aData + ",\"error\":\"\"}";
         }
@@ -128,7 +128,7 @@ namespace WebOA.App.OA.Affair
         {
             string pass = "false";
             int idValue;
-            if (int.TryParse(id, out idValue) && Lib.DEL("WebOA_Affair", "Id = " + idValue + " AND team = kind AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'") > 0)
+            if (int.TryParse(id, out idValue) && Lib.DEL("WebOA_Affair", "Id = " + idValue + " AND team = kind AND Addresser = '" + (HttpContext.Current.User.Identity.Name ?? "").Replace("'", "''") + "'") > 0)
             {
                 pass = "true";
                 Web.Lib.MyLog("应用日志", 1, "事务办理中ID为“" + id + "”的记录删除成功！", "", HttpContext.Current.Request.UserHostAddress, HttpContext.Current.User.Identity.Name);
