@@ -28,12 +28,12 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!String.IsNullOrEmpty(dr["File" + fid + "Name"].ToString()))
                     {
-                        aFile += (aFile == "" ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + fid + ",\"fileName\":\"" + dr["File" + fid + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(dr["File" + fid + "Size"])) + "\"}";
+                        aFile += (aFile == "" ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + fid + ",\"fileName\":\"" + Web.Lib.FmtJson(dr["File" + fid + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(dr["File" + fid + "Size"])) + "\"}";
                     }
                 }
 
                 string aide = Lib.GetField("WebOA_AffairKind", "RuleModifyText", "Code = '" + dr["Kind"].ToString() + "'");
-                string data = "{\"id\":\"" + dr["Id"].ToString() + "\",\"orderNo\":\"" + dr["OrderNo"].ToString() + "\",\"title\":\"" + dr["Title"].ToString() + "\",\"team\":\"" + dr["Team"].ToString() + "\",\"subject\":\"" + Web.Lib.FmtJson(dr["Subject"].ToString()) + "\",\"body\":\"" + Web.Lib.FmtJson(dr["Body"].ToString()) + "\",\"tplReport\":\"" + Web.Lib.FmtJson(dr["tplReport"].ToString()) + "\",\"memo\":" + Web.Lib.SpclJson(dr["Memo"].ToString()) + ",\"comment\":[" + Web.Lib.SpclJson(dr["Comment"].ToString()) + "],\"file\":[" + aFile + "],\"addresserText\":\"" + dr["addresserText"].ToString() + "\",\"sendTime\":\"" + dr["sendTime"].ToString() + "\",\"print\":\"" + System.DateTime.Now.ToString("f") + " 第" + dr["revertAmount"].ToString() + "次打印\",\"aide\":\"" + aide + "\"}";
+                string data = "{\"id\":\"" + dr["Id"].ToString() + "\",\"orderNo\":\"" + dr["OrderNo"].ToString() + "\",\"title\":\"" + Web.Lib.FmtJson(dr["Title"].ToString()) + "\",\"team\":\"" + dr["Team"].ToString() + "\",\"subject\":\"" + Web.Lib.FmtJson(dr["Subject"].ToString()) + "\",\"body\":\"" + Web.Lib.FmtJson(dr["Body"].ToString()) + "\",\"tplReport\":\"" + Web.Lib.FmtJson(dr["tplReport"].ToString()) + "\",\"memo\":" + Web.Lib.SpclJson(dr["Memo"].ToString()) + ",\"comment\":[" + Web.Lib.SpclJson(dr["Comment"].ToString()) + "],\"file\":[" + aFile + "],\"addresserText\":\"" + dr["addresserText"].ToString() + "\",\"sendTime\":\"" + dr["sendTime"].ToString() + "\",\"print\":\"" + System.DateTime.Now.ToString("f") + " 第" + dr["revertAmount"].ToString() + "次打印\",\"aide\":\"" + aide + "\"}";
                 if (Web.Lib.InRule(dr["Recipients"].ToString(), HttpContext.Current.User.Identity.Name, 0))
                 {
                     Lib.MyView("WebOA_Affair", Int32.Parse(id));
