@@ -24,11 +24,16 @@ namespace WebOA.App.OA.Affair
         {
             string pass = "";
             string error = "";
-            DataRow dr = Lib.GetFields("WebOA_Affair", "Id, JSON_VALUE(memo,'$[" + (index ?? "").Replace("'", "''") + "]') AS Balance", "Team = '9999' AND Kind = '" + (kind ?? "").Replace("'", "''") + "' AND Addresser = '" + (addresser ?? "").Replace("'", "''") + "' AND JSON_VALUE(memo,'$[" + (key ?? "").Replace("'", "''") + "]') = '" + (value ?? "").Replace("'", "''") + "' ORDER BY SendTime DESC");
-            if (dr != null && dr["Balance"] != null)
+            DataRow dr = Lib.GetFields("WebOA_Affair", "Id, JSON_VALUE(memo,'$[" + (index ?? "").Replace("'", "''") + "]') AS Balance", "Team = '9999' AND Kind = '" + (kind ?? "").Replace("'", "''") + "' AND Addresser = '" + Payer(kind, addresser).Replace("'", "''") + "' AND JSON_VALUE(memo,'$[" + (key ?? "").Replace("'", "''") + "]') = '" + (value ?? "").Replace("'", "''") + "' ORDER BY SendTime DESC");
+            if (dr != null && dr["Balance"] != null && dr["Balance"] != DBNull.Value)
             {
-                decimal balance = Convert.ToDecimal(dr["Balance"]) - Convert.ToDecimal(payout);
-                if (balance < 0)
+                decimal amount = Convert.ToDecimal(payout);
+                decimal balance = Convert.ToDecimal(dr["Balance"]) - amount;
+                if (amount < 0)
+                {
+                    error = "支出金额无效！";
+                }
+                else if (balance < 0)
                 {
                     error = "可用金额不足！";
                 }
@@ -47,6 +52,17 @@ namespace WebOA.App.OA.Affair
             }
 
             return "{\"data\":\"" + pass + "\",\"error\":\"" + error + "\"}";
+        }
+
+        // 申请人本人、事务管理员或该分类的管理人员可支出申请人的余额，其他人只支出本人的
+        private static string Payer(string kind, string addresser)
+        {
+            string user = HttpContext.Current.User.Identity.Name ?? "";
+            if (addresser == user || Roles.IsUserInRole("OaAffairAdmin") || Roles.IsUserInRole("OaAdmin") || Lib.GetField("WebOA_AffairKind", "COUNT(*)", "Code = '" + (kind ?? "").Replace("'", "''") + "' AND " + Lib.MyRule("RuleManage", user, 1)) != "0")
+            {
+                return addresser ?? "";
+            }
+            return user;
         }
     }
 }
