@@ -50,7 +50,8 @@ namespace WebOA.App.OA.Affair
 
             id = Regex.Replace(id ?? "", "[^0-9,]", "");
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlComm = new SqlCommand("DELETE WebOA_Affair WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlComm = new SqlCommand("DELETE WebOA_Affair WHERE Id IN (" + id + ") AND Addresser = @Addresser", sqlConn);
+            sqlComm.Parameters.AddWithValue("@Addresser", HttpContext.Current.User.Identity.Name);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
