@@ -50,7 +50,7 @@ namespace WebOA.App.OA.Affair
             {
                 return Lib.SetField("WebOA_Affair"
                     , "kind = '" + Quote(kind) + "',team = '" + Quote(team) + "',title = '" + Quote(title) + "',subject = '" + Quote(subject) + "',body = '" + Quote(body) + "',recipients = '" + Quote(recipients) + "',recipientsText = '" + Quote(recipientsText) + "',addresser = '" + Quote(addresser) + "',addresserText = '" + Quote(addresserText) + "',orderNo = '" + Quote(orderNo) + "',comment = '" + Quote(comment) + "',memo = '" + Quote(memo) + "',SendTime = getdate(),censor = 1"
-                    , "Id = '" + Quote(id) + "'");
+                    , "Id = '" + Quote(id) + "' AND (Addresser = '" + Quote(HttpContext.Current.User.Identity.Name) + "' OR Addresser = '" + Quote(addresser) + "')");
             }
         }
 
@@ -146,7 +146,7 @@ namespace WebOA.App.OA.Affair
 
             if (i < dt.Rows.Count && id == "")
             {
-                string strSql = "INSERT INTO WebOA_Affair (Addresser,File0,File0Name,File0Type,File0Size) VALUES('" + HttpContext.Current.User.Identity.Name + "',@File,'" + dt.Rows[i]["File0Name"] + "','" + dt.Rows[i]["File0Type"] + "'," + dt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
+                string strSql = "INSERT INTO WebOA_Affair (Addresser,File0,File0Name,File0Type,File0Size) VALUES('" + HttpContext.Current.User.Identity.Name + "',@File,'" + Quote(Convert.ToString(dt.Rows[i]["File0Name"])) + "','" + Quote(Convert.ToString(dt.Rows[i]["File0Type"])) + "'," + dt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
                 SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
                 SqlCommand sqlComm = new SqlCommand(strSql, sqlConn);
                 try
@@ -183,7 +183,7 @@ namespace WebOA.App.OA.Affair
                 {
                     if (i < dt.Rows.Count && String.IsNullOrEmpty(dr["File" + fid + "Name"].ToString()))
                     {
-                        string strSql = "UPDATE WebOA_Affair SET File" + fid + " = @File,File" + fid + "Name = '" + dt.Rows[i]["File0Name"] + "',File" + fid + "Type = '" + dt.Rows[i]["File0Type"] + "',File" + fid + "Size = '" + dt.Rows[i]["File0Size"] + "' WHERE id = '" + (id ?? "").Replace("'", "''") + "'";
+                        string strSql = "UPDATE WebOA_Affair SET File" + fid + " = @File,File" + fid + "Name = '" + Quote(Convert.ToString(dt.Rows[i]["File0Name"])) + "',File" + fid + "Type = '" + Quote(Convert.ToString(dt.Rows[i]["File0Type"])) + "',File" + fid + "Size = '" + dt.Rows[i]["File0Size"] + "' WHERE id = '" + (id ?? "").Replace("'", "''") + "'";
                         SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
                         SqlCommand sqlComm = new SqlCommand(strSql, sqlConn);
                         try
@@ -228,7 +228,7 @@ namespace WebOA.App.OA.Affair
         public static bool delFile(string id, string fid)
         {
             fid = Regex.Replace(fid ?? "", "[^0-9]", "");
-            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL,File" + fid + "Name = NULL,File" + fid + "Type = NULL,File" + fid + "Size = 0", "Id = " + Regex.Replace(id ?? "", "[^0-9]", ""));
+            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL,File" + fid + "Name = NULL,File" + fid + "Type = NULL,File" + fid + "Size = 0", "Id = " + Regex.Replace(id ?? "", "[^0-9]", "") + " AND Addresser = '" + Quote(HttpContext.Current.User.Identity.Name) + "'");
         }
         #endregion
     }
