@@ -131,7 +131,7 @@ namespace WebOA.App.OA.Archive
                     {
                         if (!string.IsNullOrEmpty(row["File" + i + "Name"].ToString()))
                         {
-                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + row["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
+                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(row["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -147,11 +147,11 @@ namespace WebOA.App.OA.Archive
                         if (FormView1.CurrentMode == FormViewMode.ReadOnly)
                         {
                             if (string.IsNullOrEmpty(json)) { json = "document.getElementById('Files').innerHTML =  ' 附件：';"; }
-                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + row["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
+                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(row["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
                         }
                         else
                         {
-                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + row["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
+                            fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + row["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(row["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(System.Convert.ToInt64(row["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -292,7 +292,7 @@ namespace WebOA.App.OA.Archive
         {
             int rowId, fileIndex;
             if (!int.TryParse(id, out rowId) || !int.TryParse(fid, out fileIndex) || fileIndex < 0 || fileIndex > 9) { return false; }
-            return (Lib.SetField("WebOA_Archive", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + rowId));
+            return (Lib.SetField("WebOA_Archive", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + rowId + " AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'"));
         }
         #endregion
 
