@@ -56,7 +56,7 @@ namespace WebOA.App.OA.Archive
             var row = Lib.GetFields("WebOA_Archive", "Subject,Body,Kind,Censor", "Id = '" + idSql + "'");
             if (op)
                 Lib.UPD("WebOA_Archive", "Censor = 1", "Id = '" + idSql + "'");
-            return "{\"subject\":\"" + row["Subject"] + "\",\"body\":\"" + Web.Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
+            return "{\"subject\":\"" + Web.Lib.FmtJson(row["Subject"].ToString()) + "\",\"body\":\"" + Web.Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
         }
 
         [WebMethod]
