@@ -114,7 +114,7 @@ namespace WebOA.App.OA.Archive
         protected void SqlDataSource1_ImageData(object sender, SqlDataSourceCommandEventArgs e)
         {
             SqlParameter sqlp = new SqlParameter("@Image", SqlDbType.Image);
-            sqlp.Value = Session["WebOA_Template_Image"];
+            sqlp.Value = Session["WebOA_Template_Image"] ?? (object)DBNull.Value;
             e.Command.Parameters.Add(sqlp);
             Session["WebOA_Template_Image"] = null;
         }
