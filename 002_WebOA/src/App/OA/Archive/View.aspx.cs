@@ -192,6 +192,10 @@ namespace WebOA.App.OA.Archive
 
             #region 查询数据
             DataRow row = Lib.GetFields(table, fields, rule);
+            if (row == null)
+            {
+                return "{\"data\":null,\"error\":\"错误：当前文档不存在！\"}";
+            }
             #endregion
 
             #region 生成JSON对象
