@@ -47,7 +47,8 @@ namespace WebOA.App.OA.Archive
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_Archive WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_Archive WHERE Id IN (" + id + ") AND Addresser = @Addresser", sqlConn);
+            sqlCmd.Parameters.AddWithValue("@Addresser", HttpContext.Current.User.Identity.Name);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
