@@ -354,13 +354,13 @@ namespace WebOA.App.OA.Files
         [WebMethod]
         public static string getKind()
         {
-            string sJson = Web.Lib.ToJson(Lib.GetTable("WebOA_FileKind", "code, Replicate('　',Len([Code])/4-1)+[Name] as name,(SELECT COUNT(*) FROM WebOA_File WHERE Subject IS NOT NULL AND Kind = WebOA_FileKind.Code) AS total", "RuleManage = '" + HttpContext.Current.User.Identity.Name + "' Order By Code"));
+            string sJson = Web.Lib.ToJson(Lib.GetTable("WebOA_FileKind", "code, Replicate('　',Len([Code])/4-1)+[Name] as name,(SELECT COUNT(*) FROM WebOA_File WHERE Subject IS NOT NULL AND Kind = WebOA_FileKind.Code) AS total", "RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' Order By Code"));
             return "{\"data\":" + sJson + ",\"error\":\"\"}";
         }
         [WebMethod]
         public static string getList(string kind, string search)
         {
-            string sJson = Web.Lib.ToJson(Lib.GetTable("SELECT WebOA_File.id, fid=0, WebOA_File.Subject AS fileName, dbo.MaxUnit(WebOA_File.BodySize + WebOA_File.File0Size + WebOA_File.File1Size + WebOA_File.File2Size + WebOA_File.File3Size + WebOA_File.File4Size + WebOA_File.File5Size + WebOA_File.File6Size + WebOA_File.File7Size + WebOA_File.File8Size + WebOA_File.File9Size) AS fileSize, WebOA_File.addresserText, CONVERT(VARCHAR(10),WebOA_File.SendTime,120) AS sendTime,WebOA_File.team,WebOA_FileKind.code FROM WebOA_File INNER JOIN WebOA_FileKind ON WebOA_File.Kind = WebOA_FileKind.Code WHERE WebOA_File.Subject IS NOT NULL AND WebOA_File.Kind = (CASE WHEN '" + SqlText(kind) + "' = '' THEN WebOA_File.Kind ELSE '" + SqlText(kind) + "' END) AND WebOA_File.Subject LIKE '%" + SqlText(search) + "%' AND WebOA_FileKind.RuleManage = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY WebOA_File.SendTime Desc"));
+            string sJson = Web.Lib.ToJson(Lib.GetTable("SELECT WebOA_File.id, fid=0, WebOA_File.Subject AS fileName, dbo.MaxUnit(WebOA_File.BodySize + WebOA_File.File0Size + WebOA_File.File1Size + WebOA_File.File2Size + WebOA_File.File3Size + WebOA_File.File4Size + WebOA_File.File5Size + WebOA_File.File6Size + WebOA_File.File7Size + WebOA_File.File8Size + WebOA_File.File9Size) AS fileSize, WebOA_File.addresserText, CONVERT(VARCHAR(10),WebOA_File.SendTime,120) AS sendTime,WebOA_File.team,WebOA_FileKind.code FROM WebOA_File INNER JOIN WebOA_FileKind ON WebOA_File.Kind = WebOA_FileKind.Code WHERE WebOA_File.Subject IS NOT NULL AND WebOA_File.Kind = (CASE WHEN '" + SqlText(kind) + "' = '' THEN WebOA_File.Kind ELSE '" + SqlText(kind) + "' END) AND WebOA_File.Subject LIKE '%" + SqlText(search) + "%' AND WebOA_FileKind.RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' ORDER BY WebOA_File.SendTime Desc"));
             return "{\"data\":" + sJson + ",\"error\":\"\"}";
         }
         [WebMethod]
@@ -368,7 +368,7 @@ namespace WebOA.App.OA.Files
         {
             string rt = "false";
             int fileId;
-            if (int.TryParse(id, out fileId) && (Lib.DEL("WebOA_File", "Id = " + fileId + " AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'") > 0)) { rt = "true"; Web.Lib.MyLog("应用日志", 1, "个人文档中ID为“" + id + "”的记录删除成功！", "", HttpContext.Current.Request.UserHostAddress, HttpContext.Current.User.Identity.Name); }
+            if (int.TryParse(id, out fileId) && (Lib.DEL("WebOA_File", "Id = " + fileId + " AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'") > 0)) { rt = "true"; Web.Lib.MyLog("应用日志", 1, "个人文档中ID为“" + id + "”的记录删除成功！", "", HttpContext.Current.Request.UserHostAddress, HttpContext.Current.User.Identity.Name); }
             return "{\"data\":" + rt + ",\"error\":\"\"}";
         }
 
