@@ -34,7 +34,7 @@ namespace WebOA.App.OA.Files
         {
             string sJson = "";
             string condition = "";
-            condition = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'" : "Id = '" + SqlText(id) + "'";
+            condition = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + SqlText(id) + "'";
             sJson = Web.Lib.ToJson(Lib.GetTable("WebOA_File", "TOP 1 id,subject,body,kind,file0Name,dbo.MaxUnit(file0Size) AS file0Size,file1Name,dbo.MaxUnit(file1Size) AS file1Size,file2Name,dbo.MaxUnit(file2Size) AS file2Size,file3Name,dbo.MaxUnit(file3Size) AS file3Size,file4Name,dbo.MaxUnit(file4Size) AS file4Size,file5Name,dbo.MaxUnit(file5Size) AS file5Size,file6Name,dbo.MaxUnit(file6Size) AS file6Size,file7Name,dbo.MaxUnit(file7Size) AS file7Size,file8Name,dbo.MaxUnit(file8Size) AS file8Size,file9Name,dbo.MaxUnit(file9Size) AS file9Size", condition));
             return sJson;
         }
@@ -52,7 +52,7 @@ namespace WebOA.App.OA.Files
                 if (Lib.Insert("WebOA_File", "kind, team, subject, body, bodySize," +
                         "addresser, addresserText, SendTime, censor",
                     "'" + SqlText(kind) + "', 'CSV', '" + SqlText(subject) + "','" + SqlText(body) + "'," + body.Length + "," +
-                        "'" + profile["user"] + "','" + profile["name"] + "', getdate(), 0"))
+                        "'" + SqlText(profile["user"]) + "','" + SqlText(profile["name"]) + "', getdate(), 0"))
                 {
                     errMsg = "数据保存成功！";
                 }
