@@ -80,6 +80,7 @@ namespace WebOA.App.OA.Files {
                             //追加附件
                             long fileId = Convert.ToInt64(id);
                             cmd.Parameters["@Id"].Value = fileId;
+                            cmd.Parameters["@User"].Value = (object)dic["user"].ToString() ?? DBNull.Value;
                             //获取已有附件名称
                             if (dr == null) dr = Lib.GetFields("WebOA_File", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = " + fileId);
                             int j = 0;
@@ -87,8 +88,8 @@ namespace WebOA.App.OA.Files {
                             {
                                 if (string.IsNullOrEmpty(dr["File" + j + "Name"].ToString()))
                                 {
-                                    cmd.CommandText = "UPDATE WebOA_File SET File" + j + " = @File,File" + j + "Name = @Name,File" + j + "Type = @Type,File" + j + "Size = @Size WHERE id = @Id";
-                                    cmd.ExecuteScalar();
+                                    cmd.CommandText = "UPDATE WebOA_File SET File" + j + " = @File,File" + j + "Name = @Name,File" + j + "Type = @Type,File" + j + "Size = @Size WHERE id = @Id AND (Addresser = @User OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = @User))";
+                                    if (cmd.ExecuteNonQuery() == 0) { j = 10; break; }
                                     dr["File" + j + "Name"] = file.FileName;
                                     json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(name) + "\",\"fileSize\":\"" + Lib.MaxUnit(file.ContentLength) + "\"}");
                                     break;
