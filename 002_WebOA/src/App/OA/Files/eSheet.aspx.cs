@@ -53,7 +53,7 @@ namespace WebOA.App.OA.Files
                 Lib.UPD("WebOA_File", "Censor = 1", "Id = '" + Esc(id) + "'");
             }
 
-            return "{\"subject\":\"" + row["Subject"] + "\",\"body\":\"" + Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
+            return "{\"subject\":\"" + Lib.FmtJson(row["Subject"].ToString()) + "\",\"body\":\"" + Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
         }
 
         [System.Web.Services.WebMethod()]
