@@ -46,7 +46,7 @@ namespace WebOA.App.OA.Files
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "')", sqlConn);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
