@@ -48,7 +48,7 @@ namespace WebOA.App.OA.Files
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ") AND Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "'", sqlConn);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
@@ -79,11 +79,11 @@ namespace WebOA.App.OA.Files
             string sUser = ui["user"].ToString();
             string sName = ui["name"].ToString();
             string sResult = "";
-            if (srcId == null || !Regex.IsMatch(srcId, "^[0-9, ]+$"))
+            if (srcId == null || !Regex.IsMatch(srcId, "^[0-9, ]+$") || !write(kind))
             {
                 return "[" + sResult + "]";
             }
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ")");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "' OR " + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + ")");
             foreach (DataRow dr in dt.Rows)
             {
                 string sql = "INSERT INTO WebOA_File (Kind,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Addresser,@AddresserText,@File,@FileName,@FileType,@FileSize,0); SELECT SCOPE_IDENTITY()";
