@@ -51,7 +51,7 @@ namespace WebOA.App.OA.Lore.Adm
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_Lore WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_Lore WHERE Id IN (" + id + ") AND Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "'", sqlConn);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
