@@ -30,7 +30,7 @@ namespace WebOA.App.OA.Lore.Adm
             }
             else
             {
-                return Lib.SetField("WebOA_Lore", "kind = '" + EscapeSql(kind) + "',subject = '" + EscapeSql(subject) + "',body = '" + EscapeSql(body) + "',addresserText = '" + EscapeSql(AddresserText) + "',addresser = '" + EscapeSql(Addresser) + "',SendTime = getdate(),censor = 1", "Id = '" + EscapeSql(id) + "'");
+                return Lib.SetField("WebOA_Lore", "kind = '" + EscapeSql(kind) + "',subject = '" + EscapeSql(subject) + "',body = '" + EscapeSql(body) + "',addresserText = '" + EscapeSql(AddresserText) + "',addresser = '" + EscapeSql(Addresser) + "',SendTime = getdate(),censor = 1", "Id = '" + EscapeSql(id) + "' AND Addresser = '" + EscapeSql(Addresser) + "'");
             }
         }
 
@@ -46,7 +46,7 @@ namespace WebOA.App.OA.Lore.Adm
             string Sql = "Subject Is Null AND Addresser = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "'";
             if (id != "")
             {
-                Sql = "Id = '" + EscapeSql(id) + "'";
+                Sql = "Id = '" + EscapeSql(id) + "' AND Addresser = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "'";
             }
             return Web.Lib.ToJson(Lib.GetTable("WebOA_Lore", "TOP 1 Id,Kind,Subject,Body,File0Name,dbo.MaxUnit(File0Size) AS File0Size,File1Name,dbo.MaxUnit(File1Size) AS File1Size,File2Name,dbo.MaxUnit(File2Size) AS File2Size,File3Name,dbo.MaxUnit(File3Size) AS File3Size,File4Name,dbo.MaxUnit(File4Size) AS File4Size,File5Name,dbo.MaxUnit(File5Size) AS File5Size,File6Name,dbo.MaxUnit(File6Size) AS File6Size,File7Name,dbo.MaxUnit(File7Size) AS File7Size,File8Name,dbo.MaxUnit(File8Size) AS File8Size,File9Name,dbo.MaxUnit(File9Size) AS File9Size", Sql));
         }
@@ -104,8 +104,8 @@ namespace WebOA.App.OA.Lore.Adm
 
             if (fromRow < dt.Rows.Count && id != "")
             {
-                DataRow r = Lib.GetFields("WebOA_Lore", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + EscapeSql(id) + "'");
-                for (int i = 0; i <= 9; i++)
+                DataRow r = Lib.GetFields("WebOA_Lore", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + EscapeSql(id) + "' AND Addresser = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "'");
+                for (int i = 0; r != null && i <= 9; i++)
                 {
                     if (fromRow < dt.Rows.Count && string.IsNullOrEmpty(r["File" + i + "Name"].ToString()))
                     {
@@ -160,7 +160,7 @@ namespace WebOA.App.OA.Lore.Adm
             {
                 return false;
             }
-            return Lib.SetField("WebOA_Lore", "File" + fileNo + " = NULL, File" + fileNo + "Name = NULL, File" + fileNo + "Type = NULL, File" + fileNo + "Size = 0", "Id = '" + EscapeSql(id) + "'");
+            return Lib.SetField("WebOA_Lore", "File" + fileNo + " = NULL, File" + fileNo + "Name = NULL, File" + fileNo + "Type = NULL, File" + fileNo + "Size = 0", "Id = '" + EscapeSql(id) + "' AND Addresser = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "'");
         }
     }
 }
