@@ -39,7 +39,8 @@ namespace WebOA.App.OA.News.Adm
             bool Rec = false;
             id = SafeIds(id);
             SqlConnection ConnObj = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand Cmd = new SqlCommand("DELETE WebOA_News WHERE Id IN (" + id + ")", ConnObj);
+            SqlCommand Cmd = new SqlCommand("DELETE WebOA_News WHERE Id IN (" + id + ") AND Addresser = @Addresser", ConnObj);
+            Cmd.Parameters.AddWithValue("@Addresser", HttpContext.Current.User.Identity.Name);
             try
             {
                 if (ConnObj.State != ConnectionState.Open)
