@@ -24,7 +24,7 @@ namespace WebOA.App.OA.News.Adm
             if (id == "")
                 return Lib.Insert("WebOA_News", "kind,subject,body,addresserText,addresser,censor", "'" + SqlText(kind) + "','" + SqlText(subject) + "','" + SqlText(body) + "','" + SqlText(name) + "','" + SqlText(user) + "',1");
             else
-                return Lib.SetField("WebOA_News", "kind = '" + SqlText(kind) + "',subject = '" + SqlText(subject) + "',body = '" + SqlText(body) + "',addresserText = '" + SqlText(name) + "',addresser = '" + SqlText(user) + "',SendTime = getdate(),censor = 1", "Id = '" + SqlText(id) + "'");
+                return Lib.SetField("WebOA_News", "kind = '" + SqlText(kind) + "',subject = '" + SqlText(subject) + "',body = '" + SqlText(body) + "',addresserText = '" + SqlText(name) + "',addresser = '" + SqlText(user) + "',SendTime = getdate(),censor = 1", "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(user) + "'");
         }
 
         [WebMethod]
@@ -47,7 +47,7 @@ namespace WebOA.App.OA.News.Adm
             string json = "";
             int i = 0;
             srcId = SafeIds(srcId);
-            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ")");
+            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND (Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'))");
             if (i < mDt.Rows.Count && id == "")
             {
                 string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + HttpContext.Current.User.Identity.Name + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
@@ -75,7 +75,7 @@ namespace WebOA.App.OA.News.Adm
                     ConnObj.Dispose();
                 }
             }
-            if (i < mDt.Rows.Count && id != "")
+            if (i < mDt.Rows.Count && id != "" && Lib.GetTable("WebOA_News", "Id", "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'").Rows.Count > 0)
             {
                 DataRow m = Lib.GetFields("WebOA_News", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + SqlText(id) + "'");
                 for (int fid = 0; fid <= 9; fid++)
@@ -121,7 +121,7 @@ namespace WebOA.App.OA.News.Adm
             int nId, nFid;
             if (!int.TryParse(id, out nId) || !int.TryParse(fid, out nFid))
                 return false;
-            return Lib.SetField("WebOA_News", "File" + nFid + " = NULL, File" + nFid + "Name = NULL, File" + nFid + "Type = NULL, File" + nFid + "Size = 0", "Id = " + nId);
+            return Lib.SetField("WebOA_News", "File" + nFid + " = NULL, File" + nFid + "Name = NULL, File" + nFid + "Type = NULL, File" + nFid + "Size = 0", "Id = " + nId + " AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'");
         }
 
         private static string SqlText(string value)
