@@ -21,7 +21,7 @@ namespace WebOA.App.OA.News
             for (int i = 0; i <= 9; i++)
             {
                 if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
-                    sAttach += "<li data-icon='arrow-d'><a href='File.ashx?id=" + dr["id"] + "&fid=" + i + "' rel='external'>" + dr["File" + i + "Name"].ToString() + "<span class='ui-li-count'>" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "</span></a></li>";
+                    sAttach += "<li data-icon='arrow-d'><a href='File.ashx?id=" + dr["id"] + "&fid=" + i + "' rel='external'>" + HttpUtility.HtmlEncode(dr["File" + i + "Name"].ToString()) + "<span class='ui-li-count'>" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "</span></a></li>";
             }
             if (sAttach != "")
                 sAttach = "<ul data-role='listview' data-inset='true'>" + sAttach + "</ul>";
