@@ -45,6 +45,10 @@ namespace WebOA.App.OA.Report
         {
             //打开记录
             DataRow dr = Lib.GetFields("WebOA_Report", "Subject,Comment,Memo", "Id = '" + SqlText(id) + "'");
+            if (dr == null)
+            {
+                return "{\"data\":\"\",\"error\":\"该信息不存在可能被删除！\"}";
+            }
             Lib.UPD("WebOA_File", "Censor = 1", "Id = '" + SqlText(id) + "'");
             string strMemo = string.IsNullOrEmpty(dr["Comment"].ToString()) ? dr["Memo"].ToString() : dr["Comment"].ToString() + "," + dr["Memo"].ToString();
             return "{\"subject\":\"" + dr["Subject"] + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"body\":\"[" + Web.Lib.FmtJson(strMemo) + "]\"}";
