@@ -77,6 +77,26 @@ namespace WebOA.App.OA.Report
         {
             Dictionary<string, Object> jResult = (Dictionary<string, Object>)new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(((System.Web.Security.FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData);
 
+            DataRow drMemo = Lib.GetFields("WebOA_Report", "Memo", "Id = '" + (id ?? "").Replace("'", "''") + "'");
+            if (drMemo == null || string.IsNullOrEmpty(data0))
+            {
+                return false;
+            }
+            string patOwn = "{\"date\":\".{19}\",\"user\":\"" + HttpContext.Current.User.Identity.Name + "\".*?}";
+            bool own = false;
+            foreach (Match m in Regex.Matches(drMemo["Memo"].ToString(), "(" + patOwn + ")"))
+            {
+                if (m.Value == data0)
+                {
+                    own = true;
+                    break;
+                }
+            }
+            if (!own)
+            {
+                return false;
+            }
+
             return Lib.SetField("WebOA_Report", "Memo = REPLACE(Memo,'" + data0.Replace("'", "''") + "','" + data.Replace("'", "''") + "')" +
                 ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"] + "' WHEN CHARINDEX('," + jResult["user"] + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"] + "' ELSE RuleWrite END)" +
                 ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"] + "' WHEN CHARINDEX('," + jResult["name"] + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"] + "' ELSE RuleWriteText END)"
