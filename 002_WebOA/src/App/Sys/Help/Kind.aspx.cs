@@ -98,7 +98,7 @@ namespace WebOA.App.Sys.Help
         {
             //设置上级编码的参数
             string parentId = "0";
-            parentId = TreeView1.SelectedNode.Target;
+            parentId = TreeView1.SelectedNode != null ? TreeView1.SelectedNode.Target : parentId;
             //把选择框选中的id赋值给参数
             SqlDataSource1.InsertParameters["ParentId"].DefaultValue = parentId;
             //设置编码的参数
