@@ -67,8 +67,14 @@ namespace WebOA.App.Sys.Help
         {
             long mId;
             int mFid;
-            if (!long.TryParse(id, out mId) || !int.TryParse(fid, out mFid)) return false;
+            if (!long.TryParse(id, out mId) || !int.TryParse(fid, out mFid) || !CanEdit(mId)) return false;
             return Web.Lib.SetField("system_Help", "File" + mFid + " = NULL, File" + mFid + "Name = NULL, File" + mFid + "Type = NULL, File" + mFid + "Size = 0", "Id = " + mId);
+        }
+
+        private static bool CanEdit(long id)
+        {
+            string mUser = HttpContext.Current.User.Identity.Name;
+            return Convert.ToString(Web.Lib.GetField("system_Help", "Addresser", "Id = " + id)) == mUser || InRuleManage(Convert.ToString(Web.Lib.GetField("system_Help", "Kind", "Id = " + id)));
         }
 
         [WebMethod]
@@ -196,7 +202,7 @@ namespace WebOA.App.Sys.Help
                     {
                         if (!string.IsNullOrEmpty(mRow["File" + f + "Name"].ToString()))
                         {
-                            mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + mRow["id"] + "\",\"fid\":" + f + ",\"fileName\":\"" + mRow["File" + f + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(mRow["File" + f + "Size"])) + "\"}");
+                            mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + mRow["id"] + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(mRow["File" + f + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(mRow["File" + f + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -213,7 +219,7 @@ namespace WebOA.App.Sys.Help
                         {
                             mScript = "document.getElementById('Files').innerHTML =  ' 附件：';";
                         }
-                        mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + mView["id"] + "\",\"fid\":" + f + ",\"fileName\":\"" + mView["File" + f + "Name"].ToString() + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(mView["File" + f + "Size"])) + "\"}");
+                        mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + mView["id"] + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(mView["File" + f + "Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(mView["File" + f + "Size"])) + "\"}");
                     }
                 }
             }
@@ -337,7 +343,7 @@ namespace WebOA.App.Sys.Help
                     mError = "数据保存失败！";
                 }
             }
-            else if (long.TryParse(id, out mId) && Web.Lib.SetField("system_Help", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', censor = 1", "id = " + mId))
+            else if (long.TryParse(id, out mId) && CanEdit(mId) && Web.Lib.InRule(Web.Lib.GetField("system_HelpKind", "RuleWrite", "Code = '" + SqlText(kind) + "'"), HttpContext.Current.User.Identity.Name, 1) && Web.Lib.SetField("system_Help", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', censor = 1", "id = " + mId))
             {
                 mData = "数据保存成功！";
             }
