@@ -23,7 +23,7 @@ namespace WebOA.App
                 }
 
                 string sMac = Request.UserAgent.GetHashCode().ToString("X");
-                if (!User.IsInRole("System") && string.IsNullOrEmpty(Lib.GetField("system_UserDetail", "UserName", "AllowMAC LIKE '%," + sMac + "%,'")))
+                if (!User.IsInRole("System") && string.IsNullOrEmpty(Lib.GetField("system_UserDetail", "UserName", "UserName = '" + User.Identity.Name.Replace("'", "''") + "' AND AllowMAC LIKE '%," + sMac + "%,'")))
                 {
                     FormsAuthentication.SignOut();
                     Response.Redirect(FormsAuthentication.LoginUrl);
