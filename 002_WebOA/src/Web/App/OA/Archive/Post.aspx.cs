@@ -148,7 +148,7 @@ namespace Web.App.OA.Archive
             }
             else
             {
-                if (WebOA.Lib.SetField("WebOA_Archive", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = '" + SqlText(id) + "'"))
+                if (WebOA.Lib.SetField("WebOA_Archive", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'"))
                 {
                     R = "数据保存成功！";
                 }
