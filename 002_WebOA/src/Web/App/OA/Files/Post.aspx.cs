@@ -147,7 +147,7 @@ namespace Web.App.OA.Files
             else
             {
                 long key;
-                if (long.TryParse(id, out key) && WebOA.Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = " + key)) { data = "数据保存成功！"; }
+                if (long.TryParse(id, out key) && WebOA.Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = " + key + " AND Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'")) { data = "数据保存成功！"; }
                 else { error = "数据保存失败！"; }
             }
 
