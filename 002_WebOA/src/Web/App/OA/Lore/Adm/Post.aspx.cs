@@ -128,7 +128,7 @@ namespace Web.App.OA.Lore.Adm
                     hdfId.Value = dr["Id"].ToString();
                     for (int j = 0; j <= 9; j++)
                         if (!string.IsNullOrEmpty(dr["File" + j + "Name"].ToString()))
-                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
+                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
                 }
             }
             else
@@ -144,10 +144,10 @@ namespace Web.App.OA.Lore.Adm
                         {
                             if (string.IsNullOrEmpty(init))
                             { init = "document.getElementById('Files').innerHTML =  ' 附件：';"; }
-                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
+                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
                         }
                         else
-                        { att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}"); }
+                        { att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}"); }
                     }
             }
 
