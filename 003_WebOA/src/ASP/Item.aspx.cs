@@ -69,6 +69,9 @@ namespace ASP {
 			global::System.Web.UI.WebControls.Parameter __ctrl1;
 			__ctrl1 = this.__BuildControl__control6();
 			@__ctrl.Add(__ctrl1);
+			global::System.Web.UI.WebControls.Parameter __ctrl2;
+			__ctrl2 = new global::System.Web.UI.WebControls.Parameter(@"Addresser", global::System.TypeCode.String, User.Identity.Name);
+			@__ctrl.Add(__ctrl2);
 		}
 
 		private global::System.Web.UI.WebControls.Parameter __BuildControl__control8() {
@@ -147,7 +150,7 @@ namespace ASP {
 			@__ctrl.SelectCommand = @"SELECT WebOA_Archive.Id, WebOA_Archive.Team, WebOA_Archive.Body, WebOA_Archive.Addresser, WebOA_Archive.AddresserText, WebOA_Archive.SendTime, WebOA_Archive.ViewAmount, WebOA_Archive.RuleReadText, WebOA_Archive.Subject AS FileName, WebOA_Archive.File0Type AS FileType, dbo.MaxUnit(WebOA_Archive.BodySize + WebOA_Archive.File0Size + WebOA_Archive.File1Size + WebOA_Archive.File2Size + WebOA_Archive.File3Size + WebOA_Archive.File4Size + WebOA_Archive.File5Size + WebOA_Archive.File6Size + WebOA_Archive.File7Size + WebOA_Archive.File8Size + WebOA_Archive.File9Size) AS FileSize, ISNULL(WebOA_Archive.Censor, 1) AS Censor, WebOA_Archive.Team, WebOA_ArchiveKind.RuleModify FROM WebOA_Archive INNER JOIN WebOA_ArchiveKind ON WebOA_Archive.Kind = WebOA_ArchiveKind.Code WHERE WebOA_Archive.Kind = REPLACE(@Kind,'*',WebOA_Archive.Kind) AND WebOA_Archive.Subject LIKE '%' + @Subject + '%'";
 			@__ctrl.InsertCommand = @"INSERT INTO WebOA_File (Addresser,AddresserText,RuleManage,RuleManageText,Subject,Kind,Team,Body,BodySize,File0,File0Name,File0Type,File0Size,Censor) SELECT Addresser,AddresserText,Addresser,AddresserText,Subject,@Kind,Team,Body,BodySize,File0,File0Name,File0Type,File0Size,0 FROM WebOA_Archive WHERE Id = @original_Id";
 			@__ctrl.EnableViewState = false;
-			@__ctrl.DeleteCommand = @"DELETE WebOA_Archive WHERE ID = @original_Id";
+			@__ctrl.DeleteCommand = @"DELETE WebOA_Archive WHERE ID = @original_Id AND Addresser = @Addresser";
 			this.__BuildControl__control5(@__ctrl.DeleteParameters);
 			this.__BuildControl__control7(@__ctrl.InsertParameters);
 			this.__BuildControl__control10(@__ctrl.SelectParameters);
