@@ -828,9 +828,8 @@ namespace ASP {
                 dictionary["RecipientsText"] = @__ctrl.Text;
             }
             if ((@__ctrl != null)) {
-                // The ToolTip value overwrites the Text value stored just above, so RecipientsText
-                // is taken from the ToolTip.
-                dictionary["RecipientsText"] = @__ctrl.ToolTip;
+                // The Text value is stored again here, so RecipientsText is taken from the Text.
+                dictionary["RecipientsText"] = @__ctrl.Text;
             }
             if ((hiddenField != null)) {
                 // Recipients comes from the hidden field filled by the selection popup, not from
