@@ -162,7 +162,7 @@ namespace ASP
                 "xt,Memo, targetText = (CASE WHEN  ISNULL(Target,\'\')=\'\' THEN \'*转到下一节点\' ELSE CASE WHEN Target=\'9999\' THEN \'*传阅【流程" +
                 "结束】\' ELSE STUFF((select \',\'+Name from WebOA_AffairKind where \',\' + my.Target + \',\' LI" +
                 "KE \'%,\' + code + \',%\' for XML path(\'\')),1,1,\'\') + (CASE WHEN CHARINDEX(\',9999,\', \',\' + my" +
-                ".Target + \',\') > 0 THEN \',*传阅【流程结束】\' END) END END) FROM WebOA_AffairKind  my WHERE" +
+                ".Target + \',\') > 0 THEN \',*传阅【流程结束】\' ELSE \'\' END) END END) FROM WebOA_AffairKind  my WHERE" +
                 " Code LIKE @Kind + \'%\' AND Name LIKE \'%\' + @Name + \'%\' ORDER BY OrderNo,Code";
             // Old values would be passed as original_Name and so on. Only a select command is
             // defined here.
