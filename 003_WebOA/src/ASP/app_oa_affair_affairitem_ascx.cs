@@ -162,7 +162,7 @@ namespace ASP
             @__ctrl = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.IDataItemContainer Container = ((System.Web.UI.IDataItemContainer)(@__ctrl.BindingContainer));
             if ((this.Page.GetDataItem() != null)) {
-                @__ctrl.Text = global::System.Convert.ToString(this.Eval("Subject"), global::System.Globalization.CultureInfo.CurrentCulture);
+                @__ctrl.Text = global::System.Web.HttpUtility.HtmlEncode(global::System.Convert.ToString(this.Eval("Subject"), global::System.Globalization.CultureInfo.CurrentCulture));
             }
         }
         
@@ -181,7 +181,7 @@ namespace ASP
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.IDataItemContainer Container = ((System.Web.UI.IDataItemContainer)(@__ctrl.BindingContainer));
-            @__ctrl.Text = global::System.Convert.ToString(("【" + global::System.Convert.ToString(this.Eval("title"), global::System.Globalization.CultureInfo.CurrentCulture) + "】"), global::System.Globalization.CultureInfo.CurrentCulture);
+            @__ctrl.Text = global::System.Convert.ToString(("【" + global::System.Web.HttpUtility.HtmlEncode(global::System.Convert.ToString(this.Eval("title"), global::System.Globalization.CultureInfo.CurrentCulture)) + "】"), global::System.Globalization.CultureInfo.CurrentCulture);
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
