@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 
 namespace Web.App.Sys
 {
-    partial class AttendanceList : System.Web.UI.Page
+    partial class AttendanceList
     {
         protected HtmlForm form1;
         protected SqlDataSource SqlDataSource1;
