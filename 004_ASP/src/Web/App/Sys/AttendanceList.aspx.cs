@@ -82,25 +82,25 @@ namespace Web.App.Sys
                     str.Append(",");
                 str.Append(" ");
             }
+            str.Append("\r\n");
             str.Append("导出日期:" + Convert.ToString(HttpContext.Current.Request.QueryString["beginTime"]) + "至" + Convert.ToString(HttpContext.Current.Request.QueryString["endTime"]) + ",");
-            str.Append("导出日期:" + Convert.ToString(HttpContext.Current.Request.QueryString["beginTime"]) + "至" + Convert.ToString(HttpContext.Current.Request.QueryString["endTime"]) + ",");
-            // Each label row is written twice and followed by count - 2 padding cells, so it fills
-            // the same width as the title row. When count is 1 the loop body never runs.
+            // Each label row starts on its own line and is followed by count - 2 padding cells.
+            // When count is 1 the loop body never runs.
             for (int i = 0; i < count - 2; i++)
             {
                 if (i != 0)
                     str.Append(",");
                 str.Append(" ");
             }
+            str.Append("\r\n");
             str.Append("制表日期:" + Talrotec.Common.DateOp.GetDate() + ",");
-            str.Append("制表日期:" + Talrotec.Common.DateOp.GetDate() + ",");
             for (int i = 0; i < count - 2; i++)
             {
                 if (i != 0)
                     str.Append(",");
                 str.Append(" ");
             }
-            str.Append("制表人:" + this.CurrentUserInfo.AdminName + ",");
+            str.Append("\r\n");
             str.Append("制表人:" + this.CurrentUserInfo.AdminName + ",");
             for (int i = 0; i < count - 2; i++)
             {
@@ -108,6 +108,7 @@ namespace Web.App.Sys
                     str.Append(",");
                 str.Append(" ");
             }
+            str.Append("\r\n");
             str.Append("班级" + ",");
             str.Append("学号" + ",");
             str.Append("学生姓名" + ",");
@@ -172,14 +173,14 @@ namespace Web.App.Sys
                 // the case for a null nullable value.
                 str.Append((slist[i].PValidity.ToString() == "" ? count : slist[i].PValidity).ToString().Replace(".0", "") + ",");
 
-                    // Each day cell holds three sessions in the order check-in-check-out: slots
-                    // 11/10, 21/20 and 31/30. A null slot is shown as "无记录". The "<br />"
-                    // separators are written into the exported text as literal characters.
-                    str.Append((slist[i].Day10_11 != null ? DateTime.Parse(slist[i].Day10_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_10 != null ? DateTime.Parse(slist[i].Day10_10.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day10_21 != null ? DateTime.Parse(slist[i].Day10_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_20 != null ? DateTime.Parse(slist[i].Day10_20.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day10_31 != null ? DateTime.Parse(slist[i].Day10_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_30 != null ? DateTime.Parse(slist[i].Day10_30.ToString()).ToString("t") : "无记录") + ",");
-                    str.Append((slist[i].Day11_11 != null ? DateTime.Parse(slist[i].Day11_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_10 != null ? DateTime.Parse(slist[i].Day11_10.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day11_21 != null ? DateTime.Parse(slist[i].Day11_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_20 != null ? DateTime.Parse(slist[i].Day11_20.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day11_31 != null ? DateTime.Parse(slist[i].Day11_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_30 != null ? DateTime.Parse(slist[i].Day11_30.ToString()).ToString("t") : "无记录") + ",");
-                    str.Append((slist[i].Day12_11 != null ? DateTime.Parse(slist[i].Day12_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_10 != null ? DateTime.Parse(slist[i].Day12_10.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day12_21 != null ? DateTime.Parse(slist[i].Day12_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_20 != null ? DateTime.Parse(slist[i].Day12_20.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day12_31 != null ? DateTime.Parse(slist[i].Day12_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_30 != null ? DateTime.Parse(slist[i].Day12_30.ToString()).ToString("t") : "无记录") + ",");
-                    str.Append((slist[i].Day13_11 != null ? DateTime.Parse(slist[i].Day13_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_10 != null ? DateTime.Parse(slist[i].Day13_10.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day13_21 != null ? DateTime.Parse(slist[i].Day13_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_20 != null ? DateTime.Parse(slist[i].Day13_20.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day13_31 != null ? DateTime.Parse(slist[i].Day13_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_30 != null ? DateTime.Parse(slist[i].Day13_30.ToString()).ToString("t") : "无记录") + ",");
-                    str.Append((slist[i].Day14_11 != null ? DateTime.Parse(slist[i].Day14_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_10 != null ? DateTime.Parse(slist[i].Day14_10.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day14_21 != null ? DateTime.Parse(slist[i].Day14_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_20 != null ? DateTime.Parse(slist[i].Day14_20.ToString()).ToString("t") : "无记录") + "<br />" + (slist[i].Day14_31 != null ? DateTime.Parse(slist[i].Day14_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_30 != null ? DateTime.Parse(slist[i].Day14_30.ToString()).ToString("t") : "无记录") + ",");
+                    // Each day writes three session cells in the order check-in-check-out: slots
+                    // 11/10, 21/20 and 31/30. A null slot is shown as "无记录". Each session
+                    // fills its own column, matching the header.
+                    str.Append((slist[i].Day10_11 != null ? DateTime.Parse(slist[i].Day10_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_10 != null ? DateTime.Parse(slist[i].Day10_10.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day10_21 != null ? DateTime.Parse(slist[i].Day10_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_20 != null ? DateTime.Parse(slist[i].Day10_20.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day10_31 != null ? DateTime.Parse(slist[i].Day10_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day10_30 != null ? DateTime.Parse(slist[i].Day10_30.ToString()).ToString("t") : "无记录") + ",");
+                    str.Append((slist[i].Day11_11 != null ? DateTime.Parse(slist[i].Day11_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_10 != null ? DateTime.Parse(slist[i].Day11_10.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day11_21 != null ? DateTime.Parse(slist[i].Day11_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_20 != null ? DateTime.Parse(slist[i].Day11_20.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day11_31 != null ? DateTime.Parse(slist[i].Day11_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day11_30 != null ? DateTime.Parse(slist[i].Day11_30.ToString()).ToString("t") : "无记录") + ",");
+                    str.Append((slist[i].Day12_11 != null ? DateTime.Parse(slist[i].Day12_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_10 != null ? DateTime.Parse(slist[i].Day12_10.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day12_21 != null ? DateTime.Parse(slist[i].Day12_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_20 != null ? DateTime.Parse(slist[i].Day12_20.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day12_31 != null ? DateTime.Parse(slist[i].Day12_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day12_30 != null ? DateTime.Parse(slist[i].Day12_30.ToString()).ToString("t") : "无记录") + ",");
+                    str.Append((slist[i].Day13_11 != null ? DateTime.Parse(slist[i].Day13_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_10 != null ? DateTime.Parse(slist[i].Day13_10.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day13_21 != null ? DateTime.Parse(slist[i].Day13_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_20 != null ? DateTime.Parse(slist[i].Day13_20.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day13_31 != null ? DateTime.Parse(slist[i].Day13_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day13_30 != null ? DateTime.Parse(slist[i].Day13_30.ToString()).ToString("t") : "无记录") + ",");
+                    str.Append((slist[i].Day14_11 != null ? DateTime.Parse(slist[i].Day14_11.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_10 != null ? DateTime.Parse(slist[i].Day14_10.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day14_21 != null ? DateTime.Parse(slist[i].Day14_21.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_20 != null ? DateTime.Parse(slist[i].Day14_20.ToString()).ToString("t") : "无记录") + "," + (slist[i].Day14_31 != null ? DateTime.Parse(slist[i].Day14_31.ToString()).ToString("t") : "无记录") + "-" + (slist[i].Day14_30 != null ? DateTime.Parse(slist[i].Day14_30.ToString()).ToString("t") : "无记录") + ",");
 
                     str.Append("\r\n");
             }
