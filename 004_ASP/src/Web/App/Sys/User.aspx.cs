@@ -169,9 +169,7 @@ namespace Web.App.Sys
 
         protected void SqlDataSource1_Selected(object sender, SqlDataSourceStatusEventArgs e)
         {
-            DataView dw = (DataView)e.Result;
-            DataTable dt = dw.Table;
-            int count = dt.Rows.Count;
+            int count = e.AffectedRows;
             string str = "共" + count.ToString() + "条记录如下：";
             lb_count.Text = str;
         }
