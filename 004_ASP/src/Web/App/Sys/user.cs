@@ -62,7 +62,7 @@ namespace Web.App.Sys
             _sqlComm.Append("OPEN @Cursor;");//打开游标
             _sqlComm.Append("FETCH NEXT FROM @Cursor INTO @ListMark,@ListTypeCode;");//移动游标
             _sqlComm.Append("WHILE @@FETCH_STATUS=0 BEGIN ");//循环控制
-            _sqlComm.Append("INSERT INTO [Sys_Expand_List] ([UserKindID],[UserID],[ListMark],[ListTypeCode]) VALUES (@KindID2,@UserID2,@ListMark,@ListTypeCode);");
+            _sqlComm.Append("INSERT INTO [Sys_Expand_List] ([UserKindID],[UserID],[ListMark],[ListTypeCode]) VALUES (@KindID,@UserID1,@ListMark,@ListTypeCode);");
             _sqlComm.Append("FETCH NEXT FROM @Cursor INTO @ListMark,@ListTypeCode;");//移动游标
             _sqlComm.Append("END;");//结束循环
             _sqlComm.Append("CLOSE @Cursor;");//关闭游标
