@@ -109,7 +109,7 @@ namespace WebOA.App
             if (HttpContext.Current.User.Identity.IsAuthenticated)
             {
                 string sMac = HttpContext.Current.Request.UserAgent.GetHashCode().ToString("X");
-                if (!string.IsNullOrEmpty(Lib.GetField("system_UserDetail", "UserName", "AllowMAC LIKE '%," + sMac + "%,'")))
+                if (!string.IsNullOrEmpty(Lib.GetField("system_UserDetail", "UserName", "UserName = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' AND AllowMAC LIKE '%," + sMac + "%,'")))
                 {
                     json = ((FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData;
                 }
