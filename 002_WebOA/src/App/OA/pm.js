@@ -48,7 +48,7 @@ function up(url, names, cb) {
 // Lists attachments [{id,fid,fileName,fileSize}] in element #id as links to the handler url.
 function insertFile(id, url, files) {
     var e = document.getElementById(id);
-    files.forEach(function (f) { e.innerHTML += ' <a href="' + url + '?id=' + f.id + '&fid=' + f.fid + '">' + f.fileName + '</a> ' + f.fileSize; });
+    files.forEach(function (f) { e.innerHTML += ' <a href="' + url + '?id=' + f.id + '&fid=' + f.fid + '">' + esc(f.fileName) + '</a> ' + f.fileSize; });
 }
 // A value as html text, also fit for a quoted attribute.
 function esc(v) { return String(v == null ? '' : v).replace(/&/g, '&amp;').replace(/</g, '&lt;').replace(/"/g, '&quot;'); }
