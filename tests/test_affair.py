@@ -2,7 +2,7 @@
 affairs posted, worked at each node by their clerk (admin), listed, printed, their attachments served."""
 import html, json, re
 import pytest
-from conftest import ENV, page_data, page_method, postback, form_fields
+from conftest import ENV, page_data, page_method, postback, form_fields, put
 
 A = 'App/OA/Affair/'
 D = dict(date1='2000-01-01', date2='2100-01-01')
@@ -74,6 +74,15 @@ def test_flow_nodes_listed_and_edited(admin, base, flow):
     assert call(admin, base, 'Adm/Flow.aspx', 'getItem', code=flow)['data']['nodes'][-1]['name'] == '*传阅【流程结束】'
     r = call(admin, base, 'Adm/Flow.aspx', 'setForm', code=flow, ruleList='0001', ruleListText='QJ', memo='请填写天数')
     assert r['data'] == '数据保存成功！' and call(admin, base, 'Adm/Flow.aspx', 'getForm', code=flow)['data'][0]['ruleListText'] == 'QJ'
+
+
+def test_kind_admin_names_the_node_a_node_routes_to(admin, base):
+    kind = put("INSERT INTO WebOA_AffairKind (ParentId, Code, Name, OrderNo, RuleManage, RuleWrite) VALUES (0, '0801', '报销', '1', 'admin', 'admin')")
+    for code, name, target in (('08010001', '经理审批', '08010002'), ('08010002', '财务审批', '9999')):
+        put("INSERT INTO WebOA_AffairKind (ParentId, Code, Name, OrderNo, Target) VALUES (?, ?, ?, '1', ?)", kind, code, name, target)
+    r = postback(admin, base + A + 'Admin/Kind.aspx', {'__EVENTTARGET': 'ddlKind', 'ddlKind': '0801'})
+    put("DELETE FROM WebOA_AffairKind WHERE Code LIKE '0801%'")
+    assert re.findall(r'lblTargetText_\d+">([^<]*)<', r.text) == ['*转到下一节点', '财务审批', '*传阅【流程结束】']
 
 
 def test_next_and_back_nodes_follow_targets_then_order(admin, base, flow):
