@@ -19,7 +19,7 @@ namespace WebOA.App.OA.Affair
         {
             string table = "WebOA_Affair";
             string fields = "Id, OrderNo, Kind, Team, Title, Subject, Body, Memo, Comment, tplReport, AddresserText, SendTime, Recipients, RevertAmount + 1 AS revertAmount, File0Name, File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size";
-            string where = "Id = '" + (id ?? "").Replace("'", "''") + "' AND (Comment LIKE '%\"clerk\":\"" + HttpContext.Current.User.Identity.Name + "\"%' OR " + Web.Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0) + ")";
+            string where = "Id = '" + (id ?? "").Replace("'", "''") + "' AND (Comment LIKE '%\"clerk\":\"" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "\"%' OR " + Web.Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0) + ")";
             DataRow dr = Lib.GetFields(table, fields, where);
             if (dr != null)
             {
