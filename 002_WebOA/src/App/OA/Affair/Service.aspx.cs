@@ -15,7 +15,7 @@ namespace WebOA.App.OA.Affair
         [WebMethod]
         public static string getBalance(string kind, string index, string key, string value)
         {
-            string balance = Lib.GetField("WebOA_Affair", "CONVERT(Decimal(18,2), ISNULL(JSON_VALUE(memo,'$[" + (index ?? "").Replace("'", "''") + "]'),0))", " Team = '9999' AND Kind = '" + (kind ?? "").Replace("'", "''") + "' AND Addresser = '" + System.Web.HttpContext.Current.User.Identity.Name + "' AND JSON_VALUE(memo,'$[" + (key ?? "").Replace("'", "''") + "]') = '" + (value ?? "").Replace("'", "''") + "' ORDER BY SendTime DESC");
+            string balance = Lib.GetField("WebOA_Affair", "CONVERT(Decimal(18,2), ISNULL(JSON_VALUE(memo,'$[" + (index ?? "").Replace("'", "''") + "]'),0))", " Team = '9999' AND Kind = '" + (kind ?? "").Replace("'", "''") + "' AND Addresser = '" + System.Web.HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' AND JSON_VALUE(memo,'$[" + (key ?? "").Replace("'", "''") + "]') = '" + (value ?? "").Replace("'", "''") + "' ORDER BY SendTime DESC");
             return "{\"data\":\"" + balance + "\",\"error\":\"\"}";
         }
 
