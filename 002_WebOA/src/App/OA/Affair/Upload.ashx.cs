@@ -93,7 +93,7 @@ namespace WebOA.App.OA.Affair
                             {
                                 cmd.CommandText = "INSERT INTO WebOA_Affair (Addresser,AddresserText,File0,File0Name,File0Type,File0Size,File0Node) VALUES('" + map["user"].ToString() + "','" + map["name"].ToString() + "',@File,'" + fileName.Replace("'", "''") + "','" + myHttpPostedFile.ContentType.Replace("'", "''") + "'," + fileSize + ",'" + (node ?? "").Replace("'", "''") + "'); SELECT SCOPE_IDENTITY()";
                                 id = cmd.ExecuteScalar().ToString();
-                                aFile.Append((aFile.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + fileName + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(fileSize) + "\",\"fileNode\":\"" + node + "\"}");
+                                aFile.Append((aFile.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Web.Lib.FmtJson(fileName) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(fileSize) + "\",\"fileNode\":\"" + node + "\"}");
                             }
                             else
                             {
@@ -109,7 +109,7 @@ namespace WebOA.App.OA.Affair
                                         cmd.CommandText = "UPDATE WebOA_Affair SET File" + fid + " = @File,File" + fid + "Name = '" + fileName.Replace("'", "''") + "',File" + fid + "Type = '" + myHttpPostedFile.ContentType.Replace("'", "''") + "',File" + fid + "Size = '" + fileSize + "',File" + fid + "Node = '" + (node ?? "").Replace("'", "''") + "' WHERE id = " + Convert.ToInt32(id);
                                         cmd.ExecuteScalar();
                                         dr["File" + fid + "Name"] = myHttpPostedFile.FileName;
-                                        aFile.Append((aFile.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + fileName + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(fileSize) + "\",\"fileNode\":\"" + node + "\"}");
+                                        aFile.Append((aFile.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + Web.Lib.FmtJson(fileName) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(fileSize) + "\",\"fileNode\":\"" + node + "\"}");
                                         break;
                                     }
                                 }
