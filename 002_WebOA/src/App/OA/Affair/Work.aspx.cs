@@ -138,12 +138,12 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!string.IsNullOrEmpty(Record["File" + i + "Name"].ToString()))
                     {
-                        attachment += (attachment == "" ? "" : ",") + "{\"id\":\"" + Record["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + Record["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(Record["File" + i + "Size"])) + "\",\"fileNode\":\"" + Record["File" + i + "Node"].ToString() + "\"}";
+                        attachment += (attachment == "" ? "" : ",") + "{\"id\":\"" + Record["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + Lib.FmtJson(Record["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(Record["File" + i + "Size"])) + "\",\"fileNode\":\"" + Record["File" + i + "Node"].ToString() + "\"}";
                     }
                 }
                 HttpContext.Current.Session["affairWorkVerify"] = DateTime.Now.ToString("HHmmssffff");
                 Dictionary<string, string> Users = Lib.GetUsers(Record["Recipients"].ToString());
-                string Json = "{\"id\":\"" + Record["Id"].ToString() + "\",\"kind\":\"" + Record["Kind"].ToString() + "\",\"team\":\"" + Record["Team"].ToString() + "\",\"title\":\"" + Record["Title"].ToString() + "\",\"subject\":\"" + Lib.FmtJson(Record["Subject"].ToString()) + "\",\"url\":\"" + Lib.FmtJson(Record["Url"].ToString()) + "\",\"body\":\"" + Lib.FmtJson(Record["Body"].ToString()) + "\",\"memo\":" + Lib.SpclJson(Record["Memo"].ToString()) + ",\"comment\":[" + Lib.SpclJson(Record["Comment"].ToString()) + "],\"file\":[" + attachment + "],\"addresser\":\"" + Record["Addresser"].ToString() + "\",\"addresserText\":\"" + Record["AddresserText"].ToString() + "\",\"recipients\":\"" + Users["uers"] + "\",\"recipientsText\":\"" + Users["names"] + "\",\"sendTime\":\"" + Record["sendTime"].ToString() + "\"}";
+                string Json = "{\"id\":\"" + Record["Id"].ToString() + "\",\"kind\":\"" + Record["Kind"].ToString() + "\",\"team\":\"" + Record["Team"].ToString() + "\",\"title\":\"" + Lib.FmtJson(Record["Title"].ToString()) + "\",\"subject\":\"" + Lib.FmtJson(Record["Subject"].ToString()) + "\",\"url\":\"" + Lib.FmtJson(Record["Url"].ToString()) + "\",\"body\":\"" + Lib.FmtJson(Record["Body"].ToString()) + "\",\"memo\":" + Lib.SpclJson(Record["Memo"].ToString()) + ",\"comment\":[" + Lib.SpclJson(Record["Comment"].ToString()) + "],\"file\":[" + attachment + "],\"addresser\":\"" + Record["Addresser"].ToString() + "\",\"addresserText\":\"" + Record["AddresserText"].ToString() + "\",\"recipients\":\"" + Users["uers"] + "\",\"recipientsText\":\"" + Users["names"] + "\",\"sendTime\":\"" + Record["sendTime"].ToString() + "\"}";
                 if (Lib.InRule(Record["Recipients"].ToString(), HttpContext.Current.User.Identity.Name, 0))
                 {
                     Lib.MyView("WebOA_Affair", int.Parse(id));
@@ -237,7 +237,7 @@ namespace WebOA.App.OA.Affair
                         cmd.Parameters["@File" + n].Value = Record["File" + fid];
                         fields.Append((fields.Length == 0 ? "Addresser," : ",") + "File" + n + ",File" + n + "Name,File" + n + "Type,File" + n + "Size,File" + n + "Node");
                         values.Append((values.Length == 0 ? "'" + SqlText(HttpContext.Current.User.Identity.Name) + "'," : ",") + "@File" + n + ",'" + SqlText(Record["File" + fid + "Name"].ToString()) + "','" + SqlText(Record["File" + fid + "Type"].ToString()) + "'," + Record["File" + fid + "Size"] + ",'" + SqlText(node) + "'");
-                        associatedArray.Append((associatedArray.Length == 0 ? "" : ",") + "{\"id\":\"{id}\",\"fid\":\"" + n + "\",\"fileName\":\"" + Record["File" + fid + "Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(Record["File" + fid + "Size"])) + "\",\"fileNode\":\"" + node + "\"}");
+                        associatedArray.Append((associatedArray.Length == 0 ? "" : ",") + "{\"id\":\"{id}\",\"fid\":\"" + n + "\",\"fileName\":\"" + Lib.FmtJson(Record["File" + fid + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(Record["File" + fid + "Size"])) + "\",\"fileNode\":\"" + node + "\"}");
                         n++;
                         if (n == 10) break;//目前只限10个附件
                     }
@@ -261,7 +261,7 @@ namespace WebOA.App.OA.Affair
                                 cmd.Parameters.Add("@File" + myfn, SqlDbType.Image);
                                 cmd.Parameters["@File" + myfn].Value = Record["File" + fid];
                                 fields.Append((fields.Length == 0 ? "" : ",") + "File" + myfn + " = @File" + myfn + ",File" + myfn + "Name = '" + SqlText(Record["File" + fid + "Name"].ToString()) + "',File" + myfn + "Type = '" + SqlText(Record["File" + fid + "Type"].ToString()) + "', File" + myfn + "Size = " + Record["File" + fid + "Size"] + ", File" + myfn + "Node = '" + SqlText(node) + "'");
-                                associatedArray.Append((associatedArray.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"" + myfn + "\",\"fileName\":\"" + Record["File" + fid + "Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(Record["File" + fid + "Size"])) + "\",\"fileNode\":\"" + node + "\"}");
+                                associatedArray.Append((associatedArray.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"" + myfn + "\",\"fileName\":\"" + Lib.FmtJson(Record["File" + fid + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(Record["File" + fid + "Size"])) + "\",\"fileNode\":\"" + node + "\"}");
                                 fidn = myfn + 1;
                                 break;
                             }
