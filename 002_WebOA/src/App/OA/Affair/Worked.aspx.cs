@@ -55,7 +55,7 @@ namespace WebOA.App.OA.Affair
         #region SQL命令
         protected void SqlDataSource1_Init(object sender, EventArgs e)
         {
-            SqlDataSource1.SelectCommand += " AND Comment LIKE '%\"clerk\":\"" + User.Identity.Name + "\"%' ORDER BY SendTime Desc, Id Desc";
+            SqlDataSource1.SelectCommand += " AND Comment LIKE '%\"clerk\":\"" + SqlQuote(User.Identity.Name) + "\"%' ORDER BY SendTime Desc, Id Desc";
         }
         protected void SqlDataSource1_Selected(object sender, SqlDataSourceStatusEventArgs e)
         {
@@ -146,7 +146,7 @@ namespace WebOA.App.OA.Affair
         [WebMethod()]
         public static string getList(string date1, string date2, string search)
         {
-            DataTable dataTable = Lib.GetTable("SELECT id, orderNo, team, subject, addresserText, title, recipientsText, viewAmount, CONVERT(VARCHAR(10),SendTime,120) AS sendTime, censor FROM WebOA_Affair WHERE DATEDIFF(day, '" + SqlQuote(date1) + "', SendTime) >= 0 AND DATEDIFF(day, '" + SqlQuote(date2) + "', SendTime) <= 0 AND Subject LIKE '%" + SqlQuote(search) + "%' AND Addresser <> '" + HttpContext.Current.User.Identity.Name + "' AND Comment LIKE '%\"clerk\":\"" + HttpContext.Current.User.Identity.Name + "\"%' ORDER BY SendTime Desc, Id Desc");
+            DataTable dataTable = Lib.GetTable("SELECT id, orderNo, team, subject, addresserText, title, recipientsText, viewAmount, CONVERT(VARCHAR(10),SendTime,120) AS sendTime, censor FROM WebOA_Affair WHERE DATEDIFF(day, '" + SqlQuote(date1) + "', SendTime) >= 0 AND DATEDIFF(day, '" + SqlQuote(date2) + "', SendTime) <= 0 AND Subject LIKE '%" + SqlQuote(search) + "%' AND Addresser <> '" + SqlQuote(HttpContext.Current.User.Identity.Name) + "' AND Comment LIKE '%\"clerk\":\"" + SqlQuote(HttpContext.Current.User.Identity.Name) + "\"%' ORDER BY SendTime Desc, Id Desc");
             string json = Web.Lib.ToJson(dataTable);
             json = "{\"data\":" + json + ",\"error\":\"\"}";
             return json;
