@@ -35,7 +35,7 @@ namespace WebOA.App.OA.Affair
                 }
             }
             strSql += " AND Subject LIKE '%" + (key ?? "").Replace("'", "''") + "%'";
-            strSql += " AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'";
+            strSql += " AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'";
             strSql += " ORDER BY Id Desc";
 
             return Lib.GetTable(strSql).ToJson();
