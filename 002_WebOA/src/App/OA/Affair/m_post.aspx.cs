@@ -118,7 +118,7 @@ namespace WebOA.App.OA.Affair
         {
             string data = "";
 
-            DataRow dr = Lib.GetFields("WebOA_Affair", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY Id");
+            DataRow dr = Lib.GetFields("WebOA_Affair", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + Quote(HttpContext.Current.User.Identity.Name) + "' ORDER BY Id");
             if (dr != null)
             {
                 data = "\"id\":\"" + dr["Id"] + "\"";
@@ -126,7 +126,7 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!String.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                     {
-                        data += ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"] + "\",\"file" + i + "Size\":\"" + Convert.ToInt32(dr["File" + i + "Size"]).MaxUnit() + "\"";
+                        data += ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"].ToString().FmtJson() + "\",\"file" + i + "Size\":\"" + Convert.ToInt32(dr["File" + i + "Size"]).MaxUnit() + "\"";
                     }
                 }
 
@@ -146,7 +146,7 @@ namespace WebOA.App.OA.Affair
 
             if (i < dt.Rows.Count && id == "")
             {
-                string strSql = "INSERT INTO WebOA_Affair (Addresser,File0,File0Name,File0Type,File0Size) VALUES('" + HttpContext.Current.User.Identity.Name + "',@File,'" + Quote(Convert.ToString(dt.Rows[i]["File0Name"])) + "','" + Quote(Convert.ToString(dt.Rows[i]["File0Type"])) + "'," + dt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
+                string strSql = "INSERT INTO WebOA_Affair (Addresser,File0,File0Name,File0Type,File0Size) VALUES('" + Quote(HttpContext.Current.User.Identity.Name) + "',@File,'" + Quote(Convert.ToString(dt.Rows[i]["File0Name"])) + "','" + Quote(Convert.ToString(dt.Rows[i]["File0Type"])) + "'," + dt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
                 SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
                 SqlCommand sqlComm = new SqlCommand(strSql, sqlConn);
                 try
@@ -160,7 +160,7 @@ namespace WebOA.App.OA.Affair
                     sqlComm.Parameters["@File"].Value = dt.Rows[i]["File0"];
                     id = sqlComm.ExecuteScalar().ToString();
 
-                    data = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
+                    data = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"].ToString().FmtJson() + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
                     i += 1;
                 }
                 catch (Exception)
@@ -199,11 +199,11 @@ namespace WebOA.App.OA.Affair
 
                             if (data == "")
                             {
-                                data = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
+                                data = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + dt.Rows[i]["File0Name"].ToString().FmtJson() + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
                             }
                             else
                             {
-                                data += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
+                                data += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + dt.Rows[i]["File0Name"].ToString().FmtJson() + "\",\"fileSize\":\"" + Convert.ToInt32(dt.Rows[i]["File0Size"]).MaxUnit() + "\"}";
                             }
                             i += 1;
                         }
