@@ -34,7 +34,7 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!String.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                     {
-                        data += ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"] + "\",\"file" + i + "Size\":\"" + Convert.ToInt32(dr["File" + i + "Size"]).MaxUnit() + "\"";
+                        data += ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"].ToString().FmtJson() + "\",\"file" + i + "Size\":\"" + Convert.ToInt32(dr["File" + i + "Size"]).MaxUnit() + "\"";
                     }
                 }
 
