@@ -46,7 +46,7 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                     {
-                        sResult = sResult + ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"].ToString() + "\",\"file" + i + "Size\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "\"";
+                        sResult = sResult + ",\"file" + i + "Name\":\"" + Lib.FmtJson(dr["File" + i + "Name"].ToString()) + "\",\"file" + i + "Size\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "\"";
                     }
                 }
                 return "{" + sResult + "}";
@@ -108,7 +108,7 @@ namespace WebOA.App.OA.Affair
         public static string getAttach()
         {
             string sResult = "";
-            DataRow dr = Lib.GetFields("WebOA_Affair", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY Id");
+            DataRow dr = Lib.GetFields("WebOA_Affair", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' ORDER BY Id");
             if (dr != null)
             {
                 sResult = "\"id\":\"" + dr["Id"].ToString() + "\"";
@@ -116,7 +116,7 @@ namespace WebOA.App.OA.Affair
                 {
                     if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                     {
-                        sResult = sResult + ",\"file" + i + "Name\":\"" + dr["File" + i + "Name"].ToString() + "\",\"file" + i + "Size\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "\"";
+                        sResult = sResult + ",\"file" + i + "Name\":\"" + Lib.FmtJson(dr["File" + i + "Name"].ToString()) + "\",\"file" + i + "Size\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "\"";
                     }
                 }
                 return "{" + sResult + "}";
@@ -155,7 +155,7 @@ namespace WebOA.App.OA.Affair
                     sqlCmd.Parameters.Add("@File", SqlDbType.Image);
                     sqlCmd.Parameters["@File"].Value = dt.Rows[iCursor]["File0"];
                     id = sqlCmd.ExecuteScalar().ToString();
-                    sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[iCursor]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
+                    sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dt.Rows[iCursor]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
                     iCursor++;
                 }
                 catch (Exception)
@@ -195,11 +195,11 @@ namespace WebOA.App.OA.Affair
                             sqlCmd.ExecuteScalar();
                             if (sResult == "")
                             {
-                                sResult = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + dt.Rows[iCursor]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
+                                sResult = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + Lib.FmtJson(dt.Rows[iCursor]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
                             }
                             else
                             {
-                                sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + dt.Rows[iCursor]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
+                                sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + Lib.FmtJson(dt.Rows[iCursor]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[iCursor]["File0Size"])) + "\"}";
                             }
                             iCursor++;
                         }
