@@ -22,7 +22,7 @@ namespace WebOA.App.OA.Affair
         public static string getList(string kind, int period, string key)
         {
             string strSql = "SELECT Id,Team,Subject, AddresserText, CONVERT(VARCHAR(5),SendTime,110) AS SendTime,ViewAmount";
-            strSql += " FROM WebOA_Affair WHERE  Addresser <> '" + HttpContext.Current.User.Identity.Name + "'";
+            strSql += " FROM WebOA_Affair WHERE  Addresser <> '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'";
             if (key == "")
             {
                 strSql += " AND Kind LIKE '" + (kind ?? "").Replace("'", "''") + "%'";
@@ -32,7 +32,7 @@ namespace WebOA.App.OA.Affair
                 }
             }
             strSql += " AND Subject LIKE '%" + (key ?? "").Replace("'", "''") + "%'";
-            strSql += " AND Comment LIKE '%,\"clerk\":\"" + HttpContext.Current.User.Identity.Name + "\",%'";
+            strSql += " AND Comment LIKE '%,\"clerk\":\"" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "\",%'";
             strSql += " ORDER BY Id Desc";
 
             return Lib.GetTable(strSql).ToJson();
