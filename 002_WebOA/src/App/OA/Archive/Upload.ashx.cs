@@ -75,7 +75,7 @@ namespace WebOA.App.OA.Archive
                             {
                                 cmdInsert.CommandText = "INSERT INTO WebOA_Archive (Addresser,AddresserText,File0,File0Name,File0Type,File0Size) VALUES(@User,@UserName,@File,@FileName,@FileType,@FileSize); SELECT SCOPE_IDENTITY()";
                                 fileId = cmdInsert.ExecuteScalar().ToString();
-                                fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + fileId + "\",\"fid\":\"0\",\"fileName\":\"" + fileTitle + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(file.ContentLength) + "\"}");
+                                fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + fileId + "\",\"fid\":\"0\",\"fileName\":\"" + Web.Lib.FmtJson(fileTitle) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(file.ContentLength) + "\"}");
                             }
                             else
                             {
@@ -91,7 +91,7 @@ namespace WebOA.App.OA.Archive
                                         cmdInsert.CommandText = "UPDATE WebOA_Archive SET File" + j + " = @File,File" + j + "Name = @FileName,File" + j + "Type = @FileType,File" + j + "Size = @FileSize WHERE id = " + Convert.ToInt32(fileId);
                                         cmdInsert.ExecuteScalar();
                                         row["File" + j + "Name"] = file.FileName;
-                                        fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + fileId + "\",\"fid\":" + j + ",\"fileName\":\"" + fileTitle + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(file.ContentLength) + "\"}");
+                                        fileData.Append((fileData.Length == 0 ? "" : ",") + "{\"id\":\"" + fileId + "\",\"fid\":" + j + ",\"fileName\":\"" + Web.Lib.FmtJson(fileTitle) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(file.ContentLength) + "\"}");
                                         break;
                                     }
                                 }
