@@ -204,7 +204,7 @@ namespace WebOA.App.OA.Archive
             {
                 if (!string.IsNullOrEmpty(row["File" + i + "Name"].ToString()))
                 {
-                    files += (files == "" ? "" : ",") + "{\"fileUrl\": \"/app/oa/archive/file.ashx?id=" + row["id"] + "&fid=" + i + "&down=1\", \"fileName\": \"" + row["File" + i + "Name"].ToString() + "\", \"fileSize\": \"" + Web.Lib.MaxUnit(System.Convert.ToInt32(row["File" + i + "Size"])) + "\"}";
+                    files += (files == "" ? "" : ",") + "{\"fileUrl\": \"/app/oa/archive/file.ashx?id=" + row["id"] + "&fid=" + i + "&down=1\", \"fileName\": \"" + Web.Lib.FmtJson(row["File" + i + "Name"].ToString()) + "\", \"fileSize\": \"" + Web.Lib.MaxUnit(System.Convert.ToInt32(row["File" + i + "Size"])) + "\"}";
                 }
             }
             string body = HttpContext.Current.Server.HtmlDecode(row["Body"].ToString());
