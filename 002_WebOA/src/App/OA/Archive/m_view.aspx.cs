@@ -30,7 +30,7 @@ namespace WebOA.App.OA.Archive
         [WebMethod]
         public static string getList(string kind, string key)
         {
-            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_Archive WHERE File0Name IS NOT NULL";
+            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_Archive WHERE File0Name IS NOT NULL";
             if (key == "")
             {
                 sql += " AND Kind = '" + Escape(kind) + "'";
@@ -103,11 +103,11 @@ namespace WebOA.App.OA.Archive
                     string id = sqlCmd.ExecuteScalar().ToString();
                     if (sResult == "")
                     {
-                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                     else
                     {
-                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                 }
                 catch (Exception)
