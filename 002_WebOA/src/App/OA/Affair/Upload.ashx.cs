@@ -91,7 +91,7 @@ namespace WebOA.App.OA.Affair
                             cmd.Parameters["@File"].Value = fileData;
                             if (id == "" || id == "null")
                             {
-                                cmd.CommandText = "INSERT INTO WebOA_Affair (Addresser,AddresserText,File0,File0Name,File0Type,File0Size,File0Node) VALUES('" + map["user"].ToString() + "','" + map["name"].ToString() + "',@File,'" + fileName.Replace("'", "''") + "','" + myHttpPostedFile.ContentType.Replace("'", "''") + "'," + fileSize + ",'" + (node ?? "").Replace("'", "''") + "'); SELECT SCOPE_IDENTITY()";
+                                cmd.CommandText = "INSERT INTO WebOA_Affair (Addresser,AddresserText,File0,File0Name,File0Type,File0Size,File0Node) VALUES('" + map["user"].ToString().Replace("'", "''") + "','" + map["name"].ToString().Replace("'", "''") + "',@File,'" + fileName.Replace("'", "''") + "','" + myHttpPostedFile.ContentType.Replace("'", "''") + "'," + fileSize + ",'" + (node ?? "").Replace("'", "''") + "'); SELECT SCOPE_IDENTITY()";
                                 id = cmd.ExecuteScalar().ToString();
                                 aFile.Append((aFile.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Web.Lib.FmtJson(fileName) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(fileSize) + "\",\"fileNode\":\"" + node + "\"}");
                             }
