@@ -54,11 +54,11 @@ namespace WebOA.App.OA.Affair.Adm
             Dictionary<string, string> userTicket = new JavaScriptSerializer().Deserialize<Dictionary<string, string>>(((FormsIdentity)HttpContext.Current.User.Identity).Ticket.UserData);
             if (string.IsNullOrEmpty(id))
             {
-                return Lib.INS("WebOA_File", "Subject,Team,Kind,Body,BodySize,Addresser,AddresserText,SendTime", "'" + SqlQuote(subject) + "','xls','" + SqlQuote(kind) + "','" + SqlQuote(body) + "'," + body.Length + ",'" + userTicket["user"].ToString() + "','" + userTicket["name"].ToString() + "',getdate()");
+                return Lib.INS("WebOA_File", "Subject,Team,Kind,Body,BodySize,Addresser,AddresserText,SendTime", "'" + SqlQuote(subject) + "','xls','" + SqlQuote(kind) + "','" + SqlQuote(body) + "'," + body.Length + ",'" + SqlQuote(userTicket["user"].ToString()) + "','" + SqlQuote(userTicket["name"].ToString()) + "',getdate()");
             }
             else
             {
-                return Lib.UPD("WebOA_File", "Subject = '" + SqlQuote(subject) + "',Kind = '" + SqlQuote(kind) + "',Body = '" + SqlQuote(body) + "',BodySize = " + body.Length + ",Addresser = '" + userTicket["user"].ToString() + "',AddresserText = '" + userTicket["name"].ToString() + "',SendTime = getdate()", "Id = '" + SqlQuote(id) + "'");
+                return Lib.UPD("WebOA_File", "Subject = '" + SqlQuote(subject) + "',Kind = '" + SqlQuote(kind) + "',Body = '" + SqlQuote(body) + "',BodySize = " + body.Length + ",Addresser = '" + SqlQuote(userTicket["user"].ToString()) + "',AddresserText = '" + SqlQuote(userTicket["name"].ToString()) + "',SendTime = getdate()", "Id = '" + SqlQuote(id) + "'");
             }
         }
         /// <summary>
