@@ -128,7 +128,7 @@ namespace WebOA.App.OA.Affair
                     List<Node> nodes = jscript.Deserialize<List<Node>>(Lib.BackNode("WebOA_AffairKind", kind));
                     List<Opinion> opinions = jscript.Deserialize<List<Opinion>>("[" + comment + "]");
                     string opinion = ",{\"index\":" + opinions.Count + ",\"node\":\"" + kind + "\",\"nodeText\":\"" + title + "\",\"clerk\":\"" + userTicket["user"] + "\",\"clerkText\":\"" + userTicket["name"] + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "\",\"result\":\"撤回\",\"opinion\":\"\"}";
-                    Lib.UPD("WebOA_Affair", "Team = '" + nodes[0].Code + "',Title = '【撤回】" + SqlQuote(nodes[0].Name) + "',Recipients = '" + userTicket["user"] + "',RecipientsText = '" + userTicket["name"] + "',Comment = '" + SqlQuote(comment + opinion) + "'", "Id = " + Id);
+                    Lib.UPD("WebOA_Affair", "Team = '" + nodes[0].Code + "',Title = '【撤回】" + SqlQuote(nodes[0].Name) + "',Recipients = '" + SqlQuote(userTicket["user"]) + "',RecipientsText = '" + SqlQuote(userTicket["name"]) + "',Comment = '" + SqlQuote(comment + opinion) + "'", "Id = " + Id);
                 }
             }
             GridView1.DataBind();
