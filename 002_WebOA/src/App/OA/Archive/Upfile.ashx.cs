@@ -50,7 +50,7 @@ namespace WebOA.App.OA.Archive
                         string fileName = Path.GetFileName(f.FileName);
                         f.InputStream.Read(data, 0, f.ContentLength);
                         comm.CommandText = "INSERT INTO WebOA_Archive (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Name,'" +
-                                            dict["user"] + "','" + dict["name"] + "',@File,@Name,@Type," +
+                                            dict["user"].Replace("'", "''") + "','" + dict["name"].Replace("'", "''") + "',@File,@Name,@Type," +
                                             f.ContentLength + ",0); SELECT SCOPE_IDENTITY()";
                         comm.Parameters["@File"].Value = data;
                         comm.Parameters["@Kind"].Value = kind ?? "";
