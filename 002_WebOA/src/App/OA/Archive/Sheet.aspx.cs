@@ -40,13 +40,13 @@ namespace WebOA.App.OA.Archive
             string bodySql = body.Replace("'", "''");
             if (string.IsNullOrEmpty(id))
                 return Lib.INS("WebOA_Archive", "Subject,Team,Kind,Body,BodySize,Addresser,AddresserText,SendTime,Censor",
-                               "'" + subjectSql + "','CSV','" + kindSql + "','" + bodySql + "'," + body.Length + ",'" + dict["user"] +
-                               "','" + dict["name"] + "',getdate(),0");
+                               "'" + subjectSql + "','CSV','" + kindSql + "','" + bodySql + "'," + body.Length + ",'" + dict["user"].Replace("'", "''") +
+                               "','" + dict["name"].Replace("'", "''") + "',getdate(),0");
             else
                 return Lib.UPD("WebOA_Archive",
                                "Subject = '" + subjectSql + "',Kind = CASE WHEN '" + kindSql + "' = '' THEN Kind ELSE  '" + kindSql +
-                               "' END,Body = '" + bodySql + "',BodySize = " + body.Length + ", Team = 'CSV', Addresser = '" + dict["user"] +
-                               "',AddresserText = '" + dict["name"] + "',SendTime = getdate(), Censor = 0", "Id = '" + id.Replace("'", "''") + "'");
+                               "' END,Body = '" + bodySql + "',BodySize = " + body.Length + ", Team = 'CSV', Addresser = '" + dict["user"].Replace("'", "''") +
+                               "',AddresserText = '" + dict["name"].Replace("'", "''") + "',SendTime = getdate(), Censor = 0", "Id = '" + id.Replace("'", "''") + "'");
         }
 
         [WebMethod]
