@@ -72,7 +72,7 @@ namespace WebOA.App.OA.Affair.Adm
             DataRow fileRow = Lib.GetFields("WebOA_Report", "Subject,Comment,Memo", "Id = '" + SqlQuote(id) + "'");
             Lib.UPD("WebOA_File", "Censor = 1", "Id = '" + SqlQuote(id) + "'");
             string kind = string.IsNullOrEmpty(fileRow["Comment"].ToString()) ? fileRow["Memo"].ToString() : fileRow["Comment"].ToString() + "," + fileRow["Memo"].ToString();
-            string json = "{\"subject\":\"" + fileRow["Subject"] + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"body\":\"[" + Web.Lib.FmtJson(kind) + "]\"}";
+            string json = "{\"subject\":\"" + Web.Lib.FmtJson(fileRow["Subject"].ToString()) + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"body\":\"[" + Web.Lib.FmtJson(kind) + "]\"}";
             return json;
         }
         /// <summary>
