@@ -292,3 +292,19 @@ def test_mobile_view_and_work_show_the_form_fields(admin, base, flow):
     id = post(admin, base, flow, '表单一', memo='["张三","3"]')
     assert json.loads(call(admin, base, 'm_view.aspx', 'getView', id=str(id))['memo']) == ['张三', '3']
     assert json.loads(call(admin, base, 'm_work.aspx', 'getEdit', id=str(id))['memo']) == ['张三', '3']
+
+
+def test_quoted_file_name_printed_and_worked_missing_balance_and_node_order(admin, base, sql, flow):
+    """A file name with double quotes reaches Print and Work as JSON; a budget item without the amount answers an error;
+    a node made with an order number keeps it."""
+    id = post(admin, base, flow, '引号附件')
+    put('UPDATE WebOA_Affair SET File0Name = ? WHERE Id = ?', '方案"终稿".txt', id)
+    assert call(admin, base, 'Print.aspx', 'getData', id=str(id))['data']['file'][0]['fileName'] == '方案"终稿".txt'
+    assert call(admin, base, 'Work.aspx', 'getData', id=str(id))['data']['file'][0]['fileName'] == '方案"终稿".txt'
+    work(admin, base, id), work(admin, base, id)
+    pay = call(admin, base, 'Service.aspx', 'setBalance', kind=flow, index='5', key='0', value='张三', addresser='admin', payout='1')
+    assert pay['error'] == '无指标或可用余额！'
+    node = dict(kind=flow, code='', name='归档', ruleWriteText='', ruleWrite='', priority='0', target='', url='', orderNo='50', ruleModify='0',
+                ruleModifyText=False, total=False, ruleRead=False, joint=False, censor=False, comment='')
+    assert call(admin, base, 'Adm/Flow.aspx', 'setData', **node)['data'] == '节点创建成功！'
+    assert sql("SELECT OrderNo FROM WebOA_AffairKind WHERE Name = '归档' AND Code LIKE ? || '%'", flow) == [('50',)]

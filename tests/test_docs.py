@@ -337,3 +337,13 @@ def test_news_and_lore_read_on_mobile(admin, base, sql, kinds):
     assert '"Subject":"手机知识"' in page_method(admin, m + 'Lore/m_item.aspx/GetList', kind='', key='手机')
     assert '要点' in page_method(admin, m + 'Lore/m_view.aspx/getView', id=str(lore))
     assert page_method(admin, m + 'Lore/Adm/m_list.aspx/delete', id=str(lore)) is True
+
+
+def test_archive_quoted_subject_and_missing_view(admin, base, kinds):
+    """A subject with a double quote loads as JSON; a deleted document answers an error."""
+    for page in ('Sheet', 'eSheet'):
+        url = base + 'App/OA/Archive/%s.aspx/' % page
+        doc = page_method(admin, url + 'save', id='', subject='"季度"报表', kind='0901', body='[]')
+        assert json.loads(page_method(admin, url + 'load', id=str(doc), op=False))['subject'] == '"季度"报表'
+    data = json.loads(page_method(admin, base + 'App/OA/Archive/View.aspx/getData', id='999999'))
+    assert data['error'] and not data['data']
