@@ -23,7 +23,7 @@ namespace WebOA.App.OA.Affair
             int idValue, fidValue;
             if (id != null && fid != null && int.TryParse(id.ToString(), out idValue) && int.TryParse(fid.ToString(), out fidValue) && fidValue >= 0 && fidValue <= 9)
             {
-                string sql = "SELECT File" + fidValue + ",File" + fidValue + "Name,File" + fidValue + "Type FROM WebOA_Affair WHERE (id = " + idValue + ") AND (Addresser = '" + context.User.Identity.Name + "' OR " + Web.Lib.MyRule("Recipients", context.User.Identity.Name, 0) + " OR " + Web.Lib.MyRule("ruleManage", HttpContext.Current.User.Identity.Name, 0) + " OR Comment LIKE '%\"clerk\":\"" + context.User.Identity.Name + "\"%')";
+                string sql = "SELECT File" + fidValue + ",File" + fidValue + "Name,File" + fidValue + "Type FROM WebOA_Affair WHERE (id = " + idValue + ") AND (Addresser = '" + context.User.Identity.Name.Replace("'", "''") + "' OR " + Web.Lib.MyRule("Recipients", context.User.Identity.Name, 0) + " OR " + Web.Lib.MyRule("ruleManage", HttpContext.Current.User.Identity.Name, 0) + " OR Comment LIKE '%\"clerk\":\"" + context.User.Identity.Name.Replace("'", "''") + "\"%')";
                 SqlConnection cn = new SqlConnection(Lib.ConnWebOA); SqlCommand cmd = new SqlCommand(sql, cn);
                 try
                 {
