@@ -29,7 +29,7 @@ namespace WebOA.App.OA.Lore
             {
                 if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                 {
-                    File += "<li data-icon='arrow-d'><a href='File.ashx?id=" + dr["id"] + "&fid=" + i + "' rel='external'>" + dr["File" + i + "Name"].ToString() + "<span class='ui-li-count'>" + Web.Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "</span></a></li>";
+                    File += "<li data-icon='arrow-d'><a href='File.ashx?id=" + dr["id"] + "&fid=" + i + "' rel='external'>" + HttpUtility.HtmlEncode(dr["File" + i + "Name"].ToString()) + "<span class='ui-li-count'>" + Web.Lib.MaxUnit(Convert.ToInt32(dr["File" + i + "Size"])) + "</span></a></li>";
                 }
             }
             if (File != "")
