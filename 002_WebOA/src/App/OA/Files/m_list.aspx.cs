@@ -24,7 +24,7 @@ namespace WebOA.App.OA.Files
         [WebMethod]
         public static string GetKind()
         {
-            return Lib.ToJson(Lib.GetTable("WebOA_FileKind", "Name,Code", "RuleManage = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY OrderNo,Code"));
+            return Lib.ToJson(Lib.GetTable("WebOA_FileKind", "Name,Code", "RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "' ORDER BY OrderNo,Code"));
         }
         [WebMethod]
         public static string GetList(string kind, string key)
