@@ -31,7 +31,7 @@ namespace WebOA.App.OA.Files
         [WebMethod]
         public static string getList(string kind, string key)
         {
-            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_File WHERE File0Name IS NOT NULL";
+            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_File WHERE File0Name IS NOT NULL";
             if (key == "")
             {
                 sql += " AND Kind = '" + Escape(kind) + "'";
