@@ -39,7 +39,7 @@ namespace WebOA.App.OA.Lore.Adm
                     sql += " AND DATEDIFF(day, DATEADD(month,-" + period + ", getdate()), SendTime) >= 0 AND DATEDIFF(day, getdate(), SendTime) <= 0";
                 }
             }
-            sql += " AND Subject LIKE '%" + Escape(key) + "%' AND Addresser = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY Id Desc";
+            sql += " AND Subject LIKE '%" + Escape(key) + "%' AND Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' ORDER BY Id Desc";
             return Lib.ToJson(Lib.GetTable(sql));
         }
         [WebMethod]
