@@ -29,7 +29,7 @@ namespace WebOA.App.OA.News.Adm
                 if (period > 0)
                     sql += " AND DATEDIFF(day, DATEADD(month,-" + period + ", getdate()), SendTime) >= 0 AND DATEDIFF(day, getdate(), SendTime) <= 0";
             }
-            sql += " AND Subject LIKE '%" + SqlText(key) + "%' AND Addresser = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY Id Desc";
+            sql += " AND Subject LIKE '%" + SqlText(key) + "%' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' ORDER BY Id Desc";
             return Lib.ToJson(Lib.GetTable(sql));
         }
 
