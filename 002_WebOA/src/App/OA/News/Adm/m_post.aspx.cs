@@ -36,7 +36,7 @@ namespace WebOA.App.OA.News.Adm
         [WebMethod]
         public static string getEdit(string id)
         {
-            string rule = "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'";
+            string rule = "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
             if (id != "") rule = "Id = '" + SqlText(id) + "'";
             return Lib.ToJson(Lib.GetTable("WebOA_News", "TOP 1 Id,Kind,Subject,Body,File0Name,dbo.MaxUnit(File0Size) AS File0Size,File1Name,dbo.MaxUnit(File1Size) AS File1Size,File2Name,dbo.MaxUnit(File2Size) AS File2Size,File3Name,dbo.MaxUnit(File3Size) AS File3Size,File4Name,dbo.MaxUnit(File4Size) AS File4Size,File5Name,dbo.MaxUnit(File5Size) AS File5Size,File6Name,dbo.MaxUnit(File6Size) AS File6Size,File7Name,dbo.MaxUnit(File7Size) AS File7Size,File8Name,dbo.MaxUnit(File8Size) AS File8Size,File9Name,dbo.MaxUnit(File9Size) AS File9Size", rule));
         }
@@ -50,7 +50,7 @@ namespace WebOA.App.OA.News.Adm
             DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND (Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'))");
             if (i < mDt.Rows.Count && id == "")
             {
-                string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + HttpContext.Current.User.Identity.Name + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
+                string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + SqlText(HttpContext.Current.User.Identity.Name) + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
                 SqlConnection ConnObj = new SqlConnection(Lib.ConnWebOA);
                 SqlCommand Cmd = new SqlCommand(strSql, ConnObj);
                 try
