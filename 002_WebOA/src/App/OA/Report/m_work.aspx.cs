@@ -23,7 +23,7 @@ namespace WebOA.App.OA.Report
         [WebMethod]
         public static string select(string id)
         {
-            DataRow dr = Lib.GetFields("WebOA_Report", "Id,Subject,Body,Memo,AddresserText,SendTime,(CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name + "' OR DATEDIFF(day, getdate(), RevertTime) >= 0 THEN 1 ELSE 0 END) AS Edit", "Id = '" + (id ?? "").Replace("'", "''") + "'");
+            DataRow dr = Lib.GetFields("WebOA_Report", "Id,Subject,Body,Memo,AddresserText,SendTime,(CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' OR DATEDIFF(day, getdate(), RevertTime) >= 0 THEN 1 ELSE 0 END) AS Edit", "Id = '" + (id ?? "").Replace("'", "''") + "'");
 
             if (dr != null)
             {
@@ -67,8 +67,8 @@ namespace WebOA.App.OA.Report
 
             return Lib.SetField("WebOA_Report", "Memo = (CASE WHEN Memo IS NULL THEN '' ELSE Memo + ',' END) + '" + data.Replace("'", "''") + "'" +
                 ", RevertAmount = ISNULL(RevertAmount,0) + 1" +
-                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"] + "' WHEN CHARINDEX('," + jResult["user"] + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"] + "' ELSE RuleWrite END)" +
-                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"] + "' WHEN CHARINDEX('," + jResult["name"] + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"] + "' ELSE RuleWriteText END)"
+                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"].ToString().Replace("'", "''") + "' WHEN CHARINDEX('," + jResult["user"].ToString().Replace("'", "''") + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"].ToString().Replace("'", "''") + "' ELSE RuleWrite END)" +
+                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"].ToString().Replace("'", "''") + "' WHEN CHARINDEX('," + jResult["name"].ToString().Replace("'", "''") + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"].ToString().Replace("'", "''") + "' ELSE RuleWriteText END)"
                 , "Id = '" + (id ?? "").Replace("'", "''") + "'");
         }
 
@@ -98,8 +98,8 @@ namespace WebOA.App.OA.Report
             }
 
             return Lib.SetField("WebOA_Report", "Memo = REPLACE(Memo,'" + data0.Replace("'", "''") + "','" + data.Replace("'", "''") + "')" +
-                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"] + "' WHEN CHARINDEX('," + jResult["user"] + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"] + "' ELSE RuleWrite END)" +
-                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"] + "' WHEN CHARINDEX('," + jResult["name"] + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"] + "' ELSE RuleWriteText END)"
+                ", RuleWrite = (CASE WHEN ISNULL(RuleWrite,'') = '' THEN '" + jResult["user"].ToString().Replace("'", "''") + "' WHEN CHARINDEX('," + jResult["user"].ToString().Replace("'", "''") + ",',',' + RuleWrite + ',') = 0 THEN RuleWrite + ',' + '" + jResult["user"].ToString().Replace("'", "''") + "' ELSE RuleWrite END)" +
+                ", RuleWriteText = (CASE WHEN ISNULL(RuleWriteText,'') = '' THEN '" + jResult["name"].ToString().Replace("'", "''") + "' WHEN CHARINDEX('," + jResult["name"].ToString().Replace("'", "''") + ",',',' + RuleWriteText + ',') = 0 THEN RuleWriteText + ',' + '" + jResult["name"].ToString().Replace("'", "''") + "' ELSE RuleWriteText END)"
                 , "Id = '" + (id ?? "").Replace("'", "''") + "'");
         }
 
