@@ -1,7 +1,7 @@
 """Archive, files, reports, news and lore (JOBS O3-O6)."""
 import json, re
 import pytest
-from conftest import again, connect, page_method, put
+from conftest import again, connect, page_data, page_method, put
 
 JPG = bytes.fromhex('ffd8ffe000104a46494600010100000100010000ffdb004300080606070605080707070909080a0c140d0c0b0b0c1912130f141d1a1f1e1d1a1c1c20242e2720222c231c1c2837292c30313434341f27393d38323c2e333432ffdb0043010909090c0b0c180d0d1832211c213232323232323232323232323232323232323232323232323232323232323232323232323232323232323232323232323232ffc00011080004000803012200021101031101ffc4001f0000010501010101010100000000000000000102030405060708090a0bffc400b5100002010303020403050504040000017d01020300041105122131410613516107227114328191a1082342b1c11552d1f02433627282090a161718191a25262728292a3435363738393a434445464748494a535455565758595a636465666768696a737475767778797a838485868788898a92939495969798999aa2a3a4a5a6a7a8a9aab2b3b4b5b6b7b8b9bac2c3c4c5c6c7c8c9cad2d3d4d5d6d7d8d9dae1e2e3e4e5e6e7e8e9eaf1f2f3f4f5f6f7f8f9faffc4001f0100030101010101010101010000000000000102030405060708090a0bffc400b51100020102040403040705040400010277000102031104052131061241510761711322328108144291a1b1c109233352f0156272d10a162434e125f11718191a262728292a35363738393a434445464748494a535455565758595a636465666768696a737475767778797a82838485868788898a92939495969798999aa2a3a4a5a6a7a8a9aab2b3b4b5b6b7b8b9bac2c3c4c5c6c7c8c9cad2d3d4d5d6d7d8d9dae2e3e4e5e6e7e8e9eaf2f3f4f5f6f7f8f9faffda000c03010002110311003f00e2e8a28af993f713ffd9')
 
@@ -347,3 +347,29 @@ def test_archive_quoted_subject_and_missing_view(admin, base, kinds):
         assert json.loads(page_method(admin, url + 'load', id=str(doc), op=False))['subject'] == '"季度"报表'
     data = json.loads(page_method(admin, base + 'App/OA/Archive/View.aspx/getData', id='999999'))
     assert data['error'] and not data['data']
+
+
+def test_sheet_subject_with_quotes_and_deleted_report(admin, base, sql, kinds):
+    page_method(admin, base + 'App/OA/Files/eSheet.aspx/save', id='', subject='表"二"', kind='0901', body='[1]')
+    doc = sql("SELECT Id FROM WebOA_File WHERE Subject = '表\"二\"'")[0][0]
+    assert page_data(admin, base + 'App/OA/Files/eSheet.aspx/load', id=str(doc), op=False)['subject'] == '表"二"'
+    assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id='999999')['error']
+
+
+def test_mobile_pages_leave_others_records(admin, base, sql, kinds):
+    m = base + 'App/OA/'
+    lore = put("INSERT INTO WebOA_Lore (Kind, Subject, Body, Addresser, AddresserText, Censor) VALUES ('0901', '他人知识', 'x', 'lisi', '李四', 1)")
+    news = put("INSERT INTO WebOA_News (Kind, Subject, Body, Addresser, AddresserText, Censor) VALUES ('0901', '他人新闻', 'x', 'lisi', '李四', 1)")
+    doc = put("INSERT INTO WebOA_File (Kind, Subject, Addresser, AddresserText, File0Name, File0Size, Censor) VALUES ('0902', '他人.txt', 'boss', '老板', '他人.txt', 1, 0)")
+    entry = '{"date":"2026-01-05 09:00:00","user":"lisi","f0":"李四"}'
+    rid = put("INSERT INTO WebOA_Report (Subject, Addresser, Recipients, Censor, Memo) VALUES ('他人周报', 'boss', 'admin,lisi', 1, ?)", entry)
+    page_method(admin, m + 'Lore/Adm/m_list.aspx/delete', id=str(lore))
+    page_method(admin, m + 'News/Adm/m_list.aspx/delete', id=str(news))
+    page_method(admin, m + 'News/Adm/m_post.aspx/save', id=str(news), kind='0901', subject='改写', body='y')
+    page_method(admin, m + 'Files/m_view.aspx/delete', id=str(doc))
+    page_method(admin, m + 'Files/m_list.aspx/Delete', id=str(doc))
+    page_method(admin, m + 'Report/m_work.aspx/update', id=str(rid), data0=entry, data=entry.replace('李四', '王五'))
+    assert sql('SELECT Subject, Addresser FROM WebOA_Lore WHERE Id = ?', lore) == [('他人知识', 'lisi')]
+    assert sql('SELECT Subject, Addresser FROM WebOA_News WHERE Id = ?', news) == [('他人新闻', 'lisi')]
+    assert sql('SELECT COUNT(*) FROM WebOA_File WHERE Id = ?', doc) == [(1,)]
+    assert sql('SELECT Memo FROM WebOA_Report WHERE Id = ?', rid) == [(entry,)]
