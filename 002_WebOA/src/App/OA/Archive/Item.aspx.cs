@@ -206,7 +206,7 @@ namespace WebOA.App.OA.Archive
             foreach (DataRow row in tbl.Rows)
             {
                 string sql = "INSERT INTO WebOA_Archive (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Name,";
-                sql += "'" + user + "','" + name + "',@File,";
+                sql += "'" + user.Replace("'", "''") + "','" + name.Replace("'", "''") + "',@File,";
                 sql += "@Name,@Type," + row["File0Size"] + ",0)";
                 SqlConnection conn = new SqlConnection(Lib.ConnWebOA);
                 SqlCommand comm = new SqlCommand(sql, conn);
