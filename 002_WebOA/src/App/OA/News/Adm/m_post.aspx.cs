@@ -37,7 +37,7 @@ namespace WebOA.App.OA.News.Adm
         public static string getEdit(string id)
         {
             string rule = "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
-            if (id != "") rule = "Id = '" + SqlText(id) + "'";
+            if (id != "") rule = "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
             return Lib.ToJson(Lib.GetTable("WebOA_News", "TOP 1 Id,Kind,Subject,Body,File0Name,dbo.MaxUnit(File0Size) AS File0Size,File1Name,dbo.MaxUnit(File1Size) AS File1Size,File2Name,dbo.MaxUnit(File2Size) AS File2Size,File3Name,dbo.MaxUnit(File3Size) AS File3Size,File4Name,dbo.MaxUnit(File4Size) AS File4Size,File5Name,dbo.MaxUnit(File5Size) AS File5Size,File6Name,dbo.MaxUnit(File6Size) AS File6Size,File7Name,dbo.MaxUnit(File7Size) AS File7Size,File8Name,dbo.MaxUnit(File8Size) AS File8Size,File9Name,dbo.MaxUnit(File9Size) AS File9Size", rule));
         }
 
