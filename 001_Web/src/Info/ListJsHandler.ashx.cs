@@ -85,7 +85,7 @@ namespace Web.Info
                             string ms = "";
                             if (context.Request.UrlReferrer != null)
                             {
-                                ms = Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value;
+                                ms = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value, "^\\?", "&");
                             }
                             string MyURL = MyData["Url"].ToString();
                             if (string.IsNullOrEmpty(MyURL)) { MyURL = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/" + (string.IsNullOrEmpty(MyData["Team"].ToString()) ? url : MyData["Team"].ToString()) + "?kind=" + MyData["kind"].ToString() + "&id=" + MyData["Id"].ToString() + ms; }
