@@ -81,7 +81,7 @@ namespace Web.Info
                             }
                             context.Response.ClearContent();
                             context.Response.ContentType = MyRow[1].ToString();
-                            context.Response.BinaryWrite(Stream.GetBuffer());
+                            context.Response.BinaryWrite(Stream.ToArray());
                         }
                     }
                 }
