@@ -48,7 +48,7 @@ namespace Web.Archive
                     if (dr != null && dr[1].ToString().StartsWith("image/"))
                     {
                         img = new System.Drawing.Bitmap(new System.IO.MemoryStream((Byte[])dr[0]));
-                        if ((width == 0 && height == 0) || (width >= img.Width && height >= img.Height))
+                        if ((width == 0 && height == 0) || ((width == 0 || width >= img.Width) && (height == 0 || height >= img.Height)))
                         {
                             //输出原通用图片
                             context.Response.ClearContent();
