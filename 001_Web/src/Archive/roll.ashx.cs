@@ -64,7 +64,7 @@ namespace Web.Archive
                     {
                         strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Archive/view.aspx?kind=" + sqlDr["kind"].ToString() + "&id=" + sqlDr["Id"].ToString();
                     }
-                    strEcho += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + ToScriptHtml(strUrl) + "\" target=\"" + ToScriptHtml(target) + "\">" + sqlDr["Subject"].ToString().Replace("'", "\"") + "</a>&nbsp;');";
+                    strEcho += "document.write('<span style=color:orange;font-family:webdings>4</span><a href=\"" + ToScriptHtml(strUrl) + "\" target=\"" + ToScriptHtml(target) + "\">" + ToScriptHtml(sqlDr["Subject"].ToString()) + "</a>&nbsp;');";
                 }
                 context.Response.Write(strEcho + "document.write('</marquee>');");
             }
