@@ -49,7 +49,7 @@ namespace Web.Info
                         string MyURL = MyData["Url"].ToString();
                         if (string.IsNullOrEmpty(MyURL)) { MyURL = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/" + (string.IsNullOrEmpty(MyData["Team"].ToString()) ? EncodeAttribute(url) : MyData["Team"].ToString()) + "?kind=" + MyData["kind"].ToString() + "&id=" + MyData["Id"].ToString(); }
                         string MyImg = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Info/img.ashx?id=" + MyData["Id"].ToString() + "&fid=0&width=" + width + "&height=" + height;
-                        MyText += "<a href=\"" + MyURL + "\" target=\"" + EncodeAttribute(target) + "\" title = \"" + MyData["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + MyImg + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                        MyText += "<a href=\"" + MyURL + "\" target=\"" + EncodeAttribute(target) + "\" title = \"" + EncodeAttribute(MyData["Subject"].ToString()) + "\"><img src=\"" + MyImg + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                     }
                     MyText += "</nobr></td><td id=Roll2></td></tr></table></div>";
                     context.Response.Write("document.write('" + MyText + "');");//图片滚动客户区
