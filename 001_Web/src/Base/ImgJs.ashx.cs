@@ -80,7 +80,7 @@ namespace Web.Base
                             {
                                 n++;
                                 strJs = strJs + "<li>" + n.ToString() + "</li>";
-                                strShow = strShow + string.Format("<img src=\"{0}{1}\" title=\"{2}\" alt=\"{3}\"/>", (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + id + "&fid=" + i + "&width=" + width, "", dr["Subject"].ToString(), dr["File" + i + "Name"].ToString());
+                                strShow = strShow + string.Format("<img src=\"{0}{1}\" title=\"{2}\" alt=\"{3}\"/>", (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + id + "&fid=" + i + "&width=" + width, "", HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dr["Subject"].ToString())), HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dr["File" + i + "Name"].ToString())));
                             }
                         }
                         strJs += "</ul>";
@@ -98,11 +98,11 @@ namespace Web.Base
                         strJs += "if (document.readyState == \"complete\") {";
                         strJs += "count=$(\"#banner_list img\").length;";
                         strJs += "$(\"#banner_list img:not(:first-child)\").hide();";//将不是第一张的图隐藏(显示传过的第几张图)
-                        strJs += "$(\"#banner_info\").html($(\"#banner_list img:first-child\").attr(\"alt\"));";//将第一张的title显示出来
+                        strJs += "$(\"#banner_info\").text($(\"#banner_list img:first-child\").attr(\"alt\"));";//将第一张的title显示出来
                         strJs += "$(\"#banner li\").click(function() {";//为index绑定事件
                         strJs += "var i = $(this).text() - 1;";
                         strJs += "n = i;if (i >= count) return;";
-                        strJs += "$(\"#banner_info\").html($(\"#banner_list img\").eq(i).attr(\"alt\"));";
+                        strJs += "$(\"#banner_info\").text($(\"#banner_list img\").eq(i).attr(\"alt\"));";
                         strJs += "$(\"#banner_list img\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         strJs += "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
                         strJs += "t = setInterval(\"showAuto()\", 4000);";
