@@ -76,7 +76,7 @@ namespace Web.Base
                                     strJs = strJs + "<br/>";
                                 }
                                 string imgPath = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/base/img.ashx?id=" + id + "&fid=" + i;
-                                strJs = strJs + "<a href=\"" + imgPath + "\" target = \"_blank\"><img src=\"" + imgPath + "&height=" + height + "\" title=\"" + dr["Subject"].ToString() + "\" alt=\"" + dr["File" + i + "Name"] + "\"/></a>";
+                                strJs = strJs + "<a href=\"" + imgPath + "\" target = \"_blank\"><img src=\"" + imgPath + "&height=" + height + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dr["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(dr["File" + i + "Name"].ToString())) + "\"/></a>";
                                 n++;
                             }
                         }
