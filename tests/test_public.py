@@ -1,7 +1,8 @@
 """Web services and public site sections (JOBS W1, W2): pages from Web_Sys templates, JS widgets, File/Img handlers."""
-import struct
+import html, re, struct
 import pytest
 import requests
+from conftest import put
 
 # section: (Web_Sys code, pages in the order home, list, view, pictures[, list, view, pictures ...]; '-' none)
 SECTIONS = {'News': ('0005', 'News List View Imgs'), 'Show': ('0007', 'Show List View Imgs'),
@@ -66,3 +67,31 @@ def test_section_file_and_resized_picture(base, sql, sect):
         assert script(base + sect + '/File.ashx?id=1&fid=0', base).content == data
     img = script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=8&height=6', base)
     assert img.headers['Content-Type'] == 'image/png' and struct.unpack('>II', img.content[16:24]) == (8, 6)
+
+
+def written(js):
+    """The text a widget's script writes: its single-quoted JS literals, unescaped, with HTML entities decoded."""
+    unescape = lambda m: chr(int(m.group(1)[1:], 16)) if len(m.group(1)) == 5 else m.group(1)
+    return html.unescape(''.join(re.sub(r'\\(u[0-9a-fA-F]{4}|.)', unescape, s) for s in re.findall(r"'((?:[^'\\\n]|\\.)*)'", js)))
+
+
+@pytest.mark.parametrize('sect, widgets', [('Base', 'ListJs SectJs RollJs SumJs LinkJs'), ('Archive', 'ListJs SectJs RollJs'), ('Info', 'ListJs RollJs')])
+def test_section_widgets_write_subject_with_apostrophe(base, sql, sect, widgets):
+    id = put("INSERT INTO Web_%s (Kind, Subject, Body, OrderNo, Censor) VALUES ('00010001', ?, '<p>x</p>', 0, 1)" % sect, "Tom's plan")
+    try:
+        page = base + sect + '/List.aspx?kind=00010001'
+        texts = [script(base + sect + '/%s.ashx?kind=00010001' % w, page).text for w in widgets.split()]
+        texts.append(script(base + sect + '/ViewJs.ashx', base + sect + '/View.aspx?kind=00010001&id=%d' % id).text)
+        for w, text in zip(widgets.split() + ['ViewJs'], texts):
+            assert "Tom's plan" in written(text), w
+        paged = written(script(base + sect + '/ListJs.ashx?amount=1', base + sect + '/List.aspx?page=1&kind=00010001').text)
+        assert 'title="Tom\'s plan"' in paged and '&id=%d&page=1"' % id in paged
+    finally:
+        sql("DELETE FROM Web_%s WHERE Id = ?" % sect, id)
+
+
+@pytest.mark.parametrize('sect', ['Archive', 'Info'])
+def test_section_picture_wider_than_stored_or_resized_is_whole(base, sql, sect):
+    data = sql("SELECT File0 FROM Web_%s WHERE Id = 1" % sect)[0][0]
+    assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=64', base).content == data
+    assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=8&height=6', base).content.endswith(b'IEND\xaeB`\x82')
