@@ -107,12 +107,12 @@ namespace Web.Show
                         s = s + "if (document.readyState == \"complete\") {";
                         s = s + "count=$(\"#banner_list a\").length;";
                         s = s + "$(\"#banner_list a:not(:first-child)\").hide();";
-                        s = s + "$(\"#banner_info\").html($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
+                        s = s + "$(\"#banner_info\").text($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
                         s = s + "$(\"#banner_info\").click(function(){window.open($(\"#banner_list a:first-child\").attr(\"href\"), \"_blank\");});";
                         s = s + "$(\"#banner li\").click(function() {";
                         s = s + "var i = $(this).text() - 1;";
                         s = s + "n = i;if (i >= count) return;";
-                        s = s + "$(\"#banner_info\").html($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
+                        s = s + "$(\"#banner_info\").text($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
                         s = s + "$(\"#banner_info\").unbind().click(function(){window.open($(\"#banner_list a\").eq(i).attr(\"href\"), \"_blank\");});";
                         s = s + "$(\"#banner_list a\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         s = s + "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";
