@@ -112,7 +112,7 @@ namespace Web.Lore
                         {
                             strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/" + (string.IsNullOrEmpty(dr["Team"].ToString()) ? this.url : dr["Team"].ToString()) + "?kind=" + dr["kind"].ToString() + "&id=" + dr["Id"].ToString() + param;
                         }
-                        context.Response.Write(@"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" title=" + dr["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + dr["Title"].ToString() + @"</a><br>');");
+                        context.Response.Write(@"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" title=\"" + AttributeValue(dr["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Title"].ToString())) + @"</a><br>');");
                     }
                     string strUrl1 = context.Request.UrlReferrer.ToString();
                     if (nvc != null)
