@@ -100,7 +100,7 @@ namespace Web.News
                         //列表补充参数：当前页
                         string pars = "";
                         if (context.Request.UrlReferrer != null)
-                        { pars = Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value; }
+                        { pars = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), @"(\?|&)page=([^&]*)").Value, @"^\?", "&"); }
                         //列表
                         targetMy = sqlReader["Url"].ToString();
                         if (string.IsNullOrEmpty(targetMy))
