@@ -80,7 +80,7 @@ namespace Web.Lore
                                     href = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/" + (String.IsNullOrEmpty(myReader["Team"].ToString()) ? EncodeAttr(url) : myReader["Team"].ToString()) + "?kind=" + myReader["kind"].ToString() + "&id=" + myReader["Id"].ToString();
                                 }
                                 string src = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/img.ashx?id=" + myReader["Id"].ToString() + "&fid=0&width=" + width + "&height=" + height;
-                                js = js + "<a href=\"" + href + "\" target=\"" + EncodeAttr(target) + "\" title = \"" + myReader["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + src + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                                js = js + "<a href=\"" + href + "\" target=\"" + EncodeAttr(target) + "\" title = \"" + EncodeAttr(myReader["Subject"].ToString()) + "\"><img src=\"" + src + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                             }
                             js += "</nobr></td><td id=Roll2></td></tr></table></div>";
                             context.Response.Write("document.write('" + js + "');");
