@@ -76,7 +76,7 @@ namespace Web.News
                         string imgPath = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/news/img.ashx?id=" + sqlReader["Id"].ToString() + "&fid=0&width=" + width + "&height=" + height;
                         //内容
                         contents += "<a href=\"" + JsAttribute(urlMy) + "\" target=\"" + JsAttribute(target) + "\"" +
-                            " title = \"" + sqlReader["Subject"].ToString().Replace("'", "\"") + "\"><img src=\"" + imgPath + "\" style=\"border: solid 1px #ffffff;\"/></a>";
+                            " title = \"" + JsAttribute(sqlReader["Subject"].ToString()) + "\"><img src=\"" + imgPath + "\" style=\"border: solid 1px #ffffff;\"/></a>";
                     }
                     contents += "</nobr></td><td id=Roll2></td></tr></table></div>";
                     //文本
