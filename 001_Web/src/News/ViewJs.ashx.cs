@@ -31,9 +31,9 @@ namespace Web.News
                     if (dr != null)
                     {
                         context.Response.Write("document.title = '" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "';" +
-                            "document.write('<p><div class=subject>" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "</div><hr/><div align=center>" +
-                            (string.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + dr["Source"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
-                            (string.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + dr["Author"] + "&nbsp;&nbsp;&nbsp;&nbsp;") +
+                            "document.write('<p><div class=subject>" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Subject"].ToString())) + "</div><hr/><div align=center>" +
+                            (string.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Source"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
+                            (string.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Author"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                             "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" +
                             dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_News", int.Parse(id), context.User.Identity.Name);
