@@ -30,7 +30,7 @@ namespace Web.Show
                     DataRow dr = Lib.GetFields("Web_Show", "Subject,Body,Source,Author,CONVERT (nvarchar(10), SendTime, 120) AS SendTime,ViewAmount", "Id = '" + showId.Replace("'", "''") + "' AND Censor = 1");
                     if (dr != null)
                     {
-                        context.Response.Write("document.title = '" + JsText(dr["Subject"]) + "';document.write('<p><div class=subject>" + JsText(dr["Subject"]) + "</div><hr/><div align=center>" + (string.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + JsText(dr["Source"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + (string.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + JsText(dr["Author"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" + dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "');");
+                        context.Response.Write("document.title = '" + JsText(dr["Subject"]) + "';document.write('<p><div class=subject>" + JsText(HttpUtility.HtmlEncode(dr["Subject"].ToString())) + "</div><hr/><div align=center>" + (string.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + JsText(HttpUtility.HtmlEncode(dr["Source"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") + (string.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + JsText(HttpUtility.HtmlEncode(dr["Author"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") + "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" + dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_Show", int.Parse(showId), context.User.Identity.Name);
                     }
                 }
