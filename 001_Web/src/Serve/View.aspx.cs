@@ -71,7 +71,7 @@ namespace Web.Serve
                         (string.IsNullOrEmpty(Dr["Source"].ToString()) ? "" : "来源：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Source"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                         (string.IsNullOrEmpty(Dr["Author"].ToString()) ? "" : "作者：" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(Dr["Author"].ToString())) + "&nbsp;&nbsp;&nbsp;&nbsp;") +
                         "日期：" + Dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + Dr["ViewAmount"] + "</div></p>" +
-                        Dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") +
+                        Dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") +
                         "');";
                     context.Response.Write(html);
                     Lib.MyView("Web_Serve", int.Parse(id), context.User.Identity.Name);
