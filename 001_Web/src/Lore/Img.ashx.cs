@@ -47,7 +47,7 @@ namespace Web.Lore
                     if (dr != null && dr[1].ToString().StartsWith("image/"))
                     {
                         picture = new Bitmap(new MemoryStream((Byte[])dr[0]));
-                        if ((width == 0 && height == 0) || (width >= picture.Width && height >= picture.Height))
+                        if ((width == 0 && height == 0) || ((width == 0 || width >= picture.Width) && (height == 0 || height >= picture.Height)))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = dr[1].ToString();
@@ -100,7 +100,7 @@ namespace Web.Lore
 
                             context.Response.ClearContent();
                             context.Response.ContentType = dr[1].ToString();
-                            context.Response.BinaryWrite(ms.GetBuffer());
+                            context.Response.BinaryWrite(ms.ToArray());
                         }
                     }
 				}
