@@ -48,7 +48,7 @@ namespace Web.Show
                     if(File != null && File[1].ToString().StartsWith("image/"))
                     {
                         img_org = new Bitmap(new MemoryStream((Byte[])File[0]));
-                        if ((width == 0 && height == 0) || (width >= img_org.Width && height >= img_org.Height))
+                        if ((width == 0 && height == 0) || ((width == 0 || width >= img_org.Width) && (height == 0 || height >= img_org.Height)))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = File[1].ToString();
