@@ -49,7 +49,7 @@ namespace Web.Serve
                         //建立Bitmap
                         image = new Bitmap(new MemoryStream((byte[])dataRow[0]));
 
-                        if ((this.width == 0 && this.height == 0) || (this.width >= image.Width && this.height >= image.Height))
+                        if ((this.width == 0 && this.height == 0) || ((this.width == 0 || this.width >= image.Width) && (this.height == 0 || this.height >= image.Height)))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = dataRow[1].ToString();
