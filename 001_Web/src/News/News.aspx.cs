@@ -139,7 +139,7 @@ namespace Web.News
                     if (Dr[1].ToString().StartsWith("image/"))
                     {
                         img = new System.Drawing.Bitmap(new MemoryStream((byte[])Dr[0]));
-                        if (width == 0 && height == 0 || width >= img.Width && height >= img.Height)
+                        if (width == 0 && height == 0 || (width == 0 || width >= img.Width) && (height == 0 || height >= img.Height))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = Dr[1].ToString();
