@@ -1,5 +1,7 @@
 """Web services and public site sections (JOBS W1, W2): pages from Web_Sys templates, JS widgets, File/Img handlers."""
 import html, re, struct
+import subprocess
+from html.parser import HTMLParser
 import pytest
 import requests
 from conftest import put
@@ -69,7 +71,7 @@ def test_section_file_and_resized_picture(base, sql, sect):
     assert img.headers['Content-Type'] == 'image/png' and struct.unpack('>II', img.content[16:24]) == (8, 6)
 
 
-def written(js):
+def literals_written(js):
     """The text a widget's script writes: its single-quoted JS literals, unescaped, with HTML entities decoded."""
     unescape = lambda m: chr(int(m.group(1)[1:], 16)) if len(m.group(1)) == 5 else m.group(1)
     return html.unescape(''.join(re.sub(r'\\(u[0-9a-fA-F]{4}|.)', unescape, s) for s in re.findall(r"'((?:[^'\\\n]|\\.)*)'", js)))
@@ -83,8 +85,8 @@ def test_section_widgets_write_subject_with_apostrophe(base, sql, sect, widgets)
         texts = [script(base + sect + '/%s.ashx?kind=00010001' % w, page).text for w in widgets.split()]
         texts.append(script(base + sect + '/ViewJs.ashx', base + sect + '/View.aspx?kind=00010001&id=%d' % id).text)
         for w, text in zip(widgets.split() + ['ViewJs'], texts):
-            assert "Tom's plan" in written(text), w
-        paged = written(script(base + sect + '/ListJs.ashx?amount=1', base + sect + '/List.aspx?page=1&kind=00010001').text)
+            assert "Tom's plan" in literals_written(text), w
+        paged = literals_written(script(base + sect + '/ListJs.ashx?amount=1', base + sect + '/List.aspx?page=1&kind=00010001').text)
         assert 'title="Tom\'s plan"' in paged and '&id=%d&page=1"' % id in paged
     finally:
         sql("DELETE FROM Web_%s WHERE Id = ?" % sect, id)
@@ -95,3 +97,33 @@ def test_section_picture_wider_than_stored_or_resized_is_whole(base, sql, sect):
     data = sql("SELECT File0 FROM Web_%s WHERE Id = 1" % sect)[0][0]
     assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=64', base).content == data
     assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=8&height=6', base).content.endswith(b'IEND\xaeB`\x82')
+
+
+def written(text):
+    """What a widget's script writes when a page runs it (node): the title it sets, and the text and attribute values of its HTML."""
+    js = "var out = '', document = {write: function (s) { out += s; }};\n" + text + "\nprocess.stdout.write(document.title + '\\n' + out);"
+    run = subprocess.run(['node', '-e', js], capture_output=True, text=True)
+    assert run.returncode == 0, run.stderr
+    title, _, page = run.stdout.partition('\n')
+    parts = HTMLParser()
+    parts.seen = [title]
+    parts.handle_data = parts.seen.append
+    parts.handle_starttag = lambda tag, attrs: parts.seen.extend(v or '' for k, v in attrs)
+    parts.feed(page)
+    return parts.seen
+
+
+@pytest.mark.parametrize('sect', ['Lore', 'News', 'Serve', 'Show'])
+def test_section_widgets_write_a_subject_with_an_apostrophe(base, sql, sect):
+    """A subject with an apostrophe and spaces, a body with a line feed; a list page whose first parameter is page."""
+    old = sql("SELECT Subject, Body FROM Web_%s WHERE Id = 1" % sect)[0]
+    sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, "Let's meet at the gate", '<p>One line\nand another</p>')
+    try:
+        page = base + sect + '/List.aspx?kind=00010001'
+        for w in 'ListJs SectJs RollJs SlideJs ImgRollJs ImgJs ViewJs'.split():
+            assert "Let's meet at the gate" in written(script(base + sect + '/%s.ashx?kind=00010001' % w, page).text), w
+        assert 'and another' in ''.join(written(script(base + sect + '/ViewJs.ashx?id=1', page).text))
+        seen = written(script(base + sect + '/ListJs.ashx?kind=00010001', base + sect + '/List.aspx?page=1').text)
+        assert "Let's meet at the gate" in seen and not [v for v in seen if re.search(r'id=\d+\?', v)]
+    finally:
+        sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, *old)
