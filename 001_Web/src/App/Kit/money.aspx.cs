@@ -165,7 +165,7 @@ namespace Web.App.Kit
         [WebMethod]
         public static string[] getItem(string query, int limit)
         {
-            string sCondition = "Owner = '" + HttpContext.Current.User.Identity.Name + "' AND dbo.GetSpell(Name) + Name LIKE '%" + SqlText(query) + "%'";
+            string sCondition = "Owner = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' AND dbo.GetSpell(Name) + Name LIKE '%" + SqlText(query) + "%'";
             return (Lib.GetArray("system_Money", "DISTINCT TOP " + limit + " Name", sCondition));
         }
 
@@ -174,7 +174,7 @@ namespace Web.App.Kit
         {
             var json = Lib.ToJson(Lib.GetTable("system_Money", "id, CONVERT(varchar(19), Date, 126) AS date," +
                 " name, description, CONVERT(INT,Income) AS income, CONVERT(INT,Payout) AS payout", "Owner = '" +
-                HttpContext.Current.User.Identity.Name + "' AND DATEDIFF(day, '" + SqlText(date1) +
+                SqlText(HttpContext.Current.User.Identity.Name) + "' AND DATEDIFF(day, '" + SqlText(date1) +
                 "', Date) >= 0 AND DATEDIFF(day, '" + SqlText(date2) + "', Date) <= 0 AND (Name LIKE '%" +
                 SqlText(search) + "%' OR dbo.GetSpell(Name) LIKE '%" + SqlText(search) + "%') ORDER BY Date"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
@@ -199,7 +199,7 @@ namespace Web.App.Kit
                 {
                     //新增
                     string field = "owner";
-                    string value = "'" + HttpContext.Current.User.Identity.Name + "'";
+                    string value = "'" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
                     foreach (KeyValuePair<string, object> kvp in dic)
                     {
                         if (kvp.Key != "id")//跳过首列
@@ -213,7 +213,7 @@ namespace Web.App.Kit
                     {
                         return "{\"data\":\"" + Lib.GetMaxId("system_Money",
                             "Owner = '" +
-                            HttpContext.Current.User.Identity.Name +
+                            SqlText(HttpContext.Current.User.Identity.Name) +
                             "'") + "\",\"error\":\"\"}";
                     }
                     return "{\"data\":\"\",\"error\":\"数据保存失败！\"}";
@@ -226,7 +226,7 @@ namespace Web.App.Kit
                     if (kvp.Key == "id")
                     {
                         condition = "Id = '" + SqlText(kvp.Value) + "' AND Owner = '" +
-                            HttpContext.Current.User.Identity.Name + "'";
+                            SqlText(HttpContext.Current.User.Identity.Name) + "'";
                     }
                     else
                     {
