@@ -39,14 +39,14 @@ namespace Web.App.Kit
                 "',Note7 = '" + SqlText(Note7) +
                 "',Note8 = '" + SqlText(Note8) +
                 "',Note9 = '" + SqlText(Note9) + "'",
-                "UserName='" + HttpContext.Current.User.Identity.Name + "'"
+                "UserName='" + SqlText(HttpContext.Current.User.Identity.Name) + "'"
                 );
         }
 
         [WebMethod]
         public static string getData()
         {
-            string json = Lib.ToJson(Lib.GetTable("system_UserDetail", "note0, note1, note2, note3, note4, note5, note6, note7, note8, note9", "UserName = '" + HttpContext.Current.User.Identity.Name + "'"));
+            string json = Lib.ToJson(Lib.GetTable("system_UserDetail", "note0, note1, note2, note3, note4, note5, note6, note7, note8, note9", "UserName = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'"));
             return "{\"data\":" + json + ",\"error\":\"\"}";
         }
 
@@ -74,7 +74,7 @@ namespace Web.App.Kit
                         setField = setField + ", " + kvp.Key + " = '" + SqlText(kvp.Value) + "'";
                     }
                 }
-                if (Lib.SetField("system_UserDetail", setField, "UserName = '" + HttpContext.Current.User.Identity.Name + "'"))
+                if (Lib.SetField("system_UserDetail", setField, "UserName = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'"))
                 {
                     return "{\"data\":\"数据保存成功！\",\"error\":\"\"}";
                 }
