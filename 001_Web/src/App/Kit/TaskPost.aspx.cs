@@ -136,7 +136,7 @@ namespace Web.App.Kit
         [System.Web.Services.WebMethod]
         public static string getData(string id)
         {
-            string column = "id, name, CONVERT(varchar(10), BeginDate, 126) AS beginDate, cycle, CONVERT(varchar(10), EndDate, 126) AS endDate, orderId, contactId, contactName, ruleWrite, ruleWriteText, ruleRead, ruleReadText, description, comment, CASE WHEN station = '" + HttpContext.Current.User.Identity.Name + "' THEN 1 ELSE null END AS owner, CASE WHEN " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + " THEN 1 ELSE null END AS write";
+            string column = "id, name, CONVERT(varchar(10), BeginDate, 126) AS beginDate, cycle, CONVERT(varchar(10), EndDate, 126) AS endDate, orderId, contactId, contactName, ruleWrite, ruleWriteText, ruleRead, ruleReadText, description, comment, CASE WHEN station = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' THEN 1 ELSE null END AS owner, CASE WHEN " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + " THEN 1 ELSE null END AS write";
             string where = "Id = '" + Convert.ToString(id).Replace("'", "''") + "'";
             string json = Lib.ToJson(Lib.GetTable("system_UserTask", column, where));
             return "{\"data\":" + json + ",\"error\":\"\"}";
