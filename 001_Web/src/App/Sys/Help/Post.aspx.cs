@@ -184,7 +184,7 @@ namespace Web.App.Sys.Help
             StringBuilder sb = new StringBuilder();
             if (FormView1.DataItem == null)
             {
-                DataRow dr = Lib.GetFields("system_Help", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + this.User.Identity.Name + "' ORDER BY Id");
+                DataRow dr = Lib.GetFields("system_Help", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + Sql(this.User.Identity.Name) + "' ORDER BY Id");
                 if (dr != null)
                 {
                     // 保存锁定的ID,以保证只有唯一记录且不被破坏
@@ -340,7 +340,7 @@ namespace Web.App.Sys.Help
         // 查询内容
         public static string getData(string id)
         {
-            string w = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'" : "Id = '" + Sql(id) + "'";
+            string w = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + Sql(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + Sql(id) + "'";
             string data = Lib.ToJson(Lib.GetTable("system_Help", "TOP 1 id,subject,body,kind,file0Name,dbo.MaxUnit(file0Size) AS file0Size,file1Name,dbo.MaxUnit(file1Size) AS file1Size,file2Name,dbo.MaxUnit(file2Size) AS file2Size,file3Name,dbo.MaxUnit(file3Size) AS file3Size,file4Name,dbo.MaxUnit(file4Size) AS file4Size,file5Name,dbo.MaxUnit(file5Size) AS file5Size,file6Name,dbo.MaxUnit(file6Size) AS file6Size,file7Name,dbo.MaxUnit(file7Size) AS file7Size,file8Name,dbo.MaxUnit(file8Size) AS file8Size,file9Name,dbo.MaxUnit(file9Size) AS file9Size", w));
             return data;
         }
