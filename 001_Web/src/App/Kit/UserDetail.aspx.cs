@@ -51,6 +51,7 @@ namespace Web.App.Kit
         {
             // The stored image is kept in Session so an update with no new upload writes back the
             // old bytes through SqlDataSource1_ImageData.
+            if (FormView1.DataItem == null) return;
             Session["system_UserDetail_ImageType"] = ((DataRowView)FormView1.DataItem)["ImageType"];
             Session["system_UserDetail_Image"] = ((DataRowView)FormView1.DataItem)["Image"];
         }
