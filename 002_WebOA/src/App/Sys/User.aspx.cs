@@ -191,6 +191,7 @@ namespace WebOA.App.Sys
                         }
                         catch (Exception)
                         {
+                            Membership.DeleteUser(userName);
                             throw;
                         }
                         
