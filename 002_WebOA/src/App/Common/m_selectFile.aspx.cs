@@ -16,7 +16,7 @@ namespace WebOA.App.Common
         [WebMethod]
         public static string getFileKind()
         {
-            return Lib.GetTable("WebOA_FileKind", "Name,Code,(SELECT COUNT(*) FROM WebOA_File WHERE Kind LIKE '' + WebOA_FileKind.Code + '%') AS Total", " LEN(Code) <= 8 AND Censor = 1 AND RuleManage = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY OrderNo,Code").ToJson();
+            return Lib.GetTable("WebOA_FileKind", "Name,Code,(SELECT COUNT(*) FROM WebOA_File WHERE Kind LIKE '' + WebOA_FileKind.Code + '%') AS Total", " LEN(Code) <= 8 AND Censor = 1 AND RuleManage = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' ORDER BY OrderNo,Code").ToJson();
         }
 
         [WebMethod]
