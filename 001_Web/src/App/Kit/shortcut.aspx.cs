@@ -21,7 +21,7 @@ namespace Web.App.Kit
             if (!IsPostBack)
             {
                 Populate(TreeView1.Nodes[0]);
-                TreeView2.Nodes[0].Value = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + User.Identity.Name + "'");
+                TreeView2.Nodes[0].Value = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + SqlText(User.Identity.Name) + "'");
                 Populate2(TreeView2.Nodes[0]);
             }
         }
@@ -105,7 +105,7 @@ namespace Web.App.Kit
         protected void Populate2(System.Web.UI.WebControls.TreeNode rootNode)
         {
             string sqlWhere = "a.Enable = 1";
-            string sInterest = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + HttpContext.Current.User.Identity.Name + "'");
+            string sInterest = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'");
             if (!string.IsNullOrEmpty(sInterest))
             {
                 sqlWhere = sqlWhere + " AND '," + SqlText(sInterest) + ",' LIKE '%,' + a.Code + ',%'";
@@ -175,7 +175,7 @@ namespace Web.App.Kit
             string sInterest = string.Join(",", list.ToArray());
             if (sInterest != TreeView2.Nodes[0].Value)
             {
-                Lib.SetField("system_UserDetail", "Interest = '" + SqlText(sInterest) + "'", "UserName = '" + User.Identity.Name + "'");
+                Lib.SetField("system_UserDetail", "Interest = '" + SqlText(sInterest) + "'", "UserName = '" + SqlText(User.Identity.Name) + "'");
                 TreeView2.Nodes[0].ChildNodes.Clear();
                 TreeView2.Nodes[0].Value = sInterest;
                 Populate2(TreeView2.Nodes[0]);
@@ -194,7 +194,7 @@ namespace Web.App.Kit
             string sInterest = string.Join(",", list.ToArray());
             if (sInterest != TreeView2.Nodes[0].Value)
             {
-                Lib.SetField("system_UserDetail", "Interest = '" + SqlText(sInterest) + "'", "UserName = '" + User.Identity.Name + "'");
+                Lib.SetField("system_UserDetail", "Interest = '" + SqlText(sInterest) + "'", "UserName = '" + SqlText(User.Identity.Name) + "'");
                 TreeView2.Nodes[0].ChildNodes.Clear();
                 TreeView2.Nodes[0].Value = sInterest;
                 Populate2(TreeView2.Nodes[0]);
@@ -227,7 +227,7 @@ namespace Web.App.Kit
         {
             string[] sRoles = System.Web.Security.Roles.GetRolesForUser(HttpContext.Current.User.Identity.Name);
             string sWhere = "Enable = 1";
-            string sInterest = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + HttpContext.Current.User.Identity.Name + "'");
+            string sInterest = Lib.GetField("system_UserDetail", "Interest", "UserName = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'");
             string sRoleWhere = "Roles IS NULL";
             foreach (var sRole in sRoles)
             {
@@ -262,7 +262,7 @@ namespace Web.App.Kit
                         setField += ", " + kvp.Key + " = '" + SqlText(kvp.Value) + "'";
                     }
                 }
-                if (Lib.SetField("system_UserDetail", setField, "UserName = '" + HttpContext.Current.User.Identity.Name + "'"))
+                if (Lib.SetField("system_UserDetail", setField, "UserName = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'"))
                 {
                     return "{\"data\":\"数据保存成功！\",\"error\":\"\"}";
                 }
