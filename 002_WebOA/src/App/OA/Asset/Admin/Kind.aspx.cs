@@ -135,7 +135,7 @@ namespace WebOA.App.OA.Asset.Admin
             //设置父ID
             string pid = "0";   //默认增加一级分类
             //当前分类
-            pid = TreeView1.SelectedNode.Target;
+            if (TreeView1.SelectedNode != null) pid = TreeView1.SelectedNode.Target;
 
             //设置数据源SqlDataSource1的插入参数
             SqlDataSource1.InsertParameters["ParentId"].DefaultValue = pid;
