@@ -1,5 +1,5 @@
 """Personal kit and selectors (JOBS W3, W4): old (~/App/X), new (~/App/Kit/X) and mobile (~/App/m_X) pages."""
-import base64, json, re
+import base64, datetime, json, re
 from conftest import again, page_data, page_method, postback, form_fields, login
 
 K = 'App/Kit/'
@@ -48,6 +48,11 @@ def test_w3_2_profile_photo_and_image_handlers(admin, base, sql):
     assert page_data(admin, base + K + 'UserDetail.aspx/setPassword', oldPassword='bad', newPassword='x12345')['error'] == '原密码错误！'
     assert '当前用户信息修改成功' in text(postback(admin, base + K + 'UserDetail.aspx', {'FormView1$tbxNickName': '管', 'FormView1$btnSave': '保存'}))
     assert sql("SELECT NickName, ImageType, length(Image) > 0 FROM system_UserDetail WHERE UserName = 'admin'") == [('管', 'image/png', 1)]
+
+
+def test_w3_2_profile_of_a_user_without_record(admin, base):
+    for page in ('App/UserDetail.aspx', K + 'UserDetail.aspx'):
+        assert admin.get(base + page, params={'user': 'nobody'}).status_code == 200
 
 
 def test_w3_3_mail_settings_insert_then_update(admin, base, sql):
@@ -130,6 +135,27 @@ def test_w3_6_task_deleted_while_tasks_are_passed_to_me(admin, base, sql):
     assert '删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
 
 
+def test_w3_6_calendar_of_another_month_marks_its_own_and_handled_tasks(admin, base, sql):
+    day = (datetime.date.today().replace(day=28) + datetime.timedelta(days=5)).replace(day=15).isoformat() + ' 00:00:00.000'
+    sql("INSERT INTO system_UserTask (Station, Name, Cycle, EndDate, OrderId, RuleWrite) VALUES ('admin', '下月自办', 0, ?, '进行中', ''), ('other', '下月代办', 0, ?, '进行中', 'admin')", day, day)
+    for page in (K + 'Task.aspx', 'App/Task.aspx'):
+        r = again(admin, admin.get(base + page), __EVENTTARGET='Menu1', __EVENTARGUMENT='1')
+        r = again(admin, r, __EVENTTARGET='Calendar1', __EVENTARGUMENT=max(re.findall(r"Calendar1','(V\d+)", r.text), key=lambda v: int(v[1:])))
+        assert 'title="下月自办"' in r.text and 'title="下月代办"' in r.text, page
+        r = again(admin, r, __EVENTTARGET='Menu1', __EVENTARGUMENT='1')
+        assert 'title="下月自办"' in r.text and 'title="下月代办"' in r.text, page
+    sql("DELETE FROM system_UserTask WHERE Name LIKE '下月%'")
+
+
+def test_w3_6_comment_only_on_own_or_handled_tasks(admin, base, sql):
+    sql("INSERT INTO system_UserTask (Station, Name, Cycle, OrderId, RuleWrite, RuleRead) VALUES ('other', '他人任务', 0, '进行中', '', 'admin')")
+    (tid,), = sql("SELECT Id FROM system_UserTask WHERE Name = '他人任务'")
+    assert page_data(admin, base + K + 'TaskPost.aspx/setComment', json='{"id":"%d","orderId":"已放弃","comment":"阅"}' % tid)['error'] == '数据保存失败！'
+    assert page_data(admin, base + K + 'TaskPost.aspx/setData', json='{"id":"%d","name":"改名"}' % tid)['error'] == '数据保存失败！'
+    assert sql("SELECT Name, OrderId, Comment FROM system_UserTask WHERE Id = ?", tid) == [('他人任务', '进行中', None)]
+    sql("DELETE FROM system_UserTask WHERE Id = ?", tid)
+
+
 def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
     r = postback(admin, base + K + 'Task.aspx', {'__EVENTTARGET': 'Menu1', '__EVENTARGUMENT': '3'})
     assert '签到' in text(r) and '31日' in r.text
@@ -154,6 +180,11 @@ def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
     r = admin.get(base + K + 'money.aspx')
     r = again(admin, r, __EVENTTARGET='lbtDeleteAll', **{'GridView1$ctl03$cbxCheck': 'on'})
     assert '·收支项目“午餐”删除成功' in text(r) and [n for (n,) in sql("SELECT Name FROM system_Money WHERE Owner = 'admin' ORDER BY Id")] == ['工资', '奖金']
+
+
+def test_w3_8_mobile_ledger_of_an_empty_range_totals_zero(admin, base):
+    got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='2001-01-01', date2='2001-01-31', key=''))
+    assert got == [dict(got[0], Name='0(余额)', Income=0, Payout=0)]
 
 
 def test_w3_9_notes_old_new_mobile(admin, base, sql):
