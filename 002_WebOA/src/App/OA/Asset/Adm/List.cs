@@ -111,7 +111,7 @@ namespace WebOA.App.OA.Asset.Adm
             string result = "false";
             long key;
             // 当前员工资产删除
-            if (long.TryParse(id, out key) && Lib.DEL("WebOA_Asset", "Id = " + key + " AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'") > 0)
+            if (long.TryParse(id, out key) && Lib.DEL("WebOA_Asset", "Id = " + key + " AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'") > 0)
             {
                 result = "true";
                 Web.Lib.MyLog("应用日志", 1, "资产管理中ID为“" + id + "”的记录删除成功！", "", HttpContext.Current.Request.UserHostAddress, HttpContext.Current.User.Identity.Name);
