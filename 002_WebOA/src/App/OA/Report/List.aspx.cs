@@ -98,7 +98,7 @@ namespace WebOA.App.OA.Report
         {
             string strSql = "SELECT id, subject, addresserText, CONVERT(VARCHAR(10),SendTime,120) AS sendTime " +
                 "FROM WebOA_Report WHERE " +
-                " Addresser = '" + HttpContext.Current.User.Identity.Name + "' AND Censor = 1 AND " +
+                " Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "' AND Censor = 1 AND " +
                 "DATEDIFF(day, '" + SqlText(date1) + "', SendTime) >= 0 AND " +
                 "DATEDIFF(day, '" + SqlText(date2) + "', SendTime) <= 0 AND " +
                 "Subject LIKE '%" + SqlText(search) + "%'" +
@@ -113,7 +113,7 @@ namespace WebOA.App.OA.Report
         {
             string strData = "false";
             int nId;
-            if (int.TryParse(id, out nId) && Lib.DEL("WebOA_Report", "Id = " + nId + " AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'") > 0)
+            if (int.TryParse(id, out nId) && Lib.DEL("WebOA_Report", "Id = " + nId + " AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'") > 0)
             {
                 strData = "true";
                 Web.Lib.MyLog("应用日志", 1, "工作表单中ID为“" + id + "”的记录删除成功！", "", HttpContext.Current.Request.UserHostAddress, HttpContext.Current.User.Identity.Name);
