@@ -17,7 +17,7 @@ namespace WebOA.App.OA.Report
         public static string getList(string key)
         {
             string strSql = "SELECT Id,Team,Subject, AddresserText, CONVERT(VARCHAR(5),SendTime,110) AS SendTime,ViewAmount";
-            strSql += " FROM WebOA_Report WHERE Addresser = '" + HttpContext.Current.User.Identity.Name + "'";
+            strSql += " FROM WebOA_Report WHERE Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'";
             strSql += " AND Subject LIKE '%" + (key ?? "").Replace("'", "''") + "%'";
             strSql += " ORDER BY Id Desc";
 
