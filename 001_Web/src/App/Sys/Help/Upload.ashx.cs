@@ -66,7 +66,7 @@ namespace Web.App.Sys.Help
                                     (jsonData.Length == 0 ? "" : ",")
                                     + "{\"id\":\"" + ID 
                                     + "\",\"fid\":\"0\""
-                                    + ",\"fileName\":\"" + fName + "\"" 
+                                    + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(fName) + "\"" 
                                     + ",\"fileSize\":\"" + Lib.MaxUnit(file.ContentLength) + "\"}"
                                     );
                             }
@@ -88,7 +88,7 @@ namespace Web.App.Sys.Help
                                         jsonData.Append((jsonData.Length == 0 ? "" : ",")
                                           + "{\"id\":\"" + ID + "\""
                                           + ",\"fid\":" + j
-                                          + ",\"fileName\":\"" + fName + "\""
+                                          + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(fName) + "\""
                                           + ",\"fileSize\":\"" + Lib.MaxUnit(file.ContentLength) + "\"}");
                                         break;
                                     }
