@@ -264,7 +264,7 @@ namespace Web.App.Sys.Help
                     cmd.Parameters.AddWithValue("@FileType", dt.Rows[i]["File0Type"]);
                     cmd.Parameters.AddWithValue("@FileSize", dt.Rows[i]["File0Size"]);
                     id = cmd.ExecuteScalar().ToString();
-                    res = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                    res = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                     i++;
                 }
                 catch (Exception)
@@ -300,9 +300,9 @@ namespace Web.App.Sys.Help
                             cmd.Parameters.AddWithValue("@Id", id ?? "");
                             cmd.ExecuteScalar();
                             if (res == "")
-                                res = "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                res = "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                             else
-                                res+=",{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                res+=",{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                             i++;
                         }
                         catch (Exception)
