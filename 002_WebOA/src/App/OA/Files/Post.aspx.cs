@@ -99,7 +99,7 @@ namespace WebOA.App.OA.Files {
                 else
                     error = "数据保存失败！";
             } else {
-                if (Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', team = 'RTF', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = " + int.Parse(id)))
+                if (Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', team = 'RTF', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ", censor = 0", "id = " + int.Parse(id) + " AND Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'"))
                     data = "数据保存成功！";
                 else
                     error = "数据保存失败！";
@@ -113,7 +113,7 @@ namespace WebOA.App.OA.Files {
             int fileId, fileIndex;
             if (!int.TryParse(id, out fileId) || !int.TryParse(fid, out fileIndex))
                 return false;
-            return Lib.SetField("WebOA_File", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + fileId);
+            return Lib.SetField("WebOA_File", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + fileId + " AND (Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'))");
         }
 
         protected void FormView1_DataBound(object sender, EventArgs e) {
