@@ -44,7 +44,7 @@ namespace Web.App
 						sriird1.Save(ms, ImageFormat.Png);
 						context.Response.ClearContent();
 						context.Response.ContentType = "image/x-png";
-						context.Response.BinaryWrite(ms.GetBuffer());
+						context.Response.BinaryWrite(ms.ToArray());
 					}
 					else
 					{
