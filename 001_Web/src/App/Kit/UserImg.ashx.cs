@@ -43,7 +43,7 @@ namespace Web.App.Kit
                     b.Save(ms, ImageFormat.Png);
                     context.Response.ClearContent();
                     context.Response.ContentType = "image/x-png";
-                    context.Response.BinaryWrite(ms.GetBuffer());
+                    context.Response.BinaryWrite(ms.ToArray());
                     #endregion
                 }
                 else
