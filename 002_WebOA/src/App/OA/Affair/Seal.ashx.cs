@@ -29,7 +29,7 @@ namespace WebOA.App.OA.Affair
                         destination.Save(stream, ImageFormat.Png);
                         context.Response.ClearContent();
                         context.Response.ContentType = "image/x-png";
-                        context.Response.BinaryWrite(stream.GetBuffer());
+                        context.Response.BinaryWrite(stream.ToArray());
                     }
                     else
                     {
