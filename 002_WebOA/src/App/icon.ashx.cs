@@ -29,7 +29,7 @@ namespace WebOA.App
                         btTw.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                         context.Response.ClearContent();
                         context.Response.ContentType = "image/x-png";
-                        context.Response.BinaryWrite(ms.GetBuffer());
+                        context.Response.BinaryWrite(ms.ToArray());
                     }
                     else
                     {
