@@ -98,7 +98,7 @@ namespace WebOA.Help
 
                         context.Response.ClearContent();
                         context.Response.ContentType = sqlCmd[1].ToString();
-                        context.Response.BinaryWrite(ms.GetBuffer());
+                        context.Response.BinaryWrite(ms.ToArray());
                     }
 
                 }
