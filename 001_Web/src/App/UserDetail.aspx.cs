@@ -68,7 +68,7 @@ namespace Web.App
                         System.IO.MemoryStream mstCropped = new System.IO.MemoryStream();
                         imgCropped.Save(mstCropped, System.Drawing.Imaging.ImageFormat.Png);
                         SqlDataSource1.UpdateParameters["ImageType"].DefaultValue = "image/png";
-                        Session["system_UserDetail_Image"] = mstCropped.GetBuffer();
+                        Session["system_UserDetail_Image"] = mstCropped.ToArray();
                     }
                 }
             }
