@@ -262,7 +262,7 @@ namespace WebOA.App.OA.Affair.Adm
                         System.IO.MemoryStream ms = new System.IO.MemoryStream();
                         bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                         //转换为数据流格式写入数据表
-                        mParameter.Value = ms.GetBuffer();
+                        mParameter.Value = ms.ToArray();
                     }
                 }
             }
