@@ -222,7 +222,7 @@ namespace WebOA.App.OA.Affair.Admin
                         graph.DrawImage(image, RectangleNew, RectangleSrc, GraphicsUnit.Pixel);
                         MemoryStream ms = new MemoryStream();
                         newImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        param.Value = ms.GetBuffer();
+                        param.Value = ms.ToArray();
                     }
                     //图片处理结束
                 }
