@@ -101,9 +101,7 @@ namespace Web.App.Kit
 
                         MemoryStream ms = new MemoryStream();
                         newBmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        // GetBuffer returns the whole internal buffer, which can be longer than
-                        // the PNG data written.
-                        Session["system_UserDetail_Image"] = ms.GetBuffer();
+                        Session["system_UserDetail_Image"] = ms.ToArray();
                     }
                 }
             }
