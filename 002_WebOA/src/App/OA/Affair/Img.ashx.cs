@@ -43,7 +43,7 @@ namespace WebOA.App.OA.Affair
                     if (dr != null && dr[1].ToString().StartsWith("image/"))
                     {
                         bitmap = new Bitmap(new MemoryStream((byte[])dr[0]));
-                        if ((width == 0 && height == 0) || (width >= bitmap.Width && height >= bitmap.Height))
+                        if ((width == 0 && height == 0) || ((width == 0 || width >= bitmap.Width) && (height == 0 || height >= bitmap.Height)))
                         {
                             context.Response.ClearContent();
                             context.Response.ContentType = dr[1].ToString();
@@ -94,7 +94,7 @@ namespace WebOA.App.OA.Affair
                             }
                             context.Response.ClearContent();
                             context.Response.ContentType = dr[1].ToString();
-                            context.Response.BinaryWrite(stream.GetBuffer());
+                            context.Response.BinaryWrite(stream.ToArray());
                         }
                     }
                 }
