@@ -51,7 +51,7 @@ namespace WebOA.App.OA.Report
             }
             Lib.UPD("WebOA_File", "Censor = 1", "Id = '" + SqlText(id) + "'");
             string strMemo = string.IsNullOrEmpty(dr["Comment"].ToString()) ? dr["Memo"].ToString() : dr["Comment"].ToString() + "," + dr["Memo"].ToString();
-            return "{\"subject\":\"" + dr["Subject"] + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"body\":\"[" + Web.Lib.FmtJson(strMemo) + "]\"}";
+            return "{\"subject\":\"" + Web.Lib.FmtJson(dr["Subject"].ToString()) + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"body\":\"[" + Web.Lib.FmtJson(strMemo) + "]\"}";
         }
 
         [WebMethod]
