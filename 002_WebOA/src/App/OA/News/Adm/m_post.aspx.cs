@@ -61,7 +61,7 @@ namespace WebOA.App.OA.News.Adm
                     Cmd.Parameters.Add("@File", SqlDbType.Image);
                     Cmd.Parameters["@File"].Value = mDt.Rows[i]["File0"];
                     id = Cmd.ExecuteScalar().ToString();
-                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                     i++;
                 }
                 catch (Exception)
@@ -94,9 +94,9 @@ namespace WebOA.App.OA.News.Adm
                             Cmd.Parameters["@File"].Value = mDt.Rows[i]["File0"];
                             Cmd.ExecuteScalar();
                             if (json == "")
-                                json = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                                json = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                             else
-                                json += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                                json += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                             i++;
                         }
                         catch (Exception)
