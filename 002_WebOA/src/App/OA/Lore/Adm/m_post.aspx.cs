@@ -87,7 +87,7 @@ namespace WebOA.App.OA.Lore.Adm
                     myCmd.Parameters.AddWithValue("@FileType", dt.Rows[fromRow]["File0Type"].ToString());
                     myCmd.Parameters.AddWithValue("@FileSize", dt.Rows[fromRow]["File0Size"]);
                     id = myCmd.ExecuteScalar().ToString();
-                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[fromRow]["File0Name"] + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
+                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Web.Lib.FmtJson(dt.Rows[fromRow]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
                     fromRow += 1;
                 }
                 catch (Exception)
@@ -128,11 +128,11 @@ namespace WebOA.App.OA.Lore.Adm
                             myCmd.ExecuteScalar();
                             if (json == "")
                             {
-                                json = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + dt.Rows[fromRow]["File0Name"] + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
+                                json = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + Web.Lib.FmtJson(dt.Rows[fromRow]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
                             }
                             else
                             {
-                                json += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + dt.Rows[fromRow]["File0Name"] + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
+                                json += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + Web.Lib.FmtJson(dt.Rows[fromRow]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt32(dt.Rows[fromRow]["File0Size"])) + "\"}";
                             }
                             fromRow += 1;
                         }
