@@ -107,11 +107,11 @@ namespace WebOA.App.OA.Files
                     string id = sqlCmd.ExecuteScalar().ToString();
                     if (sResult == "")
                     {
-                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                     else
                     {
-                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                 }
                 catch (Exception)
