@@ -250,7 +250,7 @@ namespace Web.App.OA.News.Adm
                         cmd.Parameters.AddWithValue("@FileType", dt.Rows[i]["File0Type"]);
                         cmd.Parameters.AddWithValue("@FileSize", dt.Rows[i]["File0Size"]);
                         id = cmd.ExecuteScalar().ToString();
-                        json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                        json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                         i++;
                     }
                     catch (Exception)
@@ -297,11 +297,11 @@ namespace Web.App.OA.News.Adm
                                     cmd.ExecuteScalar();
                                     if (json == "")
                                     {
-                                        json = "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                        json = "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                                     }
                                     else
                                     {
-                                        json += ",{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                        json += ",{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                                     }
                                     i++;
                                 }
