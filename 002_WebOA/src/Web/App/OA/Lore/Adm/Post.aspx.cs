@@ -198,7 +198,7 @@ namespace Web.App.OA.Lore.Adm
                     cmd.Parameters.Add("@File", SqlDbType.Image);
                     cmd.Parameters["@File"].Value = src.Rows[ai]["File0"];
                     id = cmd.ExecuteScalar().ToString();
-                    resjson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}";
+                    resjson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}";
                     ai++;
                 }
                 catch (Exception) { throw; }
@@ -231,9 +231,9 @@ namespace Web.App.OA.Lore.Adm
                             cmd.Parameters["@File"].Value = src.Rows[ai]["File0"];
                             cmd.ExecuteScalar();
                             if (resjson == "")
-                            { resjson = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
+                            { resjson = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
                             else
-                            { resjson += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
+                            { resjson += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
                             ai++;
                         }
                         catch (Exception) { throw; }
