@@ -259,7 +259,7 @@ namespace WebOA.App.Sys.Help
                     mCom.Parameters.AddWithValue("@FileType", mRow["File0Type"]);
                     mCom.Parameters.AddWithValue("@FileSize", mRow["File0Size"]);
                     id = mCom.ExecuteScalar().ToString();
-                    mJson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + mRow["File0Name"] + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(Convert.ToInt32(mRow["File0Size"]))) + "\"}";
+                    mJson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(mRow["File0Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(Convert.ToInt32(mRow["File0Size"]))) + "\"}";
                     mIndex++;
                 }
                 finally
@@ -290,7 +290,7 @@ namespace WebOA.App.Sys.Help
                             mCom.Parameters.AddWithValue("@FileSize", mRow["File0Size"]);
                             mCom.Parameters.AddWithValue("@Id", (object)id ?? DBNull.Value);
                             mCom.ExecuteScalar();
-                            mJson += (mJson == "" ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + mRow["File0Name"] + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(Convert.ToInt32(mRow["File0Size"]))) + "\"}";
+                            mJson += (mJson == "" ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(mRow["File0Name"].ToString()) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(Convert.ToInt32(mRow["File0Size"]))) + "\"}";
                             mIndex++;
                         }
                         finally
