@@ -60,7 +60,7 @@ namespace WebOA.App.Sys.Help
                                 mCom.Parameters["@AddresserText"].Value = userData["name"].ToString();
                                 mCom.CommandText = "INSERT INTO system_Help (Addresser,AddresserText,File0,File0Name,File0Type,File0Size) VALUES(@Addresser,@AddresserText,@File,@FileName,@FileType," + postedFile.ContentLength + "); SELECT SCOPE_IDENTITY()";
                                 id = mCom.ExecuteScalar().ToString();
-                                mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + fileName + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(postedFile.ContentLength)) + "\"}");
+                                mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(fileName) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(postedFile.ContentLength)) + "\"}");
                             }
                             else
                             {
@@ -74,7 +74,7 @@ namespace WebOA.App.Sys.Help
                                         mCom.CommandText = "UPDATE system_Help SET File" + j + " = @File,File" + j + "Name = @FileName,File" + j + "Type = @FileType,File" + j + "Size = '" + postedFile.ContentLength + "' WHERE id = @Id";
                                         mCom.ExecuteScalar();
                                         drId["File" + j + "Name"] = postedFile.FileName;
-                                        mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + fileName + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(postedFile.ContentLength)) + "\"}");
+                                        mJson.Append((mJson.Length == 0 ? "" : ",") + "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(fileName) + "\",\"fileSize\":\"" + Web.Lib.MaxUnit(Convert.ToInt64(postedFile.ContentLength)) + "\"}");
                                         break;
                                     }
                                 }
