@@ -354,6 +354,7 @@ def test_sheet_subject_with_quotes_and_deleted_report(admin, base, sql, kinds):
     doc = sql("SELECT Id FROM WebOA_File WHERE Subject = '表\"二\"'")[0][0]
     assert page_data(admin, base + 'App/OA/Files/eSheet.aspx/load', id=str(doc), op=False)['subject'] == '表"二"'
     assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id='999999')['error']
+    assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id=str(new_report(admin, base, '周"报"')))['subject'] == '周"报"'
 
 
 def test_mobile_pages_leave_others_records(admin, base, sql, kinds):
