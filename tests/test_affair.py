@@ -204,7 +204,7 @@ def test_attachments_upload_download_preview_thumbnail_seal(admin, base, sql, fl
     assert f(fid=0, down=1).content == b'abc'
     pdf = f(fid=2)
     assert pdf.headers['Content-Type'] == 'application/pdf' and pdf.content.startswith(b'%PDF') and 'b.pdf' in pdf.headers['content-disposition']
-    thumb = admin.get(base + A + 'Img.ashx', params=dict(id=id, fid=1, width=8))
+    thumb = admin.get(base + A + 'Img.ashx', params=dict(id=id, fid=1, width=1))
     assert thumb.status_code == 200 and thumb.content[:4] == b'\x89PNG' and thumb.content != PNG
     other = post(admin, base, flow, '附件二')
     r = call(admin, base, 'Work.aspx', 'setAttach', id=str(other), srcId=str(id), srcFid='1', node=flow + '0001')
