@@ -24,7 +24,7 @@ namespace Web.Base
                         if (dr != null)
                         {
                             StringBuilder qaxm = new StringBuilder("<div class=\"box-head\"><div class=\"box-icon\">&nbsp;</div>" + dr["Subject"].ToString().Replace("\\", "\\\\").Replace("'", "\\'") + "</div>");
-                            qaxm.Append("<div class=\"box-body\">" + dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "</div>");
+                            qaxm.Append("<div class=\"box-body\">" + dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "</div>");
                             context.Response.Write("document.write('<div class=\"box\">" + qaxm + "</div>');");
                         }
                     }
