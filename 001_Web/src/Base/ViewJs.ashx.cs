@@ -34,7 +34,7 @@ namespace Web.Base
                     {
                         //浏览记录
                         string subject = HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString());
-                        context.Response.Write("document.title = '" + subject + "';document.write('<p class=subject>" + subject + "</p>" + dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "');");
+                        context.Response.Write("document.title = '" + subject + "';document.write('<p class=subject>" + subject + "</p>" + dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_Base", int.Parse(id), context.User.Identity.Name);
                     }
                 }
