@@ -31,7 +31,7 @@ namespace Web.Archive
                     DataRow dr = Lib.GetFields("Web_Archive", "Subject,Body,Source,Author,CONVERT (nvarchar(10), SendTime, 120) AS SendTime,ViewAmount", "Id = '" + Id.Replace("'", "''") + "' AND Censor = 1");
                     if (dr != null)
                     {
-                        context.Response.Write("document.title = '" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "';" + "document.write('<p><div class=subject>" + HtmlJs(dr["Subject"]) + "</div><hr/><div align=center>" + (String.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + HtmlJs(dr["Source"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + (String.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + HtmlJs(dr["Author"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" + dr["Body"].ToString().Replace("'", "\"").Replace("\r\n", "") + "');");
+                        context.Response.Write("document.title = '" + HttpUtility.JavaScriptStringEncode(dr["Subject"].ToString()) + "';" + "document.write('<p><div class=subject>" + HtmlJs(dr["Subject"]) + "</div><hr/><div align=center>" + (String.IsNullOrEmpty(dr["Source"].ToString()) ? "" : "来源：" + HtmlJs(dr["Source"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + (String.IsNullOrEmpty(dr["Author"].ToString()) ? "" : "作者：" + HtmlJs(dr["Author"]) + "&nbsp;&nbsp;&nbsp;&nbsp;") + "日期：" + dr["SendTime"] + "&nbsp;&nbsp;&nbsp;&nbsp;浏览量：" + dr["ViewAmount"] + "</div></p>" + dr["Body"].ToString().Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_Archive", int.Parse(Id), context.User.Identity.Name);
                     }
                 }
