@@ -32,7 +32,7 @@ namespace Web.Base
                     System.Data.DataRow dr = Lib.GetFields("Web_Base", "Subject,Body", "Id = '" + id.Replace("'", "''") + "' AND Censor = 1");
                     if (dr != null)
                     {
-                        context.Response.Write("document.write('" + context.Server.HtmlDecode(dr["Body"].ToString()).Replace("'", "\"").Replace("\r\n", "") + "');");
+                        context.Response.Write("document.write('" + context.Server.HtmlDecode(dr["Body"].ToString()).Replace("\\", "\\\\").Replace("'", "\"").Replace("\r\n", "").Replace("\n", "\\n").Replace("\r", "\\r") + "');");
                         Lib.MyView("Web_Base", int.Parse(id), context.User.Identity.Name);
                     }
                 }
