@@ -1,10 +1,10 @@
 """Web services and public site sections (JOBS W1, W2): pages from Web_Sys templates, JS widgets, File/Img handlers."""
-import html, re, struct
+import re
+import struct
 import subprocess
 from html.parser import HTMLParser
 import pytest
 import requests
-from conftest import put
 
 # section: (Web_Sys code, pages in the order home, list, view, pictures[, list, view, pictures ...]; '-' none)
 SECTIONS = {'News': ('0005', 'News List View Imgs'), 'Show': ('0007', 'Show List View Imgs'),
@@ -71,27 +71,6 @@ def test_section_file_and_resized_picture(base, sql, sect):
     assert img.headers['Content-Type'] == 'image/png' and struct.unpack('>II', img.content[16:24]) == (8, 6)
 
 
-def literals_written(js):
-    """The text a widget's script writes: its single-quoted JS literals, unescaped, with HTML entities decoded."""
-    unescape = lambda m: chr(int(m.group(1)[1:], 16)) if len(m.group(1)) == 5 else m.group(1)
-    return html.unescape(''.join(re.sub(r'\\(u[0-9a-fA-F]{4}|.)', unescape, s) for s in re.findall(r"'((?:[^'\\\n]|\\.)*)'", js)))
-
-
-@pytest.mark.parametrize('sect, widgets', [('Base', 'ListJs SectJs RollJs SumJs LinkJs'), ('Archive', 'ListJs SectJs RollJs'), ('Info', 'ListJs RollJs')])
-def test_section_widgets_write_subject_with_apostrophe(base, sql, sect, widgets):
-    id = put("INSERT INTO Web_%s (Kind, Subject, Body, OrderNo, Censor) VALUES ('00010001', ?, '<p>x</p>', 0, 1)" % sect, "Tom's plan")
-    try:
-        page = base + sect + '/List.aspx?kind=00010001'
-        texts = [script(base + sect + '/%s.ashx?kind=00010001' % w, page).text for w in widgets.split()]
-        texts.append(script(base + sect + '/ViewJs.ashx', base + sect + '/View.aspx?kind=00010001&id=%d' % id).text)
-        for w, text in zip(widgets.split() + ['ViewJs'], texts):
-            assert "Tom's plan" in literals_written(text), w
-        paged = literals_written(script(base + sect + '/ListJs.ashx?amount=1', base + sect + '/List.aspx?page=1&kind=00010001').text)
-        assert 'title="Tom\'s plan"' in paged and '&id=%d&page=1"' % id in paged
-    finally:
-        sql("DELETE FROM Web_%s WHERE Id = ?" % sect, id)
-
-
 @pytest.mark.parametrize('sect', ['Archive', 'Info'])
 def test_section_picture_wider_than_stored_or_resized_is_whole(base, sql, sect):
     data = sql("SELECT File0 FROM Web_%s WHERE Id = 1" % sect)[0][0]
@@ -113,17 +92,19 @@ def written(text):
     return parts.seen
 
 
-@pytest.mark.parametrize('sect', ['Lore', 'News', 'Serve', 'Show'])
-def test_section_widgets_write_a_subject_with_an_apostrophe(base, sql, sect):
+@pytest.mark.parametrize('sect, widgets', [(s, 'ListJs SectJs RollJs SlideJs ImgRollJs ImgJs') for s in ('Lore', 'News', 'Serve', 'Show')] +
+                         [('Base', 'ListJs SectJs RollJs SumJs LinkJs'), ('Archive', 'ListJs SectJs RollJs'), ('Info', 'ListJs RollJs')])
+def test_section_widgets_write_a_subject_with_an_apostrophe(base, sql, sect, widgets):
     """A subject with an apostrophe and spaces, a body with a line feed; a list page whose first parameter is page."""
     old = sql("SELECT Subject, Body FROM Web_%s WHERE Id = 1" % sect)[0]
     sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, "Let's meet at the gate", '<p>One line\nand another</p>')
     try:
         page = base + sect + '/List.aspx?kind=00010001'
-        for w in 'ListJs SectJs RollJs SlideJs ImgRollJs ImgJs ViewJs'.split():
+        for w in widgets.split():
             assert "Let's meet at the gate" in written(script(base + sect + '/%s.ashx?kind=00010001' % w, page).text), w
-        assert 'and another' in ''.join(written(script(base + sect + '/ViewJs.ashx?id=1', page).text))
+        view = written(script(base + sect + '/ViewJs.ashx?id=1', base + sect + '/View.aspx?kind=00010001&id=1').text)
+        assert "Let's meet at the gate" in view and 'and another' in ''.join(view)
         seen = written(script(base + sect + '/ListJs.ashx?kind=00010001', base + sect + '/List.aspx?page=1').text)
-        assert "Let's meet at the gate" in seen and not [v for v in seen if re.search(r'id=\d+\?', v)]
+        assert "Let's meet at the gate" in seen and not [v for v in seen if re.search(r'id=\d+\?', v)] and [v for v in seen if v.endswith('id=1&page=1')]
     finally:
         sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, *old)
