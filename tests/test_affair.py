@@ -2,7 +2,7 @@
 affairs posted, worked at each node by their clerk (admin), listed, printed, their attachments served."""
 import html, json, re
 import pytest
-from conftest import ENV, page_data, page_method, postback, form_fields
+from conftest import ENV, page_data, page_method, postback, form_fields, put
 
 A = 'App/OA/Affair/'
 D = dict(date1='2000-01-01', date2='2100-01-01')
@@ -74,6 +74,15 @@ def test_flow_nodes_listed_and_edited(admin, base, flow):
     assert call(admin, base, 'Adm/Flow.aspx', 'getItem', code=flow)['data']['nodes'][-1]['name'] == '*传阅【流程结束】'
     r = call(admin, base, 'Adm/Flow.aspx', 'setForm', code=flow, ruleList='0001', ruleListText='QJ', memo='请填写天数')
     assert r['data'] == '数据保存成功！' and call(admin, base, 'Adm/Flow.aspx', 'getForm', code=flow)['data'][0]['ruleListText'] == 'QJ'
+
+
+def test_kind_admin_names_the_node_a_node_routes_to(admin, base):
+    kind = put("INSERT INTO WebOA_AffairKind (ParentId, Code, Name, OrderNo, RuleManage, RuleWrite) VALUES (0, '0801', '报销', '1', 'admin', 'admin')")
+    for code, name, target in (('08010001', '经理审批', '08010002'), ('08010002', '财务审批', '9999')):
+        put("INSERT INTO WebOA_AffairKind (ParentId, Code, Name, OrderNo, Target) VALUES (?, ?, ?, '1', ?)", kind, code, name, target)
+    r = postback(admin, base + A + 'Admin/Kind.aspx', {'__EVENTTARGET': 'ddlKind', 'ddlKind': '0801'})
+    put("DELETE FROM WebOA_AffairKind WHERE Code LIKE '0801%'")
+    assert re.findall(r'lblTargetText_\d+">([^<]*)<', r.text) == ['*转到下一节点', '财务审批', '*传阅【流程结束】']
 
 
 def test_next_and_back_nodes_follow_targets_then_order(admin, base, flow):
@@ -195,7 +204,7 @@ def test_attachments_upload_download_preview_thumbnail_seal(admin, base, sql, fl
     assert f(fid=0, down=1).content == b'abc'
     pdf = f(fid=2)
     assert pdf.headers['Content-Type'] == 'application/pdf' and pdf.content.startswith(b'%PDF') and 'b.pdf' in pdf.headers['content-disposition']
-    thumb = admin.get(base + A + 'Img.ashx', params=dict(id=id, fid=1, width=8))
+    thumb = admin.get(base + A + 'Img.ashx', params=dict(id=id, fid=1, width=1))
     assert thumb.status_code == 200 and thumb.content[:4] == b'\x89PNG' and thumb.content != PNG
     other = post(admin, base, flow, '附件二')
     r = call(admin, base, 'Work.aspx', 'setAttach', id=str(other), srcId=str(id), srcFid='1', node=flow + '0001')
@@ -283,3 +292,19 @@ def test_mobile_view_and_work_show_the_form_fields(admin, base, flow):
     id = post(admin, base, flow, '表单一', memo='["张三","3"]')
     assert json.loads(call(admin, base, 'm_view.aspx', 'getView', id=str(id))['memo']) == ['张三', '3']
     assert json.loads(call(admin, base, 'm_work.aspx', 'getEdit', id=str(id))['memo']) == ['张三', '3']
+
+
+def test_quoted_file_name_printed_and_worked_missing_balance_and_node_order(admin, base, sql, flow):
+    """A file name with double quotes reaches Print and Work as JSON; a budget item without the amount answers an error;
+    a node made with an order number keeps it."""
+    id = post(admin, base, flow, '引号附件')
+    put('UPDATE WebOA_Affair SET File0Name = ? WHERE Id = ?', '方案"终稿".txt', id)
+    assert call(admin, base, 'Print.aspx', 'getData', id=str(id))['data']['file'][0]['fileName'] == '方案"终稿".txt'
+    assert call(admin, base, 'Work.aspx', 'getData', id=str(id))['data']['file'][0]['fileName'] == '方案"终稿".txt'
+    work(admin, base, id), work(admin, base, id)
+    pay = call(admin, base, 'Service.aspx', 'setBalance', kind=flow, index='5', key='0', value='张三', addresser='admin', payout='1')
+    assert pay['error'] == '无指标或可用余额！'
+    node = dict(kind=flow, code='', name='归档', ruleWriteText='', ruleWrite='', priority='0', target='', url='', orderNo='50', ruleModify='0',
+                ruleModifyText=False, total=False, ruleRead=False, joint=False, censor=False, comment='')
+    assert call(admin, base, 'Adm/Flow.aspx', 'setData', **node)['data'] == '节点创建成功！'
+    assert sql("SELECT OrderNo FROM WebOA_AffairKind WHERE Name = '归档' AND Code LIKE ? || '%'", flow) == [('50',)]

@@ -1,5 +1,8 @@
 """Web services and public site sections (JOBS W1, W2): pages from Web_Sys templates, JS widgets, File/Img handlers."""
+import re
 import struct
+import subprocess
+from html.parser import HTMLParser
 import pytest
 import requests
 
@@ -66,3 +69,42 @@ def test_section_file_and_resized_picture(base, sql, sect):
         assert script(base + sect + '/File.ashx?id=1&fid=0', base).content == data
     img = script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=8&height=6', base)
     assert img.headers['Content-Type'] == 'image/png' and struct.unpack('>II', img.content[16:24]) == (8, 6)
+
+
+@pytest.mark.parametrize('sect', ['Archive', 'Info'])
+def test_section_picture_wider_than_stored_or_resized_is_whole(base, sql, sect):
+    data = sql("SELECT File0 FROM Web_%s WHERE Id = 1" % sect)[0][0]
+    assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=64', base).content == data
+    assert script(base + sect.lower() + '/img.ashx?id=1&fid=0&width=8&height=6', base).content.endswith(b'IEND\xaeB`\x82')
+
+
+def written(text):
+    """What a widget's script writes when a page runs it (node): the title it sets, and the text and attribute values of its HTML."""
+    js = "var out = '', document = {write: function (s) { out += s; }};\n" + text + "\nprocess.stdout.write(document.title + '\\n' + out);"
+    run = subprocess.run(['node', '-e', js], capture_output=True, text=True)
+    assert run.returncode == 0, run.stderr
+    title, _, page = run.stdout.partition('\n')
+    parts = HTMLParser()
+    parts.seen = [title]
+    parts.handle_data = parts.seen.append
+    parts.handle_starttag = lambda tag, attrs: parts.seen.extend(v or '' for k, v in attrs)
+    parts.feed(page)
+    return parts.seen
+
+
+@pytest.mark.parametrize('sect, widgets', [(s, 'ListJs SectJs RollJs SlideJs ImgRollJs ImgJs') for s in ('Lore', 'News', 'Serve', 'Show')] +
+                         [('Base', 'ListJs SectJs RollJs SumJs LinkJs'), ('Archive', 'ListJs SectJs RollJs'), ('Info', 'ListJs RollJs')])
+def test_section_widgets_write_a_subject_with_an_apostrophe(base, sql, sect, widgets):
+    """A subject with an apostrophe and spaces, a body with a line feed; a list page whose first parameter is page."""
+    old = sql("SELECT Subject, Body FROM Web_%s WHERE Id = 1" % sect)[0]
+    sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, "Let's meet at the gate", '<p>One line\nand another</p>')
+    try:
+        page = base + sect + '/List.aspx?kind=00010001'
+        for w in widgets.split():
+            assert "Let's meet at the gate" in written(script(base + sect + '/%s.ashx?kind=00010001' % w, page).text), w
+        view = written(script(base + sect + '/ViewJs.ashx?id=1', base + sect + '/View.aspx?kind=00010001&id=1').text)
+        assert "Let's meet at the gate" in view and 'and another' in ''.join(view)
+        seen = written(script(base + sect + '/ListJs.ashx?kind=00010001', base + sect + '/List.aspx?page=1').text)
+        assert "Let's meet at the gate" in seen and not [v for v in seen if re.search(r'id=\d+\?', v)] and [v for v in seen if v.endswith('id=1&page=1')]
+    finally:
+        sql("UPDATE Web_%s SET Subject = ?, Body = ? WHERE Id = 1" % sect, *old)

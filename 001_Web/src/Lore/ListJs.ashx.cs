@@ -76,7 +76,7 @@ namespace Web.Lore
                         {
                             href.Append((HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/lore/" + (string.IsNullOrEmpty(tableList.Rows[intCount]["Team"].ToString()) ? this.url : tableList.Rows[intCount]["Team"].ToString()) + "?kind=" + tableList.Rows[intCount]["kind"].ToString() + "&id=" + tableList.Rows[intCount]["Id"].ToString());
                         }
-                        sb.Append("<li><a href=\"" + AttributeValue(href.ToString()) + "\" title=" + tableList.Rows[intCount]["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + tableList.Rows[intCount]["Title"].ToString() + "</a></li>");
+                        sb.Append("<li><a href=\"" + AttributeValue(href.ToString()) + "\" title=\"" + AttributeValue(tableList.Rows[intCount]["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(tableList.Rows[intCount]["Title"].ToString())) + "</a></li>");
                     }
                     sb.Append("</ul>");
                     context.Response.Write("document.write('" + sb + "');");
@@ -104,7 +104,7 @@ namespace Web.Lore
                         string param = "";
                         if (context.Request.UrlReferrer != null)
                         {
-                            param = Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value;
+                            param = Regex.Replace(Regex.Match(context.Request.UrlReferrer.ToString(), "(\\?|&)page=([^&]*)").Value, "^\\?", "&");
                         }
                         string strUrl;
                         strUrl = dr["Url"].ToString();
@@ -112,7 +112,7 @@ namespace Web.Lore
                         {
                             strUrl = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) + "/Lore/" + (string.IsNullOrEmpty(dr["Team"].ToString()) ? this.url : dr["Team"].ToString()) + "?kind=" + dr["kind"].ToString() + "&id=" + dr["Id"].ToString() + param;
                         }
-                        context.Response.Write(@"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" title=" + dr["Subject"].ToString() + " target=\"" + AttributeValue(this.target) + "\">" + dr["Title"].ToString() + @"</a><br>');");
+                        context.Response.Write(@"document.write('<span style=color:orange;font-family:webdings>4</span><a href=""" + AttributeValue(strUrl) + "\" title=\"" + AttributeValue(dr["Subject"].ToString()) + "\" target=\"" + AttributeValue(this.target) + "\">" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(dr["Title"].ToString())) + @"</a><br>');");
                     }
                     string strUrl1 = context.Request.UrlReferrer.ToString();
                     if (nvc != null)

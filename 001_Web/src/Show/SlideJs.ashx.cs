@@ -90,7 +90,7 @@ namespace Web.Show
                                 Url = (HttpRuntime.AppDomainAppVirtualPath == "/" ? "" : HttpRuntime.AppDomainAppVirtualPath) 
                                     + "/Show/" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(HttpUtility.UrlPathEncode(url))) + "?kind=" + sdr["kind"].ToString() + "&id=" + sdr["Id"].ToString();
                             }
-                            s1 += "<a href=\"" + Url + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + ImgUrl + "\" title=\"" + sdr["Subject"].ToString() + "\" alt=\"" + sdr["Title"].ToString() + "\"/></a>";
+                            s1 += "<a href=\"" + Url + "\" target=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(target)) + "\"><img src=\"" + ImgUrl + "\" title=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(sdr["Subject"].ToString())) + "\" alt=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(sdr["Title"].ToString())) + "\"/></a>";
                         }
                         s = s + "</ul>";
                         s = s + "<div id=\"banner_list\">";
@@ -107,12 +107,12 @@ namespace Web.Show
                         s = s + "if (document.readyState == \"complete\") {";
                         s = s + "count=$(\"#banner_list a\").length;";
                         s = s + "$(\"#banner_list a:not(:first-child)\").hide();";
-                        s = s + "$(\"#banner_info\").html($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
+                        s = s + "$(\"#banner_info\").text($(\"#banner_list a:first-child\").find(\"img\").attr(\"alt\"));";
                         s = s + "$(\"#banner_info\").click(function(){window.open($(\"#banner_list a:first-child\").attr(\"href\"), \"_blank\");});";
                         s = s + "$(\"#banner li\").click(function() {";
                         s = s + "var i = $(this).text() - 1;";
                         s = s + "n = i;if (i >= count) return;";
-                        s = s + "$(\"#banner_info\").html($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
+                        s = s + "$(\"#banner_info\").text($(\"#banner_list a\").eq(i).find(\"img\").attr(\"alt\"));";
                         s = s + "$(\"#banner_info\").unbind().click(function(){window.open($(\"#banner_list a\").eq(i).attr(\"href\"), \"_blank\");});";
                         s = s + "$(\"#banner_list a\").filter(\":visible\").fadeOut(500).parent().children().eq(i).fadeIn(1000);";
                         s = s + "$(this).css({\"background\":\"#be2424\",\"color\":\"#000\"}).siblings().css({\"background\":\"#6f4f67\",\"color\":\"#fff\"});});";

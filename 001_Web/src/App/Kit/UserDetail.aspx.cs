@@ -51,6 +51,7 @@ namespace Web.App.Kit
         {
             // The stored image is kept in Session so an update with no new upload writes back the
             // old bytes through SqlDataSource1_ImageData.
+            if (FormView1.DataItem == null) return;
             Session["system_UserDetail_ImageType"] = ((DataRowView)FormView1.DataItem)["ImageType"];
             Session["system_UserDetail_Image"] = ((DataRowView)FormView1.DataItem)["Image"];
         }
@@ -100,9 +101,7 @@ namespace Web.App.Kit
 
                         MemoryStream ms = new MemoryStream();
                         newBmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        // GetBuffer returns the whole internal buffer, which can be longer than
-                        // the PNG data written.
-                        Session["system_UserDetail_Image"] = ms.GetBuffer();
+                        Session["system_UserDetail_Image"] = ms.ToArray();
                     }
                 }
             }

@@ -40,12 +40,20 @@ namespace Web.App.Sys.Help
         {
             return value == null ? "" : value.Replace("'", "''");
         }
+        // 当前用户是否为文档发布人或种类管理者
+        private static bool CanModify(string id)
+        {
+            DataRow dr = Lib.GetFields("system_Help", "Addresser,Kind", "Id = '" + Sql(id) + "'");
+            if (dr == null) return false;
+            return string.Equals(dr["Addresser"].ToString(), HttpContext.Current.User.Identity.Name, StringComparison.OrdinalIgnoreCase) || InRuleManage(dr["Kind"].ToString());
+        }
         // 删除附件
         [WebMethod]
         public static bool DelFile(string id, string fid)
         {
             int f;
             if (!int.TryParse(fid, out f) || f < 0 || f > 9) return false;
+            if (!CanModify(id)) return false;
             return Lib.SetField("system_Help", "File" + f + " = NULL, File" + f + "Name = NULL, File" + f + "Type = NULL, File" + f + "Size = 0", "Id = '" + Sql(id) + "'");
         }
         [WebMethod]
@@ -176,7 +184,7 @@ namespace Web.App.Sys.Help
             StringBuilder sb = new StringBuilder();
             if (FormView1.DataItem == null)
             {
-                DataRow dr = Lib.GetFields("system_Help", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + this.User.Identity.Name + "' ORDER BY Id");
+                DataRow dr = Lib.GetFields("system_Help", "TOP 1 Id,File0Name,File0Size,File1Name,File1Size,File2Name,File2Size,File3Name,File3Size,File4Name,File4Size,File5Name,File5Size,File6Name,File6Size,File7Name,File7Size,File8Name,File8Size,File9Name,File9Size", "Subject Is Null AND Addresser = '" + Sql(this.User.Identity.Name) + "' ORDER BY Id");
                 if (dr != null)
                 {
                     // 保存锁定的ID,以保证只有唯一记录且不被破坏
@@ -185,7 +193,7 @@ namespace Web.App.Sys.Help
                     {
                         if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                         {
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + dr["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dr["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -204,11 +212,11 @@ namespace Web.App.Sys.Help
                             {
                                 file = "document.getElementById('Files').innerHTML =  ' 附件：';";
                             }
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                         else
                         {
-                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            sb.Append((sb.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -256,7 +264,7 @@ namespace Web.App.Sys.Help
                     cmd.Parameters.AddWithValue("@FileType", dt.Rows[i]["File0Type"]);
                     cmd.Parameters.AddWithValue("@FileSize", dt.Rows[i]["File0Size"]);
                     id = cmd.ExecuteScalar().ToString();
-                    res = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                    res = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                     i++;
                 }
                 catch (Exception)
@@ -292,9 +300,9 @@ namespace Web.App.Sys.Help
                             cmd.Parameters.AddWithValue("@Id", id ?? "");
                             cmd.ExecuteScalar();
                             if (res == "")
-                                res = "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                res = "{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                             else
-                                res+=",{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                res+=",{\"id\":\"" + id + "\",\"fid\":" + f + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                             i++;
                         }
                         catch (Exception)
@@ -318,6 +326,7 @@ namespace Web.App.Sys.Help
         {
             int f;
             if (!int.TryParse(fid, out f) || f < 0 || f > 9) return false;
+            if (!CanModify(id)) return false;
             return Lib.SetField("system_Help", "File" + f + " = NULL, File" + f + "Name = NULL, File" + f + "Type = NULL, File" + f + "Size = 0", "Id = '" + Sql(id) + "'");
         }
         [WebMethod]
@@ -331,7 +340,7 @@ namespace Web.App.Sys.Help
         // 查询内容
         public static string getData(string id)
         {
-            string w = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'" : "Id = '" + Sql(id) + "'";
+            string w = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + Sql(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + Sql(id) + "'";
             string data = Lib.ToJson(Lib.GetTable("system_Help", "TOP 1 id,subject,body,kind,file0Name,dbo.MaxUnit(file0Size) AS file0Size,file1Name,dbo.MaxUnit(file1Size) AS file1Size,file2Name,dbo.MaxUnit(file2Size) AS file2Size,file3Name,dbo.MaxUnit(file3Size) AS file3Size,file4Name,dbo.MaxUnit(file4Size) AS file4Size,file5Name,dbo.MaxUnit(file5Size) AS file5Size,file6Name,dbo.MaxUnit(file6Size) AS file6Size,file7Name,dbo.MaxUnit(file7Size) AS file7Size,file8Name,dbo.MaxUnit(file8Size) AS file8Size,file9Name,dbo.MaxUnit(file9Size) AS file9Size", w));
             return data;
         }
@@ -352,7 +361,7 @@ namespace Web.App.Sys.Help
             }
             else
             {
-                if (Lib.SetField("system_Help", "kind = '" + Sql(kind) + "', subject = '" + Sql(subject) + "', body = '" + Sql(body) + "', censor = 1", "id = '" + Sql(id) + "'"))
+                if (CanModify(id) && Lib.SetField("system_Help", "kind = '" + Sql(kind) + "', subject = '" + Sql(subject) + "', body = '" + Sql(body) + "', censor = 1", "id = '" + Sql(id) + "'"))
                     res = "数据保存成功！";
                 else
                     err = "数据保存失败！";

@@ -24,7 +24,7 @@ namespace WebOA.App.OA.Files
         [WebMethod]
         public static string GetKind()
         {
-            return Lib.ToJson(Lib.GetTable("WebOA_FileKind", "Name,Code", "RuleManage = '" + HttpContext.Current.User.Identity.Name + "' ORDER BY OrderNo,Code"));
+            return Lib.ToJson(Lib.GetTable("WebOA_FileKind", "Name,Code", "RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "' ORDER BY OrderNo,Code"));
         }
         [WebMethod]
         public static string GetList(string kind, string key)
@@ -46,7 +46,7 @@ namespace WebOA.App.OA.Files
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "')", sqlConn);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)

@@ -31,7 +31,7 @@ namespace WebOA.App.OA.Files
         [WebMethod]
         public static string getList(string kind, string key)
         {
-            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + HttpContext.Current.User.Identity.Name + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_File WHERE File0Name IS NOT NULL";
+            string sql = "SELECT Id, File0Name, dbo.MaxUnit(File0Size) AS File0Size, (CASE WHEN Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' THEN 1 ELSE 0 END) AS Owner, (CASE WHEN Censor=1 THEN 1 ELSE 0 END) AS Censor FROM WebOA_File WHERE File0Name IS NOT NULL";
             if (key == "")
             {
                 sql += " AND Kind = '" + Escape(kind) + "'";
@@ -48,7 +48,7 @@ namespace WebOA.App.OA.Files
                 return fSign;
             }
             SqlConnection sqlConn = new SqlConnection(Lib.ConnWebOA);
-            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ")", sqlConn);
+            SqlCommand sqlCmd = new SqlCommand("DELETE WebOA_File WHERE Id IN (" + id + ") AND Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "'", sqlConn);
             try
             {
                 if (sqlConn.State != ConnectionState.Open)
@@ -79,11 +79,11 @@ namespace WebOA.App.OA.Files
             string sUser = ui["user"].ToString();
             string sName = ui["name"].ToString();
             string sResult = "";
-            if (srcId == null || !Regex.IsMatch(srcId, "^[0-9, ]+$"))
+            if (srcId == null || !Regex.IsMatch(srcId, "^[0-9, ]+$") || !write(kind))
             {
                 return "[" + sResult + "]";
             }
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ")");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "' OR " + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + ")");
             foreach (DataRow dr in dt.Rows)
             {
                 string sql = "INSERT INTO WebOA_File (Kind,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Addresser,@AddresserText,@File,@FileName,@FileType,@FileSize,0); SELECT SCOPE_IDENTITY()";
@@ -107,11 +107,11 @@ namespace WebOA.App.OA.Files
                     string id = sqlCmd.ExecuteScalar().ToString();
                     if (sResult == "")
                     {
-                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                     else
                     {
-                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dr["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
+                        sResult = sResult + ",{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(dr["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dr["File0Size"])) + "\"}";
                     }
                 }
                 catch (Exception)

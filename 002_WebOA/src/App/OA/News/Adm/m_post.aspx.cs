@@ -24,7 +24,7 @@ namespace WebOA.App.OA.News.Adm
             if (id == "")
                 return Lib.Insert("WebOA_News", "kind,subject,body,addresserText,addresser,censor", "'" + SqlText(kind) + "','" + SqlText(subject) + "','" + SqlText(body) + "','" + SqlText(name) + "','" + SqlText(user) + "',1");
             else
-                return Lib.SetField("WebOA_News", "kind = '" + SqlText(kind) + "',subject = '" + SqlText(subject) + "',body = '" + SqlText(body) + "',addresserText = '" + SqlText(name) + "',addresser = '" + SqlText(user) + "',SendTime = getdate(),censor = 1", "Id = '" + SqlText(id) + "'");
+                return Lib.SetField("WebOA_News", "kind = '" + SqlText(kind) + "',subject = '" + SqlText(subject) + "',body = '" + SqlText(body) + "',addresserText = '" + SqlText(name) + "',addresser = '" + SqlText(user) + "',SendTime = getdate(),censor = 1", "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(user) + "'");
         }
 
         [WebMethod]
@@ -36,8 +36,8 @@ namespace WebOA.App.OA.News.Adm
         [WebMethod]
         public static string getEdit(string id)
         {
-            string rule = "Subject Is Null AND Addresser = '" + HttpContext.Current.User.Identity.Name + "'";
-            if (id != "") rule = "Id = '" + SqlText(id) + "'";
+            string rule = "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
+            if (id != "") rule = "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'";
             return Lib.ToJson(Lib.GetTable("WebOA_News", "TOP 1 Id,Kind,Subject,Body,File0Name,dbo.MaxUnit(File0Size) AS File0Size,File1Name,dbo.MaxUnit(File1Size) AS File1Size,File2Name,dbo.MaxUnit(File2Size) AS File2Size,File3Name,dbo.MaxUnit(File3Size) AS File3Size,File4Name,dbo.MaxUnit(File4Size) AS File4Size,File5Name,dbo.MaxUnit(File5Size) AS File5Size,File6Name,dbo.MaxUnit(File6Size) AS File6Size,File7Name,dbo.MaxUnit(File7Size) AS File7Size,File8Name,dbo.MaxUnit(File8Size) AS File8Size,File9Name,dbo.MaxUnit(File9Size) AS File9Size", rule));
         }
 
@@ -47,10 +47,10 @@ namespace WebOA.App.OA.News.Adm
             string json = "";
             int i = 0;
             srcId = SafeIds(srcId);
-            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ")");
+            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND (Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'))");
             if (i < mDt.Rows.Count && id == "")
             {
-                string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + HttpContext.Current.User.Identity.Name + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
+                string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + SqlText(HttpContext.Current.User.Identity.Name) + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";
                 SqlConnection ConnObj = new SqlConnection(Lib.ConnWebOA);
                 SqlCommand Cmd = new SqlCommand(strSql, ConnObj);
                 try
@@ -61,7 +61,7 @@ namespace WebOA.App.OA.News.Adm
                     Cmd.Parameters.Add("@File", SqlDbType.Image);
                     Cmd.Parameters["@File"].Value = mDt.Rows[i]["File0"];
                     id = Cmd.ExecuteScalar().ToString();
-                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                    json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                     i++;
                 }
                 catch (Exception)
@@ -75,7 +75,7 @@ namespace WebOA.App.OA.News.Adm
                     ConnObj.Dispose();
                 }
             }
-            if (i < mDt.Rows.Count && id != "")
+            if (i < mDt.Rows.Count && id != "" && Lib.GetTable("WebOA_News", "Id", "Id = '" + SqlText(id) + "' AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'").Rows.Count > 0)
             {
                 DataRow m = Lib.GetFields("WebOA_News", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + SqlText(id) + "'");
                 for (int fid = 0; fid <= 9; fid++)
@@ -94,9 +94,9 @@ namespace WebOA.App.OA.News.Adm
                             Cmd.Parameters["@File"].Value = mDt.Rows[i]["File0"];
                             Cmd.ExecuteScalar();
                             if (json == "")
-                                json = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                                json = "{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                             else
-                                json += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + mDt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
+                                json += ",{\"id\":\"" + id + "\",\"fid\":" + fid + ",\"fileName\":\"" + Lib.FmtJson(mDt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(mDt.Rows[i]["File0Size"])) + "\"}";
                             i++;
                         }
                         catch (Exception)
@@ -121,7 +121,7 @@ namespace WebOA.App.OA.News.Adm
             int nId, nFid;
             if (!int.TryParse(id, out nId) || !int.TryParse(fid, out nFid))
                 return false;
-            return Lib.SetField("WebOA_News", "File" + nFid + " = NULL, File" + nFid + "Name = NULL, File" + nFid + "Type = NULL, File" + nFid + "Size = 0", "Id = " + nId);
+            return Lib.SetField("WebOA_News", "File" + nFid + " = NULL, File" + nFid + "Name = NULL, File" + nFid + "Type = NULL, File" + nFid + "Size = 0", "Id = " + nId + " AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'");
         }
 
         private static string SqlText(string value)

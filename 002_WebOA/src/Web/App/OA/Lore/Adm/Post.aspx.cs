@@ -128,7 +128,7 @@ namespace Web.App.OA.Lore.Adm
                     hdfId.Value = dr["Id"].ToString();
                     for (int j = 0; j <= 9; j++)
                         if (!string.IsNullOrEmpty(dr["File" + j + "Name"].ToString()))
-                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
+                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
                 }
             }
             else
@@ -144,10 +144,10 @@ namespace Web.App.OA.Lore.Adm
                         {
                             if (string.IsNullOrEmpty(init))
                             { init = "document.getElementById('Files').innerHTML =  ' 附件：';"; }
-                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
+                            att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}");
                         }
                         else
-                        { att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + dr["File" + j + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}"); }
+                        { att.Append((att.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + j + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(dr["File" + j + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + j + "Size"])) + "\"}"); }
                     }
             }
 
@@ -180,7 +180,7 @@ namespace Web.App.OA.Lore.Adm
                     ids.Append((ids.Length == 0 ? "" : ",") + n);
             }
 
-            DataTable src = WebOA.Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ")");
+            DataTable src = WebOA.Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND (Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'))");
             if (ai < src.Rows.Count && id == "")
             {
                 string sql = "INSERT INTO WebOA_Lore (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001',@Addresser,@File,@FileName,@FileType,@FileSize); SELECT SCOPE_IDENTITY()";
@@ -198,7 +198,7 @@ namespace Web.App.OA.Lore.Adm
                     cmd.Parameters.Add("@File", SqlDbType.Image);
                     cmd.Parameters["@File"].Value = src.Rows[ai]["File0"];
                     id = cmd.ExecuteScalar().ToString();
-                    resjson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}";
+                    resjson = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}";
                     ai++;
                 }
                 catch (Exception) { throw; }
@@ -231,9 +231,9 @@ namespace Web.App.OA.Lore.Adm
                             cmd.Parameters["@File"].Value = src.Rows[ai]["File0"];
                             cmd.ExecuteScalar();
                             if (resjson == "")
-                            { resjson = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
+                            { resjson = "{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
                             else
-                            { resjson += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + src.Rows[ai]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
+                            { resjson += ",{\"id\":\"" + id + "\",\"fid\":" + i + ",\"fileName\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(src.Rows[ai]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit((long)Convert.ToInt32(src.Rows[ai]["File0Size"])) + "\"}"; }
                             ai++;
                         }
                         catch (Exception) { throw; }

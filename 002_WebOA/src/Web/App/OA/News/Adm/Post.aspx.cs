@@ -157,7 +157,7 @@ namespace Web.App.OA.News.Adm
                     {
                         if (!string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                         {
-                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + dr["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
+                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + dr["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dr["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(dr["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -177,11 +177,11 @@ namespace Web.App.OA.News.Adm
                             {
                                 script = "document.getElementById('Files').innerHTML =  ' 附件：';";
                             }
-                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                         else
                         {
-                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + drv["File" + i + "Name"].ToString() + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
+                            json.Append((json.Length == 0 ? "" : ",") + "{\"id\":\"" + drv["id"] + "\",\"fid\":" + i + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(drv["File" + i + "Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt64(drv["File" + i + "Size"])) + "\"}");
                         }
                     }
                 }
@@ -226,7 +226,7 @@ namespace Web.App.OA.News.Adm
                 }
             }
             sqlText = "Id,File0,File0Name,File0Type,File0Size";
-            dt = WebOA.Lib.GetTable("WebOA_File", sqlText, "Id IN (" + srcId + ")");
+            dt = WebOA.Lib.GetTable("WebOA_File", sqlText, "Id IN (" + srcId + ") AND (Addresser = '" + SqlEscape(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlEscape(HttpContext.Current.User.Identity.Name) + "'))");
             if (i < dt.Rows.Count)
             {
                 if (id == "")
@@ -250,7 +250,7 @@ namespace Web.App.OA.News.Adm
                         cmd.Parameters.AddWithValue("@FileType", dt.Rows[i]["File0Type"]);
                         cmd.Parameters.AddWithValue("@FileSize", dt.Rows[i]["File0Size"]);
                         id = cmd.ExecuteScalar().ToString();
-                        json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                        json = "{\"id\":\"" + id + "\",\"fid\":\"0\",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                         i++;
                     }
                     catch (Exception)
@@ -297,11 +297,11 @@ namespace Web.App.OA.News.Adm
                                     cmd.ExecuteScalar();
                                     if (json == "")
                                     {
-                                        json = "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                        json = "{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                                     }
                                     else
                                     {
-                                        json += ",{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + dt.Rows[i]["File0Name"] + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
+                                        json += ",{\"id\":\"" + id + "\",\"fid\":" + j + ",\"fileName\":\"" + HttpUtility.JavaScriptStringEncode(dt.Rows[i]["File0Name"].ToString()) + "\",\"fileSize\":\"" + Lib.MaxUnit(Convert.ToInt32(dt.Rows[i]["File0Size"])) + "\"}";
                                     }
                                     i++;
                                 }
