@@ -1,4 +1,4 @@
-"""OA desktop and affair workflow (JOBS O1.4, O2): a flow of two nodes defined on the admin pages,
+"""OA desktop and affair workflow: a flow of two nodes defined on the admin pages,
 affairs posted, worked at each node by their clerk (admin), listed, printed, their attachments served."""
 import html, json, re
 import pytest
@@ -43,7 +43,7 @@ def work(s, base, id, back=False):
 
 @pytest.fixture(scope='module')
 def flow(admin, base, sql):
-    """O2.9/O2.10: a flow kind with its seal posted on Admin/Kind, its two nodes on Adm/Flow (the second ends the flow)."""
+    """A flow kind with its seal posted on Admin/Kind, its two nodes on Adm/Flow (the second ends the flow)."""
     url = base + A + 'Admin/Kind.aspx'
     data = dict(form_fields(admin.get(url).text), **{'fmvFlow$tbxName': '请假', 'fmvFlow$hdfManage': 'admin', 'fmvFlow$tbxManage': '系统管理员',
                 'fmvFlow$hdfWrite': '*0001', 'fmvFlow$tbxWrite': '总部', 'fmvFlow$cbxCensor': 'on', 'fmvFlow$btnSave': ' 保 存 '})
@@ -227,7 +227,7 @@ def test_desktop_shows_pending_affairs_and_widgets(admin, base, sql, flow):
 
 
 def test_desktop_report_part_lists_forms_to_fill(admin, base, sql):
-    """O1.4: the desktop's report part (setting DesktopReport) and the 待填表单 widget list a form sent to me until I fill it."""
+    """The desktop's report part (setting DesktopReport) and the 待填表单 widget list a form sent to me until I fill it."""
     postback(admin, base + 'App/OA/Report/Adm/Post.aspx', {'FormView1$tbxSubject': '桌面表单', 'FormView1$tbxRecipients': 'admin',
              'FormView1$tbxRevertTime': '2099-01-01', 'FormView1$cbxCensor': 'on', 'FormView1$InsertButton': '保存'})
     rid = sql("SELECT Id FROM WebOA_Report WHERE Subject = '桌面表单'")[0][0]

@@ -1,4 +1,4 @@
-"""Assets, inbox, help viewer and mobile selectors (JOBS O7, O8)."""
+"""Assets, inbox, help viewer and mobile selectors."""
 import datetime, json, re, zlib, struct
 import pytest
 from conftest import again, page_method, put

@@ -1,4 +1,4 @@
-"""Archive, files, reports, news and lore (JOBS O3-O6)."""
+"""Archive, files, reports, news and lore."""
 import json, re
 import pytest
 from conftest import again, connect, page_data, page_method, put

@@ -1,4 +1,4 @@
-"""Personal kit and selectors (JOBS W3, W4): old (~/App/X), new (~/App/Kit/X) and mobile (~/App/m_X) pages."""
+"""Personal kit and selectors: old (~/App/X), new (~/App/Kit/X) and mobile (~/App/m_X) pages."""
 import base64, datetime, json, re
 from conftest import again, page_data, page_method, postback, form_fields, login
 

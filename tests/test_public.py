@@ -1,4 +1,4 @@
-"""Web services and public site sections (JOBS W1, W2): pages from Web_Sys templates, JS widgets, File/Img handlers."""
+"""Web services and public site sections: pages from Web_Sys templates, JS widgets, File/Img handlers."""
 import re
 import struct
 import subprocess

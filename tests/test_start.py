@@ -1,4 +1,4 @@
-"""The start (JOBS O1): start page, log in and out, shell, Global's query-string filter."""
+"""The start: start page, log in and out, shell, Global's query-string filter."""
 import requests
 from conftest import login, page_method
 

@@ -1,4 +1,4 @@
-"""System administration (JOBS W5): users, organisation, parameters, message log, attendance sheet,
+"""System administration: users, organisation, parameters, message log, attendance sheet,
 registration and upgrades, help documents, traffic statistics, the WeChat queue; WeChat calls go to
 the stand-in in stubs/wechat."""
 import re, time
