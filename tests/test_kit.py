@@ -17,7 +17,7 @@ def change_password(s, base, page, old, new):
                                           CP + 'ChangePasswordPushButton': 'x'}))
 
 
-def test_w3_1_change_password_old_and_new_page(base, sql):
+def test_change_password_old_and_new_page(base, sql):
     s, _ = login(base, 'admin', 'Admin@123')
     assert '您的密码已修改' in change_password(s, base, 'App/Account.aspx', 'Admin@123', 'Temp@1234')
     s2, _ = login(base, 'admin', 'Temp@1234')
@@ -27,7 +27,7 @@ def test_w3_1_change_password_old_and_new_page(base, sql):
     assert '.WEBOA' in login(base, 'admin', 'Admin@123')[0].cookies
 
 
-def test_w3_2_password_changed_again_and_again_on_the_profile_page(admin, base):
+def test_password_changed_again_and_again_on_the_profile_page(admin, base):
     old = 'Admin@123'
     for new in ['Temp@%d' % i for i in range(9)] + ['Admin@123']:
         assert page_data(admin, base + K + 'UserDetail.aspx/setPassword', oldPassword=old, newPassword=new) == {'data': '密码修改成功！', 'error': ''}
@@ -35,7 +35,7 @@ def test_w3_2_password_changed_again_and_again_on_the_profile_page(admin, base):
     assert '.WEBOA' in login(base, 'admin', 'Admin@123')[0].cookies
 
 
-def test_w3_2_profile_photo_and_image_handlers(admin, base, sql):
+def test_profile_photo_and_image_handlers(admin, base, sql):
     d = form_fields(admin.get(base + 'App/UserDetail.aspx').text)
     d.update({'FormView1$tbxNickName': '小管', 'FormView1$tbxStation': '经理', 'FormView1$btnSave': ' 保 存 '})
     r = admin.post(base + 'App/UserDetail.aspx', data=d, files={'FormView1$fupImage': ('a.png', PNG, 'image/png')})
@@ -50,12 +50,12 @@ def test_w3_2_profile_photo_and_image_handlers(admin, base, sql):
     assert sql("SELECT NickName, ImageType, length(Image) > 0 FROM system_UserDetail WHERE UserName = 'admin'") == [('管', 'image/png', 1)]
 
 
-def test_w3_2_profile_of_a_user_without_record(admin, base):
+def test_profile_of_a_user_without_record(admin, base):
     for page in ('App/UserDetail.aspx', K + 'UserDetail.aspx'):
         assert admin.get(base + page, params={'user': 'nobody'}).status_code == 200
 
 
-def test_w3_3_mail_settings_insert_then_update(admin, base, sql):
+def test_mail_settings_insert_then_update(admin, base, sql):
     f = {'FormView1$EmailTextBox': 'a@b.cn', 'FormView1$POP3TextBox': 'pop.b.cn', 'FormView1$tbxPassword': 'pw'}
     assert '邮箱设置成功' in text(postback(admin, base + 'App/MailSettings.aspx', dict(f, **{'FormView1$InsertButton': '保存'})))
     f.update({'FormView1$EmailTextBox': 'c@b.cn', 'FormView1$tbxPassword': '', 'FormView1$tbxSmtpPassword': 'sp', 'FormView1$UpdateButton': '保存'})
@@ -63,7 +63,7 @@ def test_w3_3_mail_settings_insert_then_update(admin, base, sql):
     assert sql("SELECT Email, Password, SMTP_Password, POP3_Port FROM system_Service WHERE Owner = 'admin'") == [('c@b.cn', 'cHc=', 'c3A=', 110)]
 
 
-def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
+def test_contact_create_edit_check_autocomplete(admin, base, sql):
     r = postback(admin, base + 'App/AddressPost.aspx', {'FormView1$tbx_TrueName': '李四', 'FormView1$tbxCompanyName': '某公司', 'FormView1$ddlKind': '0001',
                                                          'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料添加成功' in text(r)
@@ -83,7 +83,7 @@ def test_w3_5_contact_create_edit_check_autocomplete(admin, base, sql):
     assert sql("SELECT TrueName FROM system_Address WHERE UserId = ?", int(new)) == [('周八',)]
 
 
-def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
+def test_contacts_list_search_filter_bulk_delete(admin, base, sql):
     r = postback(admin, base + 'App/Address.aspx', {'tbx_Keyword': 'ls', 'btnSearch': '搜索'})
     assert '当前有1个联系人' in text(r) and '李四' in r.text
     target = re.findall(r"__doPostBack\(&#39;([^&]*lbtDeleteAll)", r.text)[0]
@@ -98,7 +98,7 @@ def test_w3_4_contacts_list_search_filter_bulk_delete(admin, base, sql):
     assert '当前有0个联系人' in text(r) and [t for (t,) in sql("SELECT TrueName FROM system_Address WHERE TrueName IN ('孙七', '周八')")] == ['孙七']
 
 
-def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
+def test_tasks_create_list_calendar_status_delete(admin, base, sql):
     r = postback(admin, base + K + 'TaskPost.aspx', {'FormView1$tbxName': '写月报', 'FormView1$tbxBeginDate': '2026-01-31', 'FormView1$ddlCycle': '1',
                                                       'FormView1$ddlOrderId': '进行中', 'FormView1$btnSubmit': '保存'})
     assert '当前任务添加成功' in text(r)
@@ -126,7 +126,7 @@ def test_w3_6_tasks_create_list_calendar_status_delete(admin, base, sql):
     assert page_data(admin, base + K + 'Task.aspx/delData', id=str(tid))['data'] is False and not sql("SELECT 1 FROM system_UserTask WHERE Name IN ('写月报', '打电话')")
 
 
-def test_w3_6_task_deleted_while_tasks_are_passed_to_me(admin, base, sql):
+def test_task_deleted_while_tasks_are_passed_to_me(admin, base, sql):
     for name in ('传阅甲', '传阅乙'):
         postback(admin, base + K + 'TaskPost.aspx', {'FormView1$tbxName': name, 'FormView1$tbxBeginDate': '2026-12-01', 'FormView1$ddlCycle': '1',
                                                     'FormView1$hdfRuleRead': 'admin', 'FormView1$ddlOrderId': '进行中', 'FormView1$btnSubmit': '保存'})
@@ -135,7 +135,7 @@ def test_w3_6_task_deleted_while_tasks_are_passed_to_me(admin, base, sql):
     assert '删除成功' in text(again(admin, r, __EVENTTARGET='GridView1$ctl02$lbtDelete'))
 
 
-def test_w3_6_calendar_of_another_month_marks_its_own_and_handled_tasks(admin, base, sql):
+def test_calendar_of_another_month_marks_its_own_and_handled_tasks(admin, base, sql):
     day = (datetime.date.today().replace(day=28) + datetime.timedelta(days=5)).replace(day=15).isoformat() + ' 00:00:00.000'
     sql("INSERT INTO system_UserTask (Station, Name, Cycle, EndDate, OrderId, RuleWrite) VALUES ('admin', '下月自办', 0, ?, '进行中', ''), ('other', '下月代办', 0, ?, '进行中', 'admin')", day, day)
     for page in (K + 'Task.aspx', 'App/Task.aspx'):
@@ -147,7 +147,7 @@ def test_w3_6_calendar_of_another_month_marks_its_own_and_handled_tasks(admin, b
     sql("DELETE FROM system_UserTask WHERE Name LIKE '下月%'")
 
 
-def test_w3_6_comment_only_on_own_or_handled_tasks(admin, base, sql):
+def test_comment_only_on_own_or_handled_tasks(admin, base, sql):
     sql("INSERT INTO system_UserTask (Station, Name, Cycle, OrderId, RuleWrite, RuleRead) VALUES ('other', '他人任务', 0, '进行中', '', 'admin')")
     (tid,), = sql("SELECT Id FROM system_UserTask WHERE Name = '他人任务'")
     assert page_data(admin, base + K + 'TaskPost.aspx/setComment', json='{"id":"%d","orderId":"已放弃","comment":"阅"}' % tid)['error'] == '数据保存失败！'
@@ -156,7 +156,7 @@ def test_w3_6_comment_only_on_own_or_handled_tasks(admin, base, sql):
     sql("DELETE FROM system_UserTask WHERE Id = ?", tid)
 
 
-def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
+def test_attendance_clock_in_and_month(admin, base, sql):
     r = postback(admin, base + K + 'Task.aspx', {'__EVENTTARGET': 'Menu1', '__EVENTARGUMENT': '3'})
     assert '签到' in text(r) and '31日' in r.text
     assert page_data(admin, base + K + 'Task.aspx/setAttendance')['data']
@@ -165,7 +165,7 @@ def test_w3_7_attendance_clock_in_and_month(admin, base, sql):
     assert sql("SELECT COUNT(*) FROM system_Attendance WHERE HumanId = 'admin'") == [(1,)]
 
 
-def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
+def test_ledger_mobile_and_kit_pages(admin, base, sql):
     assert page_method(admin, base + 'App/m_Money.aspx/setMoney', Id='', Date='2026-12-01', Name='工资', Income='1000', Payout='0', Description='')
     got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='2026-01-01', date2='2026-12-31', key='gz'))
     assert got[-1]['Name'] == '1000(余额)' and page_method(admin, base + 'App/m_Money.aspx/getItem', q='gz', limit=5) == ['工资']
@@ -182,12 +182,12 @@ def test_w3_8_ledger_mobile_and_kit_pages(admin, base, sql):
     assert '·收支项目“午餐”删除成功' in text(r) and [n for (n,) in sql("SELECT Name FROM system_Money WHERE Owner = 'admin' ORDER BY Id")] == ['工资', '奖金']
 
 
-def test_w3_8_mobile_ledger_of_an_empty_range_totals_zero(admin, base):
+def test_mobile_ledger_of_an_empty_range_totals_zero(admin, base):
     got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='2001-01-01', date2='2001-01-31', key=''))
     assert got == [dict(got[0], Name='0(余额)', Income=0, Payout=0)]
 
 
-def test_w3_9_notes_old_new_mobile(admin, base, sql):
+def test_notes_old_new_mobile(admin, base, sql):
     notes = {'Note%d' % i: '记事%d' % i for i in range(10)}
     assert page_method(admin, base + 'App/Note.aspx/setNote', **notes)
     assert '>记事3</textarea>' in admin.get(base + 'App/Note.aspx').text
@@ -199,7 +199,7 @@ def test_w3_9_notes_old_new_mobile(admin, base, sql):
     assert sql("SELECT Note0, Note1, Note2 FROM system_UserDetail WHERE UserName = 'admin'") == [('手机', '新记事', '记事2')]
 
 
-def test_w3_10_partner_groups_and_members(admin, base, sql):
+def test_partner_groups_and_members(admin, base, sql):
     r = again(admin, admin.get(base + 'App/Partner.aspx'), **{'FormView1$NewButton': '新建'})
     r = again(admin, r, **{'FormView1$tbxName': '好友', 'FormView1$InsertButton': '新建分组'})
     assert '当前分组创建成功' in text(r) and sql("SELECT Code, Name, RuleManage, ParentId FROM system_UserTeam WHERE RuleManage = 'admin'") == [('0001', '好友', 'admin', 0)]
@@ -216,14 +216,14 @@ def test_w3_10_partner_groups_and_members(admin, base, sql):
     assert '当前分组删除成功' in text(r) and sql("SELECT Name FROM system_UserTeam") == [('好友',)]
 
 
-def test_w3_11_postcode_lookup(admin, base):
+def test_postcode_lookup(admin, base):
     r = postback(admin, base + 'App/Postcode.aspx', {'tbxKeyword': '0512', 'btnSearch': '搜索'})
     assert '当前有1条记录' in text(r) and '苏州市' in r.text
     assert [x['name'] for x in page_data(admin, base + K + 'postcode.aspx/getData', search='bj')['data']] == ['北京市']
     assert '当前有' in text(admin.get(base + K + 'postcode.aspx'))
 
 
-def test_w3_12_shortcuts_by_role(admin, base, sql):
+def test_shortcuts_by_role(admin, base, sql):
     code = sql("SELECT Code FROM system_Applications WHERE Name = '邮编区号'")[0][0]
     r = admin.get(base + 'App/Shortcut.aspx')
     box = re.findall(r'name="(TreeView1_cs_[0-9_]+)" type="checkbox" /><a[^>]*>邮编区号', r.text)[0]
@@ -237,7 +237,7 @@ def test_w3_12_shortcuts_by_role(admin, base, sql):
     assert sql("SELECT Interest FROM system_UserDetail WHERE UserName = 'admin'") == [('',)]
 
 
-def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
+def test_selectors_return_chosen_values_to_opener(admin, base, sql):
     page_data(admin, base + K + 'AddressPost.aspx/setData', json='{"id":"","trueName":"郑九","privateEmail":"z@x.cn","kind":"0001","team":"0001","ruleWrite":"admin"}')
     cases = [('SelectApplication', {'TreeView1_cs_0_0': 'on', 'btn_Ok': '确定'}, None, "'0001','办公自动化'"),
              ('SelectRegion', {'TreeView1_cs_0_0': 'on', 'btnSave': '确定'}, None, "'110000','北京市'"),
@@ -256,7 +256,7 @@ def test_w4_selectors_return_chosen_values_to_opener(admin, base, sql):
     assert {'code': '0001', 'name': '总部', 'total': 1, 'checked': False, 'disabled': False} in page_data(admin, base + 'App/Common/SelectUser.aspx/getKind')['data']
 
 
-def test_w3_8_ledger_add_from_empty_grid_and_edit_row(admin, base, sql):
+def test_ledger_add_from_empty_grid_and_edit_row(admin, base, sql):
     find = {'Date1': '2020-1-1', 'Date2': '2030-12-31', 'tbxKeyword': '书费'}
     r = postback(admin, base + K + 'money.aspx', dict(find, btnSearch='搜索'))
     r = again(admin, r, **dict(find, **{'GridView1$ctl01$tbxDate': '2025-05-01', 'GridView1$ctl01$tbxName': '书费', 'GridView1$ctl01$tbxIncome': '0',
@@ -269,18 +269,18 @@ def test_w3_8_ledger_add_from_empty_grid_and_edit_row(admin, base, sql):
     sql("DELETE FROM system_Money WHERE Name = '书费2'")
 
 
-def test_w3_10_partner_member_buttons_wait_for_a_group(admin, base):
+def test_partner_member_buttons_wait_for_a_group(admin, base):
     for page in ('App/Partner.aspx', K + 'Partner.aspx'):  # clicked with no group chosen they answered HTTP 500
         r = admin.get(base + page)
         assert all(re.search(r'<input [^>]*name="%s"[^>]*disabled="disabled"' % b, r.text) for b in ('btnAdd', 'btnDel'))
 
 
-def test_w3_8_mobile_ledger_of_an_empty_period(admin, base):
+def test_mobile_ledger_of_an_empty_period(admin, base):
     got = json.loads(page_method(admin, base + 'App/m_Money.aspx/GetMoney', date1='1990-01-01', date2='1990-12-31', key=''))
     assert [(m['Date'], m['Name']) for m in got] == [('合计：', '0(余额)')]
 
 
-def test_w3_4_contact_of_the_new_form_on_the_old_list_and_w3_8_mistyped_date_refused(admin, base, sql):
+def test_contact_of_the_new_form_on_the_old_list_and_w3_8_mistyped_date_refused(admin, base, sql):
     r = postback(admin, base + K + 'AddressPost.aspx', {'FormView1$tbxTrueName': '钱九', 'FormView1$ddlKind': '0001', 'FormView1$ddlTeam': '0001', 'FormView1$btnSave': '保存'})
     assert '当前联系人资料添加成功' in text(r)
     for key in ('钱九', 'qj'):

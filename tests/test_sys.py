@@ -28,7 +28,7 @@ def add_user(s, base, name, true_name, mobile):
                        fileSize='10', msgAmount=True, censor=True, isApproved=True, isLocked=False)
 
 
-def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, sql, wx):
+def test_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, sql, wx):
     url, bar = base + SYS + 'User.aspx', {'cbl_Limit$0': '%', 'ddl_Kind': '', 'ddl_OrderBy': ' Order By Kind,UserNo'}
     r = admin.get(url)
     f = re.search(r'name="(GridView1\$ctl\d+\$)btnSave"', r.text).group(1)
@@ -53,7 +53,7 @@ def test_w5_1_users_licence_cap_edit_export_delete_and_wechat_sync(admin, base, 
     assert '用户“乙二”删除成功！' in r.text and not sql("SELECT 1 FROM system_UserDetail WHERE UserName = 'yi'") and 'yi' not in wx()['users']
 
 
-def test_w5_1_role_ticked_for_a_user_without_mobile_phone(admin, base, sql):
+def test_role_ticked_for_a_user_without_mobile_phone(admin, base, sql):
     url, bar = base + SYS + 'User.aspx', {'cbl_Limit$0': '%', 'ddl_Kind': '', 'ddl_OrderBy': ' Order By Kind,UserNo'}
     r = admin.get(url)
     f = 'GridView1$%s$' % re.search(r'GridView1_(ctl\d+)_Label14_\d+">admin<', r.text).group(1)
@@ -64,7 +64,7 @@ def test_w5_1_role_ticked_for_a_user_without_mobile_phone(admin, base, sql):
     r = post(admin, url, r, **dict(bar, __EVENTTARGET=f + 'LinkButton1', **row))
     assert r.status_code == 200 and 'OaMail' in [n for n, in sql("SELECT RoleName FROM aspnet_Roles JOIN aspnet_UsersInRoles USING (RoleId) JOIN aspnet_Users USING (UserId) WHERE UserName = 'admin'")]
 
-def test_w5_2_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
+def test_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
     url = base + SYS + 'Organization.aspx'
     tops = [c for (c,) in sql("SELECT Code FROM system_UserKind WHERE length(Code) = 4 ORDER BY OrderNo DESC, Code")]
     r = post(admin, url, admin.get(url), __EVENTTARGET='TreeView1', __EVENTARGUMENT='sel|0_%d' % tops.index('0001'))
@@ -76,7 +76,7 @@ def test_w5_2_organization_adds_sub_department_and_syncs(admin, base, sql, wx):
     assert code == '00010001' and wx()['departments'][str(id)] == {'id': id, 'name': '研发部', 'parentid': parent, 'order': 3}
 
 
-def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
+def test_parameter_token_check_and_test_send(admin, base, wx):
     add_user(admin, base, 'bing', '丙', '13800000003')
     url = base + SYS + 'Parameter.aspx'
     r = admin.get(url)
@@ -86,7 +86,7 @@ def test_w5_3_parameter_token_check_and_test_send(admin, base, wx):
     assert {'touser': ['bing'], 'content': '参数页测试'} in wx()['messages']
 
 
-def test_w5_3_sms_modem_settings_saved(admin, base, sql):
+def test_sms_modem_settings_saved(admin, base, sql):
     url = base + SYS + 'Parameter.aspx'
     r = post(admin, url, admin.get(url), __EVENTTARGET='Menu1', __EVENTARGUMENT='1')
     r = post(admin, url, r, __EVENTTARGET='FormView2$LinkButton1')
@@ -96,7 +96,7 @@ def test_w5_3_sms_modem_settings_saved(admin, base, sql):
     assert r.status_code == 200 and sql("SELECT Name, Email, SMTP, SMTP_Port FROM system_Service WHERE Owner = 'SMS'") == [('COM4', '115200', '+8613900000000', port)]
 
 
-def test_w5_3_wrong_secret_fails_the_token_check(admin, base, sql, wx):
+def test_wrong_secret_fails_the_token_check(admin, base, sql, wx):
     sql("UPDATE system_Service SET Password = 'wrong', POP3 = NULL WHERE Owner = 'SYS_WX1'")
     try:
         assert '失败：当前微信提醒接口配置无效！' in admin.get(base + SYS + 'Parameter.aspx').text
@@ -104,7 +104,7 @@ def test_w5_3_wrong_secret_fails_the_token_check(admin, base, sql, wx):
         sql("UPDATE system_Service SET Password = 'secret' WHERE Owner = 'SYS_WX1'")
 
 
-def test_w5_4_message_log_lists_filters_and_deletes(admin, base, sql):
+def test_message_log_lists_filters_and_deletes(admin, base, sql):
     assert requests.post(base + 'API/Messenger.asmx/AddMessage', json={'Addresser': 'admin', 'Password': 'Admin@123',
                                                                      'Recipients': 'admin', 'Message': '日志测试'}).json()['d'] == ''
     url, dates = base + SYS + 'SmsList.aspx', {'Date1': '2000/1/1', 'Date2': '2100/1/1', 'tbxKeyword': '日志测试'}
@@ -119,7 +119,7 @@ def test_w5_4_message_log_lists_filters_and_deletes(admin, base, sql):
     assert '共1条' in r.text and not sql("SELECT 1 FROM system_SMS WHERE Body LIKE '%日志测试%'")
 
 
-def test_w5_5_attendance_sheet_and_export(admin, base, sql):
+def test_attendance_sheet_and_export(admin, base, sql):
     assert page_method(admin, base + 'App/Kit/Task.aspx/setAttendance').startswith('{"data":"')
     month, day = time.strftime('%Y-%m'), int(time.strftime('%d'))
     url = base + SYS + 'AttendanceList.aspx'
@@ -131,7 +131,7 @@ def test_w5_5_attendance_sheet_and_export(admin, base, sql):
     assert re.search(r'lbl%d_32_0">%s<' % (day, clock), x.text)
 
 
-def test_w5_6_registration_refuses_and_upgrade_packages_are_stored(admin, base, sql):
+def test_registration_refuses_and_upgrade_packages_are_stored(admin, base, sql):
     url = base + SYS + 'Upgrade.aspx'
     r = admin.get(url)
     reg = post(admin, url, r, ddlProductCode='WebOA', ddlLicenses='10', tbxRegName='某单位', tbxRegCode='ABC', btnRegSoft=' 注册 ')
@@ -145,7 +145,7 @@ def test_w5_6_registration_refuses_and_upgrade_packages_are_stored(admin, base, 
     assert alerts(r) == ['升级包运行成功（影响1行）！'] and sql("SELECT Description FROM system_Upgrade WHERE Version = '9.1'") == [('已运行',)]
 
 
-def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
+def test_help_kind_document_attachment_list_and_download(admin, base, sql):
     url = base + SYS + 'Help/'
     r = post(admin, url + 'Kind.aspx', admin.get(url + 'Kind.aspx'), **{'FormView1$NameTextBox': '手册', 'FormView1$OrderNoTextBox': '1',
                                                                        'FormView1$CommentTextBox': '', 'FormView1$cbx_Censor': 'on', 'FormView1$InsertButton': '新增分类'})
@@ -172,13 +172,13 @@ def test_w5_7_help_kind_document_attachment_list_and_download(admin, base, sql):
     assert admin.get(url + 'File.ashx', params={'id': up['data'][0]['id'], 'fid': 0, 'down': 1}).content == b'help text'
 
 
-def test_w5_8_traffic_statistics_from_getflux(admin, base, sql):
+def test_traffic_statistics_from_getflux(admin, base, sql):
     sql("INSERT INTO system_Flux (VisitDate, Visit, Browse) VALUES (?, 5, 12)", time.strftime('%Y-%m-%d 00:00:00.000'))
     text = admin.get(base + 'App/Web/Sys/m_Flux.aspx').text
     assert '今日流量：5人 12次' in text and '最高流量：5人 ' + time.strftime('%Y-%m-%d') in text
 
 
-def test_w5_9_queued_wechat_message_is_sent_by_the_timer(admin, base, sql, wx):
+def test_queued_wechat_message_is_sent_by_the_timer(admin, base, sql, wx):
     add_user(admin, base, 'ding', '丁', '13800000004')
     sql("INSERT INTO system_SMS (Owner, Censor, Subject, Body, Recipients, RevertAmount, SendTime) VALUES ('SYS_WX1', 0, 'q', '排队消息', 'ding', 0, ?)",
           time.strftime('%Y-%m-%d %H:%M:%S.000'))
