@@ -48,6 +48,19 @@ namespace WebOA
             return ToJson(dt);
         }
 
+        /// <summary>SQL predicate on WebOA_File: files the user sent, or that lie in a folder the user manages.</summary>
+        public static string MyFiles(string user)
+        {
+            string name = (user ?? "").Replace("'", "''");
+            return "(Addresser = '" + name + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + name + "'))";
+        }
+
+        /// <summary>SQL predicate on WebOA_File: files in a folder the user manages, may read or may write.</summary>
+        public static string ReadFiles(string user)
+        {
+            return "Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + (user ?? "").Replace("'", "''") + "' OR " + MyRule("RuleRead", user, 0) + " OR " + MyRule("RuleWrite", user, 0) + ")";
+        }
+
         /// <summary>
         /// The heads (Director) of a department: level 1 the department itself, each further level
         /// one parent up. [0] user names, [1] display names, both comma lists.

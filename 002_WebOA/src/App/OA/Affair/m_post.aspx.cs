@@ -142,7 +142,7 @@ namespace WebOA.App.OA.Affair
             string data = "";
             int i = 0;
 
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + Regex.Replace(srcId ?? "", "[^0-9,]", "") + ") AND (Addresser = '" + Quote(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Quote(HttpContext.Current.User.Identity.Name) + "'))");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + Regex.Replace(srcId ?? "", "[^0-9,]", "") + ") AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
 
             if (i < dt.Rows.Count && id == "")
             {

@@ -135,7 +135,7 @@ namespace WebOA.App.OA.Affair
             {
                 return "[" + sResult + "]";
             }
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND (Addresser = '" + Escape(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "'))");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
             if (iCursor < dt.Rows.Count && id == "")
             {
                 string sql = "INSERT INTO WebOA_Affair (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001',@Addresser,@File,@FileName,@FileType,@FileSize); SELECT SCOPE_IDENTITY()";

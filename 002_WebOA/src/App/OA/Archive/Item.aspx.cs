@@ -202,7 +202,7 @@ namespace WebOA.App.OA.Archive
             string user = dict["user"];
             string name = dict["name"];
             string ids = string.Join(",", (srcId ?? "").Split(',').Select(s => s.Trim()).Where(s => { int v; return int.TryParse(s, out v); }));
-            DataTable tbl = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + user.Replace("'", "''") + "' OR " + Web.Lib.MyRule("RuleRead", user, 0) + " OR " + Web.Lib.MyRule("RuleWrite", user, 0) + ")");
+            DataTable tbl = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND " + Lib.ReadFiles(user));
             foreach (DataRow row in tbl.Rows)
             {
                 string sql = "INSERT INTO WebOA_Archive (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Name,";

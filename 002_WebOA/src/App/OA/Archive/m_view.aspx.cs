@@ -80,7 +80,7 @@ namespace WebOA.App.OA.Archive
             {
                 return "[" + sResult + "]";
             }
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(HttpContext.Current.User.Identity.Name) + "' OR " + Lib.MyRule("RuleRead", HttpContext.Current.User.Identity.Name, 0) + " OR " + Lib.MyRule("RuleWrite", HttpContext.Current.User.Identity.Name, 0) + ")");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND " + Lib.ReadFiles(HttpContext.Current.User.Identity.Name));
             foreach (DataRow dr in dt.Rows)
             {
                 string sql = "INSERT INTO WebOA_Archive (Kind,Addresser,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Addresser,@File,@FileName,@FileType,@FileSize,0); SELECT SCOPE_IDENTITY()";

@@ -228,7 +228,7 @@ namespace WebOA.App.OA.Files
             string userName = HttpContext.Current.User.Identity.Name;
             if (Lib.GetTable("WebOA_FileKind", "Code", "Code = '" + (kind ?? "").Replace("'", "''") + "' AND (RuleManage = '" + userName.Replace("'", "''") + "' OR " + Web.Lib.MyRule("RuleWrite", userName, 0) + ")").Rows.Count == 0) return "0";
 
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + userName.Replace("'", "''") + "' OR (" + Web.Lib.MyRule("RuleRead", userName, 0) + ") OR (" + Web.Lib.MyRule("RuleWrite", userName, 0) + "))");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND " + Lib.ReadFiles(userName));
             foreach (DataRow item in dt.Rows)
             {
                 string sql = "INSERT INTO WebOA_File (Kind,Subject,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Subject,@Addresser,@AddresserText,@File,@FileName,@FileType,@FileSize,0)";

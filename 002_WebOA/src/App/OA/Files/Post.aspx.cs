@@ -113,7 +113,7 @@ namespace WebOA.App.OA.Files {
             int fileId, fileIndex;
             if (!int.TryParse(id, out fileId) || !int.TryParse(fid, out fileIndex))
                 return false;
-            return Lib.SetField("WebOA_File", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + fileId + " AND (Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'))");
+            return Lib.SetField("WebOA_File", "File" + fileIndex + " = NULL, File" + fileIndex + "Name = NULL, File" + fileIndex + "Type = NULL, File" + fileIndex + "Size = 0", "Id = " + fileId + " AND " + Lib.MyFiles(System.Web.HttpContext.Current.User.Identity.Name));
         }
 
         protected void FormView1_DataBound(object sender, EventArgs e) {

@@ -83,7 +83,7 @@ namespace WebOA.App.OA.Archive.Adm
             {
                 return "[" + sResult + "]";
             }
-            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + Escape(sUser) + "' OR " + Lib.MyRule("RuleRead", sUser, 0) + " OR " + Lib.MyRule("RuleWrite", sUser, 0) + ")");
+            DataTable dt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND " + Lib.ReadFiles(sUser));
             foreach (DataRow dr in dt.Rows)
             {
                 string sql = "INSERT INTO WebOA_Archive (Kind,Addresser,AddresserText,File0,File0Name,File0Type,File0Size,Censor) VALUES(@Kind,@Addresser,@AddresserText,@File,@FileName,@FileType,@FileSize,0); SELECT SCOPE_IDENTITY()";

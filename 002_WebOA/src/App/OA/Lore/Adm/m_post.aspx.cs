@@ -65,7 +65,7 @@ namespace WebOA.App.OA.Lore.Adm
                     srcIds += (srcIds == "" ? "" : ",") + n;
                 }
             }
-            DataTable dt = Lib.GetTable("WebOA_File","Id,File0,File0Name,File0Type,File0Size","Id IN (" + srcIds + ") AND (Addresser = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + EscapeSql(HttpContext.Current.User.Identity.Name) + "'))");
+            DataTable dt = Lib.GetTable("WebOA_File","Id,File0,File0Name,File0Type,File0Size","Id IN (" + srcIds + ") AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
 
             if (fromRow < dt.Rows.Count && id == "")
             {

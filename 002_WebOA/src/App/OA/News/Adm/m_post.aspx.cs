@@ -47,7 +47,7 @@ namespace WebOA.App.OA.News.Adm
             string json = "";
             int i = 0;
             srcId = SafeIds(srcId);
-            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND (Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'))");
+            DataTable mDt = Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + srcId + ") AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
             if (i < mDt.Rows.Count && id == "")
             {
                 string strSql = "INSERT INTO WebOA_News (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001','" + SqlText(HttpContext.Current.User.Identity.Name) + "',@File,'" + SqlText(mDt.Rows[i]["File0Name"].ToString()) + "','" + SqlText(mDt.Rows[i]["File0Type"].ToString()) + "'," + mDt.Rows[i]["File0Size"] + "); SELECT SCOPE_IDENTITY()";

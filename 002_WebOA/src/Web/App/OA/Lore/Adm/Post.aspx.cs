@@ -180,7 +180,7 @@ namespace Web.App.OA.Lore.Adm
                     ids.Append((ids.Length == 0 ? "" : ",") + n);
             }
 
-            DataTable src = WebOA.Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND (Addresser = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlText(System.Web.HttpContext.Current.User.Identity.Name) + "'))");
+            DataTable src = WebOA.Lib.GetTable("WebOA_File", "Id,File0,File0Name,File0Type,File0Size", "Id IN (" + ids + ") AND " + WebOA.Lib.MyFiles(System.Web.HttpContext.Current.User.Identity.Name));
             if (ai < src.Rows.Count && id == "")
             {
                 string sql = "INSERT INTO WebOA_Lore (Kind,Addresser,File0,File0Name,File0Type,File0Size) VALUES('0001',@Addresser,@File,@FileName,@FileType,@FileSize); SELECT SCOPE_IDENTITY()";

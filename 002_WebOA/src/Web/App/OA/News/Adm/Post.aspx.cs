@@ -226,7 +226,7 @@ namespace Web.App.OA.News.Adm
                 }
             }
             sqlText = "Id,File0,File0Name,File0Type,File0Size";
-            dt = WebOA.Lib.GetTable("WebOA_File", sqlText, "Id IN (" + srcId + ") AND (Addresser = '" + SqlEscape(HttpContext.Current.User.Identity.Name) + "' OR Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + SqlEscape(HttpContext.Current.User.Identity.Name) + "'))");
+            dt = WebOA.Lib.GetTable("WebOA_File", sqlText, "Id IN (" + srcId + ") AND " + WebOA.Lib.MyFiles(HttpContext.Current.User.Identity.Name));
             if (i < dt.Rows.Count)
             {
                 if (id == "")
