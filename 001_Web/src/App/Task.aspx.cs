@@ -19,7 +19,7 @@ namespace Web.App
         {
             if (Calendar1.VisibleDate != DateTime.MinValue)
             {
-                dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + Calendar1.VisibleDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+                LoadTasks(Calendar1.VisibleDate);
             }
         }
         protected void Menu1_MenuItemClick(object sender, MenuEventArgs e)
@@ -215,7 +215,12 @@ namespace Web.App
             // This loads the current month's due tasks before DayRender uses dtbTask. It uses the
             // same visibility filter as the grid, and excludes abandoned tasks and finished
             // one-off tasks.
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + DateTime.Today.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            LoadTasks(DateTime.Today);
+        }
+        // The due tasks of the given month, which DayRender marks on the calendar.
+        private void LoadTasks(DateTime month)
+        {
+            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + month.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
         }
         protected void Calendar1_DayRender(object sender, DayRenderEventArgs e)
         {
@@ -258,9 +263,8 @@ namespace Web.App
         }
         protected void Calendar1_VisibleMonthChanged(object sender, MonthChangedEventArgs e)
         {
-            // This uses the same visibility filter as the Init query. Setting VisibleDate is what
-            // actually moves the calendar to the chosen month.
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + User.Identity.Name.Replace("'", "''") + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            // Setting VisibleDate is what actually moves the calendar to the chosen month.
+            LoadTasks(e.NewDate);
             Calendar1.VisibleDate = e.NewDate;
         }
         protected void SqlDataSource2_Init(object sender, EventArgs e)

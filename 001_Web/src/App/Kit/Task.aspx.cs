@@ -29,7 +29,7 @@ namespace Web.App.Kit
         {
             if (IsPostBack && Calendar1.VisibleDate != DateTime.MinValue)
             {
-                dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + Calendar1.VisibleDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+                LoadTasks(Calendar1.VisibleDate);
             }
         }
 
@@ -203,7 +203,12 @@ namespace Web.App.Kit
         }
         protected void Calendar1_Init(object sender, EventArgs e)
         {
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + System.DateTime.Today + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            LoadTasks(System.DateTime.Today);
+        }
+        // 日历所示月份的任务：本人的及可办理的，不含已放弃的和已完成的一次性任务
+        private void LoadTasks(DateTime month)
+        {
+            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + month.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
         }
         protected void Calendar1_DayRender(object sender, DayRenderEventArgs e)
         {
@@ -238,7 +243,7 @@ namespace Web.App.Kit
         }
         protected void Calendar1_VisibleMonthChanged(object sender, MonthChangedEventArgs e)
         {
-            dtbTask = Lib.GetTable("system_UserTask", "DAY(EndDate) AS Day,Name", "DATEDIFF(mm,EndDate,'" + e.NewDate.ToString() + "') = 0 AND (" + Lib.MyRule("RuleWrite", User.Identity.Name, 0) + " OR Station = '" + SqlText(User.Identity.Name) + "') AND NOT(OrderId = '已放弃' OR Cycle = '0' AND OrderId = '已完成') ORDER BY EndDate");
+            LoadTasks(e.NewDate);
             Calendar1.VisibleDate = e.NewDate;
         }
         protected void SqlDataSource2_Init(object sender, EventArgs e)
