@@ -19,6 +19,12 @@ namespace WebOA.App.OA.Report
 {
     public partial class m_work : System.Web.UI.Page
     {
+        // Memo 中当前用户填写的各条记录
+        private static MatchCollection MyEntries(string memo)
+        {
+            return Regex.Matches(memo, "({\"date\":\".{19}\",\"user\":\"" + HttpContext.Current.User.Identity.Name + "\".*?})");
+        }
+
         #region 查看信息
         [WebMethod]
         public static string select(string id)
@@ -28,10 +34,8 @@ namespace WebOA.App.OA.Report
             if (dr != null)
             {
                 #region 获取 Memo
-                string pat = "{\"date\":\".{19}\",\"user\":\"" + HttpContext.Current.User.Identity.Name + "\".*?}";
-
                 StringBuilder sbMemo = new StringBuilder();
-                MatchCollection mc = Regex.Matches(dr["Memo"].ToString(), "(" + pat + ")");
+                MatchCollection mc = MyEntries(dr["Memo"].ToString());
                 foreach (Match m in mc)
                 {
                     if (sbMemo.Length == 0)
@@ -82,9 +86,8 @@ namespace WebOA.App.OA.Report
             {
                 return false;
             }
-            string patOwn = "{\"date\":\".{19}\",\"user\":\"" + HttpContext.Current.User.Identity.Name + "\".*?}";
             bool own = false;
-            foreach (Match m in Regex.Matches(drMemo["Memo"].ToString(), "(" + patOwn + ")"))
+            foreach (Match m in MyEntries(drMemo["Memo"].ToString()))
             {
                 if (m.Value == data0)
                 {
