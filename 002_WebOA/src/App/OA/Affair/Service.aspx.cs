@@ -58,7 +58,7 @@ namespace WebOA.App.OA.Affair
         private static string Payer(string kind, string addresser)
         {
             string user = HttpContext.Current.User.Identity.Name ?? "";
-            if (addresser == user || Roles.IsUserInRole("OaAffairAdmin") || Roles.IsUserInRole("OaAdmin") || Lib.GetField("WebOA_AffairKind", "COUNT(*)", "Code = '" + (kind ?? "").Replace("'", "''") + "' AND " + Lib.MyRule("RuleManage", user, 1)) != "0")
+            if (addresser == user || Adm.Adm.CanManageKind(kind))
             {
                 return addresser ?? "";
             }

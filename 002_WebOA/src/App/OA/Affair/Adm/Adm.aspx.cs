@@ -257,7 +257,7 @@ namespace WebOA.App.OA.Affair.Adm
         }
 
         // 当前用户是否可管理该流程类别
-        private static bool CanManageKind(string kind)
+        internal static bool CanManageKind(string kind)
         {
             if (Roles.IsUserInRole("OaAffairAdmin") || Roles.IsUserInRole("OaAdmin"))
             {
