@@ -73,8 +73,8 @@ namespace WebOA.App.Sys.Help
 
         private static bool CanEdit(long id)
         {
-            string mUser = HttpContext.Current.User.Identity.Name;
-            return Convert.ToString(Web.Lib.GetField("system_Help", "Addresser", "Id = " + id)) == mUser || InRuleManage(Convert.ToString(Web.Lib.GetField("system_Help", "Kind", "Id = " + id)));
+            DataRow mRow = Web.Lib.GetFields("system_Help", "Addresser,Kind", "Id = " + id);
+            return mRow != null && (Convert.ToString(mRow["Addresser"]) == HttpContext.Current.User.Identity.Name || InRuleManage(Convert.ToString(mRow["Kind"])));
         }
 
         [WebMethod]
