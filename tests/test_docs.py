@@ -339,22 +339,16 @@ def test_news_and_lore_read_on_mobile(admin, base, sql, kinds):
     assert page_method(admin, m + 'Lore/Adm/m_list.aspx/delete', id=str(lore)) is True
 
 
-def test_archive_quoted_subject_and_missing_view(admin, base, kinds):
-    """A subject with a double quote loads as JSON; a deleted document answers an error."""
-    for page in ('Sheet', 'eSheet'):
-        url = base + 'App/OA/Archive/%s.aspx/' % page
+def test_quoted_subjects_load_and_missing_records_answer_errors(admin, base, kinds):
+    """A subject with double quotes loads as JSON from the sheets and a report; a deleted archive or report answers an error."""
+    for page in ('Archive/Sheet', 'Archive/eSheet', 'Files/eSheet'):
+        url = base + 'App/OA/%s.aspx/' % page
         doc = page_method(admin, url + 'save', id='', subject='"季度"报表', kind='0901', body='[]')
-        assert json.loads(page_method(admin, url + 'load', id=str(doc), op=False))['subject'] == '"季度"报表'
-    data = json.loads(page_method(admin, base + 'App/OA/Archive/View.aspx/getData', id='999999'))
-    assert data['error'] and not data['data']
-
-
-def test_sheet_subject_with_quotes_and_deleted_report(admin, base, sql, kinds):
-    page_method(admin, base + 'App/OA/Files/eSheet.aspx/save', id='', subject='表"二"', kind='0901', body='[1]')
-    doc = sql("SELECT Id FROM WebOA_File WHERE Subject = '表\"二\"'")[0][0]
-    assert page_data(admin, base + 'App/OA/Files/eSheet.aspx/load', id=str(doc), op=False)['subject'] == '表"二"'
-    assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id='999999')['error']
+        assert page_data(admin, url + 'load', id=str(doc), op=False)['subject'] == '"季度"报表', page
     assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id=str(new_report(admin, base, '周"报"')))['subject'] == '周"报"'
+    data = page_data(admin, base + 'App/OA/Archive/View.aspx/getData', id='999999')
+    assert data['error'] and not data['data']
+    assert page_data(admin, base + 'App/OA/Report/View.aspx/load', id='999999')['error']
 
 
 def test_mobile_pages_leave_others_records(admin, base, sql, kinds):
