@@ -188,6 +188,17 @@ def test_data_admin_lists_drafts_and_deletes_returned(admin, base, sql, flow):
     assert sql("SELECT COUNT(*) FROM WebOA_Affair WHERE Id = ?", id) == [(0,)]
 
 
+def test_work_pages_leave_affairs_of_others(admin, base, sql, flow):
+    other = put("INSERT INTO WebOA_Affair (Kind, Team, Subject, Addresser, Recipients, File0Name, File0Size) VALUES ('0000', '00000001', '他人事务', 'lisi', 'lisi', 'a.txt', 1)")
+    mine = put("INSERT INTO WebOA_File (Kind, Subject, Addresser, File0, File0Name, File0Type, File0Size) VALUES ('0000', '引.txt', 'admin', x'61', '引.txt', 'text/plain', 1)")
+    call(admin, base, 'm_work.aspx', 'save', id=str(other), team=flow + '0002', title='', subject='改写', body='', memo='', recipients='admin', recipientsText='',
+         index='1', node=flow + '0001', nodeText='', result='同意', opinion='')
+    call(admin, base, 'm_work.aspx', 'setAttach', id=str(other), srcId=str(mine))
+    for page in ('m_work.aspx', 'Work.aspx'):
+        call(admin, base, page, 'delFile', id=str(other), fid='0')
+    assert sql("SELECT Subject, Recipients, File0Name, File1Name FROM WebOA_Affair WHERE Id = ?", other) == [('他人事务', 'lisi', 'a.txt', None)]
+
+
 def test_data_analysis_sheet_saved_to_files(admin, base, sql, flow):
     post(admin, base, flow, '分析一', memo='["李四","5"]')
     rows = call(admin, base, 'Adm/Data.aspx', 'getData', kind=flow, status='', **D)['data']

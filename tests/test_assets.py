@@ -62,6 +62,8 @@ def test_my_assets_list_and_delete(admin, base, sql):
     listed = json.loads(page_method(admin, url + '/getList', kind=KIND, search='L-'))['data']
     assert [a['name'] for a in listed] == ['列表打印机']
     assert page_method(admin, url + '/delData', id=str(listed[0]['id'])) == '{"data":true,"error":""}'
+    chair = sql("SELECT Id FROM WebOA_Asset WHERE Num = 'L-3'")[0][0]
+    page_method(admin, base + A + 'Adm/Post.aspx/setData', json=json.dumps({'id': str(chair), 'name': '改名'}))
     assert sql("SELECT Name FROM WebOA_Asset WHERE Num LIKE 'L-%'") == [('别人的椅子',)]
 
 
@@ -108,13 +110,16 @@ def test_assets_in_my_custody(admin, base):
 def test_all_assets_admin_search_and_delete_scrapped(admin, base, sql):
     asset(admin, base, num='S-1', name='旧显示器', team='0000', addresser='lisi')
     asset(admin, base, num='S-2', name='新显示器', addresser='lisi')
+    asset(admin, base, num='S-3', name='<b>屏</b>', addresser='lisi')
     url = base + A + 'Admin/Admin.aspx'
     page = post(admin, url, admin.get(url), tbx_Keyword='显示器', btn_Search='搜索')
     rows = re.findall(r'<tr[^>]*>(.*?)</tr>', text(page), re.S)
     assert len([r for r in rows if '显示器' in r]) == 2 and '列表打印机' not in text(page)
     assert all(('disabled' in r) == ('新显示器' in r) for r in rows if '显示器' in r)
     grid_action(admin, url, page, ['显示器'], 'lbtDeleteAll')
-    assert sql("SELECT Num FROM WebOA_Asset WHERE Num LIKE 'S-%'") == [('S-2',)]
+    assert sql("SELECT Num FROM WebOA_Asset WHERE Num LIKE 'S-%'") == [('S-2',), ('S-3',)]
+    shown = text(post(admin, url, admin.get(url), tbx_Keyword='屏', btn_Search='搜索'))
+    assert '&lt;b&gt;屏&lt;/b&gt;' in shown and '<b>屏' not in shown
 
 
 def test_kind_and_team_trees(admin, base, sql):

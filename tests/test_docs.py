@@ -368,3 +368,19 @@ def test_mobile_pages_leave_others_records(admin, base, sql, kinds):
     assert sql('SELECT Subject, Addresser FROM WebOA_News WHERE Id = ?', news) == [('他人新闻', 'lisi')]
     assert sql('SELECT COUNT(*) FROM WebOA_File WHERE Id = ?', doc) == [(1,)]
     assert sql('SELECT Memo FROM WebOA_Report WHERE Id = ?', rid) == [(entry,)]
+
+
+def test_sheets_and_archive_handlers_leave_others_records(admin, base, sql, kinds):
+    """A shared folder's sheet (0902: admin reads, boss manages) is read, not saved, locked or unlocked; nor are others' archives read."""
+    doc = put("INSERT INTO WebOA_File (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0902', 'CSV', '他人表', '[]', 'boss', 0)")
+    locked = put("INSERT INTO WebOA_File (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0902', 'CSV', '锁表', '[]', 'boss', 1)")
+    url = base + 'App/OA/Files/'
+    page_method(admin, url + 'eSheet.aspx/save', id=str(doc), subject='改', kind='', body='[1]')
+    page_method(admin, url + 'Sheet.aspx/setData', id=str(doc), subject='改', kind='0902', body='[1]')
+    assert page_data(admin, url + 'eSheet.aspx/load', id=str(doc), op=True)['subject'] == '他人表'
+    for page in ('eSheet', 'Sheet'):
+        page_method(admin, url + page + '.aspx/unlock', id=str(locked))
+    assert sql('SELECT Subject, Addresser, Censor FROM WebOA_File WHERE Id IN (?, ?) ORDER BY Id', doc, locked) == [('他人表', 'boss', 0), ('锁表', 'boss', 1)]
+    arch = put("INSERT INTO WebOA_Archive (Kind, Subject, Addresser, File0, File0Name, File0Type) VALUES ('0999', '他人档案', 'boss', ?, 'p.jpg', 'image/jpeg')", JPG)
+    assert admin.get(base + 'App/OA/Archive/Img.ashx?id=%s&fid=0' % arch).content == b''
+    assert '他人档案' not in page_method(admin, base + 'App/OA/Archive/Post.aspx/getData', id=str(arch))

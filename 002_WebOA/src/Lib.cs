@@ -61,6 +61,13 @@ namespace WebOA
             return "Kind IN (SELECT Code FROM WebOA_FileKind WHERE RuleManage = '" + (user ?? "").Replace("'", "''") + "' OR " + MyRule("RuleRead", user, 0) + " OR " + MyRule("RuleWrite", user, 0) + ")";
         }
 
+        /// <summary>SQL predicate on WebOA_Archive: archives the user sent, or of a kind the user manages or may read.</summary>
+        public static string ReadArchives(string user)
+        {
+            string name = (user ?? "").Replace("'", "''");
+            return "(Addresser = '" + name + "' OR Kind IN (SELECT Code FROM WebOA_ArchiveKind WHERE RuleManage = '" + name + "' OR " + MyRule("RuleRead", user, 0) + "))";
+        }
+
         /// <summary>
         /// The heads (Director) of a department: level 1 the department itself, each further level
         /// one parent up. [0] user names, [1] display names, both comma lists.

@@ -20,6 +20,7 @@ namespace Web.App
         [WebMethod]
         public static string GetTask(string date1, string date2, string finish)
         {
+            if (Array.IndexOf(new string[] { "OrderId <> '已完成'", "OrderId = '已完成'", "1 = 1" }, finish) < 0) finish = "1 = 0";
             return Lib.ToJson(Lib.GetTable("system_UserTask", "Id,Name,CONVERT(varchar(10), EndDate, 23) AS EndDate,CONVERT(varchar(10), BeginDate, 23) AS BeginDate, Cycle, DATEDIFF(day, GETDATE(), EndDate) AS Days, Description, ContactName, ContactId, OrderId AS Finish", "Station = '" + Quote(HttpContext.Current.User.Identity.Name) + "' AND DATEDIFF(day, '" + Quote(date1) + "', EndDate) >= 0 AND DATEDIFF(day, '" + Quote(date2) + "', EndDate) <= 0 AND " + finish + " ORDER BY Days"));
         }
         [WebMethod]

@@ -503,7 +503,7 @@ namespace ASP {
             System.Web.UI.WebControls.LinkButton @__ctrl = ((System.Web.UI.WebControls.LinkButton)(sender));
             System.Web.UI.IDataItemContainer BindingContainer = ((System.Web.UI.IDataItemContainer)(@__ctrl.BindingContainer));
             if ((this.Page.GetDataItem() != null)) {
-                @__ctrl.Text = System.Convert.ToString(Eval("Name"), System.Globalization.CultureInfo.CurrentCulture);
+                @__ctrl.Text = System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Eval("Name"), System.Globalization.CultureInfo.CurrentCulture));
             }
             @__ctrl.OnClientClick = System.Convert.ToString(("parent.addTab(\"AssetPost" + (System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + ("\",\"" + (System.Web.HttpUtility.JavaScriptStringEncode(Eval("Name").ToString()) + ("\", \"OA/Asset/Adm/Post.aspx?id=" + (System.Web.HttpUtility.JavaScriptStringEncode(Eval("Id").ToString()) + "\", \"../Content/Images/web/icon16Modify.png\");" +
                             "return false;")))))), System.Globalization.CultureInfo.CurrentCulture);

@@ -381,7 +381,7 @@ namespace ASP
             LinkButton link = (LinkButton)sender;
             if (Page.GetDataItem() != null)
             {
-                link.Text = Convert.ToString(Eval("Name"), CultureInfo.CurrentCulture);
+                link.Text = HttpUtility.HtmlEncode(Convert.ToString(Eval("Name"), CultureInfo.CurrentCulture));
             }
             string id = Eval("Id").ToString();
             link.OnClientClick = "parent.addTab(\"AssetPost" + id + "\",\"" + HttpUtility.JavaScriptStringEncode(Eval("Name").ToString())

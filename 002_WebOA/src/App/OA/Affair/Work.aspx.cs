@@ -213,7 +213,7 @@ namespace WebOA.App.OA.Affair
                 }
                 fields.Append((fields.Length == 0 ? "" : ",") + "File" + fid + ",File" + fid + "Name,File" + fid + "Type,File" + fid + "Size");
             }
-            DataRow Record = Lib.GetFields("WebOA_Affair", fields.ToString(), "Id = '" + SqlText(srcId) + "'");//原始附件
+            DataRow Record = Lib.GetFields("WebOA_Affair", fields.ToString(), "Id = '" + SqlText(srcId) + "' AND " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0));//原始附件
             SqlConnection conn = new SqlConnection(Lib.ConnWebOA);
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = conn;
@@ -247,7 +247,7 @@ namespace WebOA.App.OA.Affair
                 }
                 else
                 {
-                    DataRow myRecord = Lib.GetFields("WebOA_Affair", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + SqlText(id) + "'");//原始附件
+                    DataRow myRecord = Lib.GetFields("WebOA_Affair", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + SqlText(id) + "' AND " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0));//原始附件
                     fields.Clear();
                     int n = 0;
                     int myfn, fidn = 0;
@@ -294,7 +294,7 @@ namespace WebOA.App.OA.Affair
             {
                 return false;
             }
-            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL, File" + fid + "Name = NULL, File" + fid + "Type = NULL, File" + fid + "Size = 0", "Id = '" + SqlText(id) + "'");
+            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL, File" + fid + "Name = NULL, File" + fid + "Type = NULL, File" + fid + "Size = 0", "Id = '" + SqlText(id) + "' AND (Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "' OR " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0) + ")");
         }
     }
 }

@@ -64,7 +64,7 @@ namespace WebOA.App.OA.Affair
             string sName = ui["name"].ToString();
             string sMemo = "{\"index\":" + index + ",\"node\":\"" + node + "\",\"nodeText\":\"" + nodeText + "\",\"clerk\":\"" + sUser + "\",\"clerkText\":\"" + sName + "\",\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "\",\"result\":\"" + result + "\",\"opinion\":\"" + opinion + "\"}";
             if (!string.IsNullOrEmpty(memo)) memo = ",{\"date\":\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"user\":\"" + ui["user"].ToString() + "\",\"name\":\"" + ui["name"].ToString() + "\"," + memo + "}";
-            return Lib.SetField("WebOA_Affair", "team = '" + Escape(team) + "',title = '" + Escape(title) + "',subject = '" + Escape(subject) + "',body = '" + Escape(body) + "',recipients = '" + Escape(recipients) + "',recipientsText = '" + Escape(recipientsText) + "',comment = comment + '," + Escape(sMemo) + "',memo = memo + '" + Escape(memo) + "',censor = 1", "Id = '" + Escape(id) + "'");
+            return Lib.SetField("WebOA_Affair", "team = '" + Escape(team) + "',title = '" + Escape(title) + "',subject = '" + Escape(subject) + "',body = '" + Escape(body) + "',recipients = '" + Escape(recipients) + "',recipientsText = '" + Escape(recipientsText) + "',comment = comment + '," + Escape(sMemo) + "',memo = memo + '" + Escape(memo) + "',censor = 1", "Id = '" + Escape(id) + "' AND " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0));
         }
         [WebMethod]
         public static string getFlow(string code)
@@ -171,8 +171,8 @@ namespace WebOA.App.OA.Affair
             }
             if (iCursor < dt.Rows.Count && id != "")
             {
-                DataRow dr = Lib.GetFields("WebOA_Affair", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + Escape(id) + "'");
-                for (int i = 0; i <= 9; i++)
+                DataRow dr = Lib.GetFields("WebOA_Affair", "File0Name,File1Name,File2Name,File3Name,File4Name,File5Name,File6Name,File7Name,File8Name,File9Name", "id = '" + Escape(id) + "' AND " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0));
+                for (int i = 0; dr != null && i <= 9; i++)
                 {
                     if (iCursor < dt.Rows.Count && string.IsNullOrEmpty(dr["File" + i + "Name"].ToString()))
                     {
@@ -225,7 +225,7 @@ namespace WebOA.App.OA.Affair
             {
                 return false;
             }
-            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL, File" + fid + "Name = NULL, File" + fid + "Type = NULL, File" + fid + "Size = 0", "Id = " + id);
+            return Lib.SetField("WebOA_Affair", "File" + fid + " = NULL, File" + fid + "Name = NULL, File" + fid + "Type = NULL, File" + fid + "Size = 0", "Id = " + id + " AND " + Lib.MyRule("Recipients", HttpContext.Current.User.Identity.Name, 0));
         }
     }
 }

@@ -37,7 +37,7 @@ namespace WebOA.App.OA.Archive
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 try
                 {
-                    System.Data.DataRow row = Lib.GetFields("WebOA_Archive", "File" + fileIndex + ",File" + fileIndex + "Type", "id = " + rowId);
+                    System.Data.DataRow row = Lib.GetFields("WebOA_Archive", "File" + fileIndex + ",File" + fileIndex + "Type", "id = " + rowId + " AND " + Lib.ReadArchives(context.User.Identity.Name));
                     if (row != null && row[1].ToString().StartsWith("image/"))
                     {
                         big = new Bitmap(new System.IO.MemoryStream((byte[])row[0]));

@@ -34,7 +34,7 @@ namespace WebOA.App.OA.Files
         {
             string sJson = "";
             string condition = "";
-            condition = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + SqlText(id) + "'";
+            condition = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + SqlText(id) + "' AND (" + Lib.MyFiles(HttpContext.Current.User.Identity.Name) + " OR " + Lib.ReadFiles(HttpContext.Current.User.Identity.Name) + ")";
             sJson = Web.Lib.ToJson(Lib.GetTable("WebOA_File", "TOP 1 id,subject,body,kind,file0Name,dbo.MaxUnit(file0Size) AS file0Size,file1Name,dbo.MaxUnit(file1Size) AS file1Size,file2Name,dbo.MaxUnit(file2Size) AS file2Size,file3Name,dbo.MaxUnit(file3Size) AS file3Size,file4Name,dbo.MaxUnit(file4Size) AS file4Size,file5Name,dbo.MaxUnit(file5Size) AS file5Size,file6Name,dbo.MaxUnit(file6Size) AS file6Size,file7Name,dbo.MaxUnit(file7Size) AS file7Size,file8Name,dbo.MaxUnit(file8Size) AS file8Size,file9Name,dbo.MaxUnit(file9Size) AS file9Size", condition));
             return sJson;
         }
@@ -63,7 +63,7 @@ namespace WebOA.App.OA.Files
             }
             else
             {
-                if (Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', team = 'CSV', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ",SendTime = getdate(), censor = 0", "id = '" + SqlText(id) + "'"))
+                if (Lib.SetField("WebOA_File", "kind = '" + SqlText(kind) + "', team = 'CSV', subject = '" + SqlText(subject) + "', body = '" + SqlText(body) + "', bodySize = " + body.Length + ",SendTime = getdate(), censor = 0", "id = '" + SqlText(id) + "' AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name)))
                 {
                     errMsg = "数据保存成功！";
                 }
@@ -80,13 +80,13 @@ namespace WebOA.App.OA.Files
         {
             int fileNo;
             if (!int.TryParse(fid, out fileNo) || fileNo < 0 || fileNo > 9) { return false; }
-            return Lib.SetField("WebOA_File", "File" + fileNo + " = NULL, File" + fileNo + "Name = NULL, File" + fileNo + "Type = NULL, File" + fileNo + "Size = 0", "Id = '" + SqlText(id) + "'");
+            return Lib.SetField("WebOA_File", "File" + fileNo + " = NULL, File" + fileNo + "Name = NULL, File" + fileNo + "Type = NULL, File" + fileNo + "Size = 0", "Id = '" + SqlText(id) + "' AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
         }
 
         [WebMethod]
         public static int unlock(string id)
         {
-            return Lib.UPD("WebOA_File", "Censor = 0", "Id = '" + SqlText(id) + "'");
+            return Lib.UPD("WebOA_File", "Censor = 0", "Id = '" + SqlText(id) + "' AND " + Lib.MyFiles(HttpContext.Current.User.Identity.Name));
         }
 
         private static string SqlText(string value)

@@ -227,7 +227,7 @@ namespace WebOA.App.OA.Affair.Adm
         {
             string data = "false";
             int intId;
-            if (int.TryParse(id, out intId) && Lib.UPD("WebOA_Affair", "Censor = 0", "Id = " + intId + " AND team = kind") > 0)
+            if (int.TryParse(id, out intId) && CanManageKind(Lib.GetField("WebOA_Affair", "Kind", "Id = " + intId)) && Lib.UPD("WebOA_Affair", "Censor = 0", "Id = " + intId + " AND team = kind") > 0)
             {
                 data = "true";
             }
@@ -240,7 +240,7 @@ namespace WebOA.App.OA.Affair.Adm
         {
             string data = "false";
             int intId;
-            if (int.TryParse(id, out intId) && Lib.DEL("WebOA_Affair", "Id = " + intId + " AND team = kind") > 0)
+            if (int.TryParse(id, out intId) && CanManageKind(Lib.GetField("WebOA_Affair", "Kind", "Id = " + intId)) && Lib.DEL("WebOA_Affair", "Id = " + intId + " AND team = kind") > 0)
             {
                 data = "true";
                 //记录日志

@@ -104,6 +104,7 @@ namespace WebOA.App.OA.Affair.Adm
                 }
                 arrayRow.Add(titleRemove);
             }
+            if (Array.IndexOf(new string[] { "", " AND Team = '9999'", " AND Team <> '9999'" }, status) < 0) status = " AND 1 = 0";
             DataTable dataTable = Lib.GetTable("SELECT memo FROM WebOA_Affair WHERE DATEDIFF(day, '" + SqlQuote(date1) + "', SendTime) >= 0 AND DATEDIFF(day, '" + SqlQuote(date2) + "', SendTime) <= 0 AND Kind = '" + SqlQuote(kind) + "'" + status + " ORDER BY SendTime");
             foreach (DataRow dataRow in dataTable.Rows)
             {

@@ -217,7 +217,7 @@ namespace WebOA.App.OA.Asset.Adm
                     {
                         if (item.Key == "id")
                         {
-                            wh = "Id = '" + Convert.ToString(item.Value).Replace("'", "''") + "'";
+                            wh = "Id = '" + Convert.ToString(item.Value).Replace("'", "''") + "' AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'";
                         }
                         else
                         {

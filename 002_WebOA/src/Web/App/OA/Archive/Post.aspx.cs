@@ -127,7 +127,7 @@ namespace Web.App.OA.Archive
         [WebMethod]//文本编辑 Read
         public static string getData(string id)
         {
-            string where = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + SqlText(id) + "'";
+            string where = string.IsNullOrWhiteSpace(id) ? "Subject Is Null AND Addresser = '" + SqlText(HttpContext.Current.User.Identity.Name) + "'" : "Id = '" + SqlText(id) + "' AND " + WebOA.Lib.ReadArchives(HttpContext.Current.User.Identity.Name);
             DataTable dt = WebOA.Lib.GetTable("WebOA_Archive", "TOP 1 id,subject,body,kind,file0Name,dbo.MaxUnit(file0Size) AS file0Size,file1Name,dbo.MaxUnit(file1Size) AS file1Size,file2Name,dbo.MaxUnit(file2Size) AS file2Size,file3Name,dbo.MaxUnit(file3Size) AS file3Size,file4Name,dbo.MaxUnit(file4Size) AS file4Size,file5Name,dbo.MaxUnit(file5Size) AS file5Size,file6Name,dbo.MaxUnit(file6Size) AS file6Size,file7Name,dbo.MaxUnit(file7Size) AS file7Size,file8Name,dbo.MaxUnit(file8Size) AS file8Size,file9Name,dbo.MaxUnit(file9Size) AS file9Size", where);
             return Lib.ToJson(dt);
         }
@@ -163,7 +163,7 @@ namespace Web.App.OA.Archive
         {
             string Tabs = @"WebOA_Archive INNER JOIN WebOA_ArchiveKind ON WebOA_Archive.Kind = WebOA_ArchiveKind.Code";
             string Flds = @"WebOA_Archive.Id, WebOA_Archive.Subject, WebOA_Archive.Body, WebOA_Archive.Memo, WebOA_Archive.AddresserText, WebOA_Archive.SendTime, WebOA_Archive.Team";
-            string Rule = @"WebOA_Archive.Id = '" + SqlText(id) + "'";
+            string Rule = @"WebOA_Archive.Id = '" + SqlText(id) + "' AND " + WebOA.Lib.ReadArchives(HttpContext.Current.User.Identity.Name);
             DataRow myFine = WebOA.Lib.GetFields(Tabs, Flds, Rule);
             string body, team = myFine["Team"].ToString();
             if (team == "CVS")
