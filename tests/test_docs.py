@@ -371,7 +371,8 @@ def test_mobile_pages_leave_others_records(admin, base, sql, kinds):
 
 
 def test_sheets_and_archive_handlers_leave_others_records(admin, base, sql, kinds):
-    """A shared folder's sheet (0902: admin reads, boss manages) is read, not saved, locked or unlocked; nor are others' archives read."""
+    """Sheets of others, in a folder (0902: admin reads, boss manages) or an archive kind admin reads, are read, not saved, locked or
+    unlocked; others' archives of a kind admin may not read are not served."""
     doc = put("INSERT INTO WebOA_File (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0902', 'CSV', '他人表', '[]', 'boss', 0)")
     locked = put("INSERT INTO WebOA_File (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0902', 'CSV', '锁表', '[]', 'boss', 1)")
     url = base + 'App/OA/Files/'
@@ -381,6 +382,14 @@ def test_sheets_and_archive_handlers_leave_others_records(admin, base, sql, kind
     for page in ('eSheet', 'Sheet'):
         page_method(admin, url + page + '.aspx/unlock', id=str(locked))
     assert sql('SELECT Subject, Addresser, Censor FROM WebOA_File WHERE Id IN (?, ?) ORDER BY Id', doc, locked) == [('他人表', 'boss', 0), ('锁表', 'boss', 1)]
+    sheet = put("INSERT INTO WebOA_Archive (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0901', 'CSV', '他人档表', '[]', 'boss', 0)")
+    shut = put("INSERT INTO WebOA_Archive (Kind, Team, Subject, Body, Addresser, Censor) VALUES ('0901', 'CSV', '锁档', '[]', 'boss', 1)")
+    for page in ('eSheet', 'Sheet'):
+        url = base + 'App/OA/Archive/%s.aspx/' % page
+        page_method(admin, url + 'save', id=str(sheet), subject='改', kind='', body='[1]')
+        assert page_data(admin, url + 'load', id=str(sheet), op=True)['subject'] == '他人档表'
+        page_method(admin, url + 'unlock', id=str(shut))
+    assert sql('SELECT Subject, Addresser, Censor FROM WebOA_Archive WHERE Id IN (?, ?) ORDER BY Id', sheet, shut) == [('他人档表', 'boss', 0), ('锁档', 'boss', 1)]
     arch = put("INSERT INTO WebOA_Archive (Kind, Subject, Addresser, File0, File0Name, File0Type) VALUES ('0999', '他人档案', 'boss', ?, 'p.jpg', 'image/jpeg')", JPG)
     assert admin.get(base + 'App/OA/Archive/Img.ashx?id=%s&fid=0' % arch).content == b''
     assert '他人档案' not in page_method(admin, base + 'App/OA/Archive/Post.aspx/getData', id=str(arch))

@@ -46,23 +46,23 @@ namespace WebOA.App.OA.Archive
                 return Lib.UPD("WebOA_Archive",
                                "Subject = '" + subjectSql + "',Kind = CASE WHEN '" + kindSql + "' = '' THEN Kind ELSE  '" + kindSql +
                                "' END,Body = '" + bodySql + "',BodySize = " + body.Length + ", Team = 'CSV', Addresser = '" + dict["user"].Replace("'", "''") +
-                               "',AddresserText = '" + dict["name"].Replace("'", "''") + "',SendTime = getdate(), Censor = 0", "Id = '" + id.Replace("'", "''") + "'");
+                               "',AddresserText = '" + dict["name"].Replace("'", "''") + "',SendTime = getdate(), Censor = 0", "Id = '" + id.Replace("'", "''") + "' AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'");
         }
 
         [WebMethod]
         public static string load(string id, bool op)
         {
             string idSql = (id ?? "").Replace("'", "''");
-            var row = Lib.GetFields("WebOA_Archive", "Subject,Body,Kind,Censor", "Id = '" + idSql + "'");
+            var row = Lib.GetFields("WebOA_Archive", "Subject,Body,Kind,Censor", "Id = '" + idSql + "' AND " + Lib.ReadArchives(HttpContext.Current.User.Identity.Name));
             if (op)
-                Lib.UPD("WebOA_Archive", "Censor = 1", "Id = '" + idSql + "'");
+                Lib.UPD("WebOA_Archive", "Censor = 1", "Id = '" + idSql + "' AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'");
             return "{\"subject\":\"" + Web.Lib.FmtJson(row["Subject"].ToString()) + "\",\"body\":\"" + Web.Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
         }
 
         [WebMethod]
         public static int unlock(string id)
         {
-            return Lib.UPD("WebOA_Archive", "Censor = 0", "Id = '" + (id ?? "").Replace("'", "''") + "'");
+            return Lib.UPD("WebOA_Archive", "Censor = 0", "Id = '" + (id ?? "").Replace("'", "''") + "' AND Addresser = '" + HttpContext.Current.User.Identity.Name.Replace("'", "''") + "'");
         }
     }
 }

@@ -39,18 +39,18 @@ namespace WebOA.App.OA.Archive
             }
             else
             {
-                return Lib.UPD("WebOA_Archive", "Subject = '" + Esc(subject) + "',Kind = CASE WHEN '" + Esc(kind) + "' = '' THEN Kind ELSE  '" + Esc(kind) + "' END," + "Body = '" + Esc(body) + "',BodySize = " + body.Length + ",Addresser = '" + Esc(userData["user"].ToString()) + "',AddresserText = '" + Esc(userData["name"].ToString()) + "',SendTime = getdate(), Censor = 0", "Id = '" + Esc(id) + "'");
+                return Lib.UPD("WebOA_Archive", "Subject = '" + Esc(subject) + "',Kind = CASE WHEN '" + Esc(kind) + "' = '' THEN Kind ELSE  '" + Esc(kind) + "' END," + "Body = '" + Esc(body) + "',BodySize = " + body.Length + ",Addresser = '" + Esc(userData["user"].ToString()) + "',AddresserText = '" + Esc(userData["name"].ToString()) + "',SendTime = getdate(), Censor = 0", "Id = '" + Esc(id) + "' AND Addresser = '" + Esc(HttpContext.Current.User.Identity.Name) + "'");
             }
         }
 
         [System.Web.Services.WebMethod()]
         public static string load(string id, bool op)
         {
-            DataRow row = Lib.GetFields("WebOA_Archive", "Subject,Body,Kind,Censor", "Id = '" + Esc(id) + "'");
+            DataRow row = Lib.GetFields("WebOA_Archive", "Subject,Body,Kind,Censor", "Id = '" + Esc(id) + "' AND " + Lib.ReadArchives(HttpContext.Current.User.Identity.Name));
 
             if (op)
             {
-                Lib.UPD("WebOA_Archive", "Censor = 1", "Id = '" + Esc(id) + "'");
+                Lib.UPD("WebOA_Archive", "Censor = 1", "Id = '" + Esc(id) + "' AND Addresser = '" + Esc(HttpContext.Current.User.Identity.Name) + "'");
             }
 
             return "{\"subject\":\"" + Lib.FmtJson(row["Subject"].ToString()) + "\",\"body\":\"" + Lib.FmtJson(row["Body"].ToString()) + "\",\"kind\":\"" + row["Kind"] + "\"}";
@@ -59,7 +59,7 @@ namespace WebOA.App.OA.Archive
         [System.Web.Services.WebMethod()]
         public static int unlock(string id)
         {
-            return Lib.UPD("WebOA_Archive", "Censor = 0", "Id = '" + Esc(id) + "'");
+            return Lib.UPD("WebOA_Archive", "Censor = 0", "Id = '" + Esc(id) + "' AND Addresser = '" + Esc(HttpContext.Current.User.Identity.Name) + "'");
         }
     }
 }
