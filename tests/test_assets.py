@@ -101,8 +101,9 @@ def test_view_asset_with_depreciated_value(admin, base, sql):
 def test_assets_in_my_custody(admin, base):
     asset(admin, base, num='F-1', name='共管相机', recipients='lisi,admin')
     asset(admin, base, num='F-2', name='他人相机', recipients='lisi')
+    asset(admin, base, num='F-3', name='<i>镜头</i>', addresser='lisi', recipients='admin')
     page = text(admin.get(base + A + 'Find.aspx'))
-    assert '共管相机' in page and '他人相机' not in page
+    assert '共管相机' in page and '他人相机' not in page and '&lt;i&gt;镜头' in page and '<i>镜头' not in page
     listed = json.loads(page_method(admin, base + A + 'Find.aspx/getList', kind='', search='相机'))['data']
     assert [a['num'] for a in listed] == ['F-1']
 

@@ -552,7 +552,7 @@ namespace ASP {
             System.Web.UI.IDataItemContainer Container;
             Container = ((System.Web.UI.IDataItemContainer)(@__ctrl.BindingContainer));
             if ((this.Page.GetDataItem() != null)) {
-                @__ctrl.Text = System.Convert.ToString(this.Eval("Name"), System.Globalization.CultureInfo.CurrentCulture);
+                @__ctrl.Text = System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(this.Eval("Name"), System.Globalization.CultureInfo.CurrentCulture));
             }
             // The click script opens the detail page in a tab of the parent window. The tab key is
             // "AssetView" plus the Id, so the same asset opens into the same tab key. The trailing
