@@ -14,7 +14,7 @@ namespace Web
     {
         namespace Sys
         {
-            public partial class AttendanceList : Web.BasePage
+            public partial class AttendanceList : System.Web.UI.Page
             {
 
             }

@@ -6,7 +6,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 namespace Web.App.Sys
 {
-    public partial class AttendanceList : Web.UI.SysPage
+    public partial class AttendanceList : System.Web.UI.Page
     {
     }
 }
